@@ -1,0 +1,25 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace AlgoDCopy
+{
+	internal static class InvokeExtensions
+	{
+		/// <summary>
+		/// Runs the delegate synchronously on the target's thread, either by marshalling it there
+		/// or by calling it directly when already on that thread.
+		/// </summary>
+		internal static void InvokeOnUiThread(this ISynchronizeInvoke ought, MethodInvoker ought2)
+		{
+			if (ought.InvokeRequired)
+			{
+				object[] args = new object[0];
+				ought.Invoke(ought2, args);
+			}
+			else
+			{
+				ought2();
+			}
+		}
+	}
+}

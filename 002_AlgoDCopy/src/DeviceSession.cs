@@ -1,0 +1,1149 @@
+using AlgoDCopy.Classes;
+using TelbeVex;
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+
+/// <summary>
+/// Keeps one drop-copy session per segment: opens the socket, logs on, drains received packets on a
+/// dedicated thread and raises events for logon results, trade messages and responses. Only the
+/// last CurrentConnection is kept; each drop is appended to the connect history saved on shutdown.
+/// </summary>
+internal sealed class DeviceSession
+{
+	private SocketClient socketClient;
+
+	private string serverAddress;
+
+	private string serverPort;
+
+	private int connectOption;
+
+	private ch packetAssembler;
+
+	private Thread receiveThread;
+
+	private bool running;
+
+	private bool processing;
+
+	private ba connectionState;
+
+	private ConnectionNotifier connectionChanged;
+
+	private bn errorRaised;
+
+	private ChangeHandler messageReceived;
+
+	private bo responseReceived;
+
+	internal ax CurrentConnection;
+
+	private List<ConnectInfo> connectInfos;
+
+	private IRecordParser recordParser;
+
+	private bq commandWriter;
+
+	private System.Threading.Timer heartbeatTimer;
+
+	private TimeSpan heartbeatInterval;
+
+	private bool debugEnabled;
+
+	private short lastErrorCode;
+
+	private RecordKind mode;
+
+	private long counter;
+
+	private string sessionPath;
+
+	private string logPath;
+
+	internal DeviceSession(RecordKind kind, string address, string port, int option, int heartbeatSeconds, bool debug)
+	{
+		SetMode(kind);
+		serverAddress = address;
+		serverPort = port;
+		connectOption = option;
+		packetAssembler = new ch();
+		SetCounter(0L);
+		// The receive thread is created once and can only be started once; Reconnect replaces the
+		// socket but reuses this thread, so ConnectTo starts it only while it is still Unstarted.
+		receiveThread = new Thread(ReceiveLoop);
+		receiveThread.Priority = ThreadPriority.AboveNormal;
+		SetDebugEnabled(debug);
+		socketClient = new SocketClient(debug);
+		// heartbeatSeconds is used both as the first delay and as the period, so a value of 30
+		// sends the first heartbeat 30 seconds after logon and then one every 30 seconds. Zero
+		// would make the timer fire only once.
+		heartbeatInterval = new TimeSpan(0, 0, heartbeatSeconds);
+		// Must run after SetMode and SetDebugEnabled, because the parser and writer are chosen by
+		// mode and one writer takes the debug flag.
+		CreateHandlers();
+		// Set before the thread starts so ReceiveLoop does not exit on its first check.
+		running = true;
+		connectionState = new ba();
+		SetSessionPath(Path.Combine(AppConfig.GetSettingsFilePath(), GetMode().ToString() + StringTable.aht(-1547559317) + DateTime.Now.ToString(StringTable.aht(-1547559014)) + StringTable.aht(-1547559030)));
+		SetLogPath(Path.Combine(AppConfig.GetSettingsFilePath(), GetMode().ToString() + StringTable.aht(-1547558979) + DateTime.Now.ToString(StringTable.aht(-1547559014)) + StringTable.aht(-1547559030)));
+		SetConnectInfos(new List<ConnectInfo>());
+	}
+
+	internal void AddConnectionChanged(ConnectionNotifier handler)
+	{
+		// Lock-free add: retries the CompareExchange until no other thread has swapped the
+		// delegate in between, so concurrent subscribers are never lost. The other Add and Remove
+		// methods follow the same pattern.
+		ConnectionNotifier obj = connectionChanged;
+		ConnectionNotifier previous;
+		do
+		{
+			previous = obj;
+			ConnectionNotifier value = (ConnectionNotifier)Delegate.Combine(previous, handler);
+			obj = Interlocked.CompareExchange(ref connectionChanged, value, previous);
+		}
+		while ((object)obj != previous);
+	}
+
+	internal void RemoveConnectionChanged(ConnectionNotifier handler)
+	{
+		ConnectionNotifier obj = connectionChanged;
+		ConnectionNotifier previous;
+		do
+		{
+			previous = obj;
+			ConnectionNotifier value = (ConnectionNotifier)Delegate.Remove(previous, handler);
+			obj = Interlocked.CompareExchange(ref connectionChanged, value, previous);
+		}
+		while ((object)obj != previous);
+	}
+
+	internal void AddErrorRaised(bn handler)
+	{
+		bn obj = errorRaised;
+		bn previous;
+		do
+		{
+			previous = obj;
+			bn value = (bn)Delegate.Combine(previous, handler);
+			obj = Interlocked.CompareExchange(ref errorRaised, value, previous);
+		}
+		while ((object)obj != previous);
+	}
+
+	internal void RemoveErrorRaised(bn handler)
+	{
+		bn obj = errorRaised;
+		bn previous;
+		do
+		{
+			previous = obj;
+			bn value = (bn)Delegate.Remove(previous, handler);
+			obj = Interlocked.CompareExchange(ref errorRaised, value, previous);
+		}
+		while ((object)obj != previous);
+	}
+
+	internal void AddMessageReceived(ChangeHandler handler)
+	{
+		ChangeHandler obj = messageReceived;
+		ChangeHandler previous;
+		do
+		{
+			previous = obj;
+			ChangeHandler value = (ChangeHandler)Delegate.Combine(previous, handler);
+			obj = Interlocked.CompareExchange(ref messageReceived, value, previous);
+		}
+		while ((object)obj != previous);
+	}
+
+	internal void RemoveMessageReceived(ChangeHandler handler)
+	{
+		ChangeHandler obj = messageReceived;
+		ChangeHandler previous;
+		do
+		{
+			previous = obj;
+			ChangeHandler value = (ChangeHandler)Delegate.Remove(previous, handler);
+			obj = Interlocked.CompareExchange(ref messageReceived, value, previous);
+		}
+		while ((object)obj != previous);
+	}
+
+	internal void AddResponseReceived(bo handler)
+	{
+		bo obj = responseReceived;
+		bo previous;
+		do
+		{
+			previous = obj;
+			bo value = (bo)Delegate.Combine(previous, handler);
+			obj = Interlocked.CompareExchange(ref responseReceived, value, previous);
+		}
+		while ((object)obj != previous);
+	}
+
+	internal void RemoveResponseReceived(bo handler)
+	{
+		bo obj = responseReceived;
+		bo previous;
+		do
+		{
+			previous = obj;
+			bo value = (bo)Delegate.Remove(previous, handler);
+			obj = Interlocked.CompareExchange(ref responseReceived, value, previous);
+		}
+		while ((object)obj != previous);
+	}
+
+	internal List<ConnectInfo> GetConnectInfos()
+	{
+		return connectInfos;
+	}
+
+	private void SetConnectInfos(List<ConnectInfo> value)
+	{
+		connectInfos = value;
+	}
+
+	/// <summary>
+	/// Idle means no batch is being dispatched and nothing is waiting in the socket queue; both
+	/// must hold, because a batch is dequeued in full before processing is set.
+	/// </summary>
+	public bool IsIdle()
+	{
+		if (!processing)
+		{
+			return socketClient.GetPacketQueue().Count == 0;
+		}
+		return false;
+	}
+
+	public bool IsReceiving()
+	{
+		return processing;
+	}
+
+	internal long GetQueuedCount()
+	{
+		return socketClient.GetPacketQueue().Count;
+	}
+
+	internal bool IsDebugEnabled()
+	{
+		return debugEnabled;
+	}
+
+	private void SetDebugEnabled(bool value)
+	{
+		debugEnabled = value;
+	}
+
+	internal short GetLastErrorCode()
+	{
+		return lastErrorCode;
+	}
+
+	private void SetLastErrorCode(short value)
+	{
+		lastErrorCode = value;
+	}
+
+	internal bool IsConnected()
+	{
+		if (socketClient != null)
+		{
+			return socketClient.HasPendingData();
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// Detects a silent drop: if the session was logged on but the socket no longer reports a
+	/// connection, it marks the state as disconnected, stamps the time and appends a copy of the
+	/// current connection to the history. Returns true only while still connected.
+	/// </summary>
+	internal bool CheckConnectionState()
+	{
+		if (connectionState.ty())
+		{
+			if (socketClient.HasPendingData())
+			{
+				return true;
+			}
+			connectionState.ty(false);
+			connectionState.ty(bp.ail);
+			connectionState.tz(DateTime.Now);
+			if (CurrentConnection != null)
+			{
+				CurrentConnection.tp(false);
+				if (GetConnectInfos() != null)
+				{
+					// A copy is stored so later changes to CurrentConnection do not alter the
+					// saved history entry.
+					GetConnectInfos().Add(new ConnectInfo(CurrentConnection));
+				}
+			}
+			return false;
+		}
+		return false;
+	}
+
+	internal string GetConnectionDescription()
+	{
+		if (CurrentConnection == null)
+		{
+			return StringTable.aht(-1547558995);
+		}
+		return CurrentConnection.ts();
+	}
+
+	internal RecordKind GetMode()
+	{
+		return mode;
+	}
+
+	internal void SetMode(RecordKind value)
+	{
+		mode = value;
+	}
+
+	internal long GetCounter()
+	{
+		return counter;
+	}
+
+	internal void SetCounter(long value)
+	{
+		counter = value;
+	}
+
+	internal string GetSessionPath()
+	{
+		return sessionPath;
+	}
+
+	private void SetSessionPath(string value)
+	{
+		sessionPath = value;
+	}
+
+	internal string GetLogPath()
+	{
+		return logPath;
+	}
+
+	private void SetLogPath(string value)
+	{
+		logPath = value;
+	}
+
+	internal string BuildArchivePath()
+	{
+		return Path.Combine(AppConfig.GetDataFilePath(), StringTable.aht(-1547558946) + DateTime.Now.ToString(StringTable.aht(-1547561936), CultureInfo.InvariantCulture) + StringTable.aht(-1547561951));
+	}
+
+	private void CreateHandlers()
+	{
+		switch (GetMode())
+		{
+		case RecordKind.CM:
+			recordParser = new PacketParser();
+			commandWriter = new cf();
+			break;
+		case RecordKind.FO:
+			recordParser = new RecordReader();
+			commandWriter = new CommandWriter();
+			break;
+		case RecordKind.CD:
+			recordParser = new PageDeserializer();
+			commandWriter = new bb(IsDebugEnabled());
+			break;
+		}
+	}
+
+	/// <summary>
+	/// Runs on a thread-pool thread. The timer stops itself once the logon state or the socket is
+	/// lost, so heartbeats never go out on a dead session.
+	/// </summary>
+	private void OnHeartbeatTimer(object state)
+	{
+		try
+		{
+			if (connectionState.ty())
+			{
+				if (socketClient.HasPendingData())
+				{
+					socketClient.Send(commandWriter.BuildHeartbeat());
+					if (IsDebugEnabled())
+					{
+						ErrorLogger.aiq(StringTable.aht(-1547558922), GetSessionPath());
+					}
+					// Counts heartbeats sent. This is a plain read and write, so it is not atomic
+					// against other writers.
+					long num = GetCounter();
+					SetCounter(num + 1);
+				}
+				else
+				{
+					StopHeartbeat();
+					if (IsDebugEnabled())
+					{
+						ErrorLogger.aiq(StringTable.aht(-1547558941), GetSessionPath());
+					}
+				}
+			}
+			else
+			{
+				StopHeartbeat();
+				if (IsDebugEnabled())
+				{
+					ErrorLogger.aiq(StringTable.aht(-1547559106) + GetMode().ToString(), GetSessionPath());
+				}
+			}
+		}
+		catch (Exception ex)
+		{
+			StopHeartbeat();
+			ErrorLogger.aiq(ex, StringTable.aht(-1547559093), StringTable.aht(-1547559069), -1, true);
+		}
+	}
+
+	private void StopHeartbeat()
+	{
+		if (heartbeatTimer != null)
+		{
+			// Disarm before Dispose so no further callbacks are queued; a callback already running
+			// may still finish.
+			heartbeatTimer.Change(-1, -1);
+			heartbeatTimer.Dispose();
+			heartbeatTimer = null;
+		}
+	}
+
+	private void StartHeartbeat()
+	{
+		// Replaces any running timer so a repeated logon does not leave two timers sending
+		// heartbeats.
+		if (heartbeatTimer != null)
+		{
+			StopHeartbeat();
+		}
+		heartbeatTimer = new System.Threading.Timer(OnHeartbeatTimer, null, heartbeatInterval, heartbeatInterval);
+	}
+
+	private bool OpenSocket(int slot)
+	{
+		try
+		{
+			// The -1 passed as the last argument is handed through unchanged.
+			return socketClient.Connect(serverAddress, serverPort, connectOption, -1);
+		}
+		catch (SocketException ex)
+		{
+			// Socket error 10060 is WSAETIMEDOUT. A connection timeout is reported only as a false
+			// return, without an error log entry.
+			if (ex.ErrorCode != 10060)
+			{
+				ErrorLogger.aiq(ex, StringTable.aht(-1547559907), StringTable.aht(-1547559069), -1, true);
+			}
+			return false;
+		}
+		catch (Exception ex2)
+		{
+			ErrorLogger.aiq(ex2, StringTable.aht(-1547559907), StringTable.aht(-1547559069), -1, true);
+			return false;
+		}
+	}
+
+	/// <summary>
+	/// Returns an empty string on success, and otherwise a message text, including when the session
+	/// is not logged on or the send reports zero bytes.
+	/// </summary>
+	internal string SendCommand(byte command, string value)
+	{
+		try
+		{
+			if (connectionState.ty())
+			{
+				if (IsDebugEnabled())
+				{
+					ErrorLogger.aiq(string.Format(CultureInfo.CurrentCulture, StringTable.aht(-1547559933), command, value), StringTable.aht(-1547561285));
+				}
+				int num = socketClient.Send(commandWriter.BuildSendCommand(command, value));
+				if (IsDebugEnabled())
+				{
+					ErrorLogger.aiq(string.Format(CultureInfo.CurrentCulture, StringTable.aht(-1547559869), num), StringTable.aht(-1547561285));
+				}
+				if (num == 0)
+				{
+					return StringTable.aht(-1547559530);
+				}
+				return string.Empty;
+			}
+			return StringTable.aht(-1547559516);
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.aiq(ex, StringTable.aht(-1547559438), StringTable.aht(-1547559069), -1, true);
+			return ex.ToString();
+		}
+	}
+
+	/// <summary>
+	/// Order matters: the socket is closed first so the receive loop stops getting data, then
+	/// running is cleared and the thread joined. The history is saved in a separate try so a failed
+	/// disconnect still writes the file.
+	/// </summary>
+	internal void Shutdown()
+	{
+		try
+		{
+			if (socketClient.HasPendingData())
+			{
+				StopHeartbeat();
+				socketClient.Disconnect();
+			}
+			else if (!socketClient.IsSocketNull())
+			{
+				socketClient.Disconnect();
+			}
+			running = false;
+			// Join is skipped unless the thread is Running. A thread parked in Thread.Sleep
+			// reports WaitSleepJoin and is not joined; it exits after its sleep once it sees
+			// running is false.
+			if (receiveThread.ThreadState == ThreadState.Running)
+			{
+				if (IsDebugEnabled())
+				{
+					ErrorLogger.aiq(StringTable.aht(-1547559660), StringTable.aht(-1547561285));
+				}
+				receiveThread.Join();
+			}
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.aiq(ex, StringTable.aht(-1547559628), StringTable.aht(-1547559069), -1, true);
+		}
+		try
+		{
+			SaveConnectInfos();
+		}
+		catch (Exception ex2)
+		{
+			ErrorLogger.aiq(ex2, StringTable.aht(-1547559628), StringTable.aht(-1547559069), -1, true);
+		}
+	}
+
+	private void SaveConnectInfos()
+	{
+		// No file is written when no drop was recorded.
+		if (GetConnectInfos().Count > 0)
+		{
+			string filePath = BuildArchivePath();
+			GenericFunctions.SerializeObjectToXml(GetConnectInfos(), filePath);
+		}
+	}
+
+	/// <summary>
+	/// num records the last step reached, so the returned message shows where a failure happened. A
+	/// fresh SocketClient is made because a disconnected one is not reused, and the handlers and
+	/// packet assembler are reset so no partial frame or old sequence state carries over.
+	/// </summary>
+	internal string Reconnect(int slot)
+	{
+		int num = 0;
+		try
+		{
+			num = 1;
+			if (socketClient != null)
+			{
+				num = 2;
+				if (IsDebugEnabled())
+				{
+					ErrorLogger.aiq(StringTable.aht(-1547559648), StringTable.aht(-1547561285));
+				}
+				num = 3;
+				if (!socketClient.IsSocketNull())
+				{
+					num = 4;
+					socketClient.Disconnect();
+					num = 5;
+					if (IsDebugEnabled())
+					{
+						ErrorLogger.aiq(StringTable.aht(-1547559614), StringTable.aht(-1547561285));
+					}
+					num = 6;
+				}
+				else if (IsDebugEnabled())
+				{
+					ErrorLogger.aiq(StringTable.aht(-1547559574), StringTable.aht(-1547561285));
+				}
+				num = 7;
+				socketClient = null;
+				socketClient = new SocketClient(IsDebugEnabled());
+			}
+			else if (IsDebugEnabled())
+			{
+				ErrorLogger.aiq(StringTable.aht(-1547560235), StringTable.aht(-1547561285));
+			}
+			num = 8;
+			CreateHandlers();
+			num = 9;
+			if (IsDebugEnabled())
+			{
+				ErrorLogger.aiq(StringTable.aht(-1547560201), StringTable.aht(-1547561285));
+			}
+			num = 10;
+			packetAssembler.agc();
+			num = 11;
+			// Throws into the catch when there is no CurrentConnection, for example after a
+			// rejected logon cleared it.
+			return ConnectTo(CurrentConnection.apf(), CurrentConnection.tq(), CurrentConnection.tr(), slot);
+		}
+		catch (Exception ex)
+		{
+			return string.Format(CultureInfo.CurrentCulture, StringTable.aht(-1547560214), num, ex);
+		}
+	}
+
+	/// <summary>
+	/// Returns an empty string only when the logon frame was sent. If the socket already reports a
+	/// connection, nothing is sent and the initial message is returned. address is parsed as an
+	/// integer id, so text that is not a number ends in the catch.
+	/// </summary>
+	internal string ConnectTo(string name, string address, string password, int slot)
+	{
+		string result = StringTable.aht(-1547560391);
+		try
+		{
+			if (!socketClient.HasPendingData())
+			{
+				if (OpenSocket(slot))
+				{
+					if (receiveThread.ThreadState == ThreadState.Unstarted)
+					{
+						receiveThread.Start();
+					}
+					else if (IsDebugEnabled())
+					{
+						ErrorLogger.aiq(StringTable.aht(-1547560368) + receiveThread.ThreadState.ToString() + StringTable.aht(-1547560347), StringTable.aht(-1547561285));
+					}
+					if (socketClient.Send(commandWriter.BuildConnectCommand(name, Convert.ToInt32(address, CultureInfo.InvariantCulture), password)) == 0)
+					{
+						result = StringTable.aht(-1547559530);
+					}
+					else
+					{
+						// The connection counts as logged on only once a 2301 reply arrives in
+						// ReceiveLoop; here it is only recorded.
+						CurrentConnection = new ax(name, address, password);
+						result = string.Empty;
+					}
+				}
+				else
+				{
+					result = StringTable.aht(-1547560339) + Environment.NewLine + StringTable.aht(-1547560056) + Environment.NewLine + StringTable.aht(-1547559981);
+				}
+			}
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.aiq(ex, StringTable.aht(-1547560166), StringTable.aht(-1547559069), -1, true);
+			result = StringTable.aht(-1547560178) + ex.Message;
+		}
+		return result;
+	}
+
+	internal Task<string> ConnectAsync(string name, string address, string password, int slot)
+	{
+		return Task.Run(() => ConnectTo(name, address, password, slot));
+	}
+
+	/// <summary>
+	/// Maps a logon rejection code to text for the active segment. An unknown code gives an empty
+	/// string. The segments share most codes, but 16007 and 17106 map to different texts for CM.
+	/// </summary>
+	private string GetErrorText(short code)
+	{
+		if (GetMode() == RecordKind.CM)
+		{
+			switch (code)
+			{
+			case 1032:
+				return StringTable.aht(-1547560136);
+			case 15000:
+				return StringTable.aht(-1547560097);
+			case 16004:
+				return StringTable.aht(-1547560809);
+			case 16006:
+				return StringTable.aht(-1547560781);
+			case 16007:
+				return StringTable.aht(-1547560758);
+			case 16041:
+				return StringTable.aht(-1547560722);
+			case 16042:
+				return StringTable.aht(-1547560957);
+			case 16053:
+				return StringTable.aht(-1547560878);
+			case 16100:
+				return StringTable.aht(-1547560861);
+			case 16134:
+				return StringTable.aht(-1547560519);
+			case 16403:
+				return StringTable.aht(-1547560463);
+			case 16514:
+				return StringTable.aht(-1547560650);
+			case 16656:
+				return StringTable.aht(-1547560624);
+			case 16658:
+				return StringTable.aht(-1547560583);
+			case 17004:
+				return StringTable.aht(-1547565409);
+			case 17006:
+				return StringTable.aht(-1547565385);
+			case 17007:
+				return StringTable.aht(-1547565398);
+			case 17008:
+				return StringTable.aht(-1547565313);
+			case 19028:
+				return StringTable.aht(-1547565549);
+			case 19029:
+				return StringTable.aht(-1547565528);
+			case 17104:
+				return StringTable.aht(-1547565455);
+			case 16003:
+				return StringTable.aht(-1547565458);
+			case 16573:
+				return StringTable.aht(-1547565178);
+			case 17102:
+				return StringTable.aht(-1547565125);
+			case 17101:
+				return StringTable.aht(-1547565095);
+			case 17106:
+				return StringTable.aht(-1547565066);
+			}
+		}
+		else
+		{
+			if (GetMode() == RecordKind.FO)
+			{
+				switch (code)
+				{
+				case 15000:
+					return StringTable.aht(-1547560097);
+				case 16004:
+					return StringTable.aht(-1547560809);
+				case 16006:
+					return StringTable.aht(-1547560781);
+				case 16007:
+					return StringTable.aht(-1547565296);
+				case 16041:
+					return StringTable.aht(-1547560722);
+				case 16042:
+					return StringTable.aht(-1547560957);
+				case 16053:
+					return StringTable.aht(-1547560878);
+				case 16056:
+					return StringTable.aht(-1547565271);
+				case 16100:
+					return StringTable.aht(-1547560861);
+				case 16134:
+					return StringTable.aht(-1547560519);
+				case 16403:
+					return StringTable.aht(-1547560463);
+				case 16656:
+					return StringTable.aht(-1547560624);
+				case 16658:
+					return StringTable.aht(-1547560583);
+				case 17004:
+					return StringTable.aht(-1547565409);
+				case 17006:
+					return StringTable.aht(-1547565385);
+				case 17007:
+					return StringTable.aht(-1547565398);
+				case 17008:
+					return StringTable.aht(-1547565313);
+				case 19028:
+					return StringTable.aht(-1547565549);
+				case 19029:
+					return StringTable.aht(-1547565528);
+				case 17104:
+					return StringTable.aht(-1547565455);
+				case 16003:
+					return StringTable.aht(-1547565458);
+				case 16573:
+					return StringTable.aht(-1547565178);
+				case 17102:
+					return StringTable.aht(-1547565125);
+				case 17101:
+					return StringTable.aht(-1547565095);
+				case 17106:
+					return StringTable.aht(-1547565248);
+				}
+				return string.Empty;
+			}
+			if (GetMode() == RecordKind.CD)
+			{
+				switch (code)
+				{
+				case 15000:
+					return StringTable.aht(-1547560097);
+				case 16004:
+					return StringTable.aht(-1547560809);
+				case 16006:
+					return StringTable.aht(-1547560781);
+				case 16007:
+					return StringTable.aht(-1547565296);
+				case 16041:
+					return StringTable.aht(-1547560722);
+				case 16042:
+					return StringTable.aht(-1547560957);
+				case 16053:
+					return StringTable.aht(-1547560878);
+				case 16056:
+					return StringTable.aht(-1547565271);
+				case 16100:
+					return StringTable.aht(-1547560861);
+				case 16134:
+					return StringTable.aht(-1547560519);
+				case 16403:
+					return StringTable.aht(-1547560463);
+				case 16656:
+					return StringTable.aht(-1547560624);
+				case 16658:
+					return StringTable.aht(-1547560583);
+				case 17004:
+					return StringTable.aht(-1547565409);
+				case 17006:
+					return StringTable.aht(-1547565385);
+				case 17007:
+					return StringTable.aht(-1547565398);
+				case 17008:
+					return StringTable.aht(-1547565313);
+				case 19028:
+					return StringTable.aht(-1547565549);
+				case 19029:
+					return StringTable.aht(-1547565528);
+				case 17104:
+					return StringTable.aht(-1547565455);
+				case 16003:
+					return StringTable.aht(-1547565458);
+				case 16573:
+					return StringTable.aht(-1547565178);
+				case 17102:
+					return StringTable.aht(-1547565125);
+				case 17101:
+					return StringTable.aht(-1547565095);
+				case 17106:
+					return StringTable.aht(-1547565248);
+				}
+			}
+		}
+		return string.Empty;
+	}
+
+	/// <summary>
+	/// Polls the socket queue every 250 ms. Each pass dequeues everything that has arrived, then
+	/// reassembles frames and dispatches them by message code. Exceptions are logged with the step
+	/// number and the loop goes on; only running ends it.
+	/// </summary>
+	private void ReceiveLoop()
+	{
+		int num = -1;
+		try
+		{
+			while (running)
+			{
+				try
+				{
+					num = 0;
+					bool flag = true;
+					if (socketClient != null && !socketClient.GetPacketQueue().IsEmpty)
+					{
+						flag = false;
+					}
+					num = 1;
+					if (flag)
+					{
+						Thread.Sleep(250);
+						num = 2;
+						continue;
+					}
+					List<byte[]> list = new List<byte[]>();
+					num = 3;
+					if (IsDebugEnabled())
+					{
+						ErrorLogger.aiq(StringTable.aht(-1547565215), StringTable.aht(-1547561285));
+					}
+					num = 4;
+					while (!socketClient.GetPacketQueue().IsEmpty)
+					{
+						num = 5;
+						byte[] result = null;
+						if (socketClient.GetPacketQueue().TryDequeue(out result))
+						{
+							list.Add(result);
+						}
+						num = 6;
+					}
+					processing = true;
+					// Priority is raised once a backlog of 20 or more packets builds up and
+					// lowered again at 10 or fewer; between those counts it is left unchanged,
+					// which avoids flapping.
+					if (list.Count >= 20)
+					{
+						receiveThread.Priority = ThreadPriority.Highest;
+					}
+					else if (list.Count <= 10)
+					{
+						receiveThread.Priority = ThreadPriority.AboveNormal;
+					}
+					foreach (byte[] item in list)
+					{
+						List<byte[]> list2 = null;
+						try
+						{
+							num = 7;
+							list2 = packetAssembler.agc(item);
+							if (IsDebugEnabled())
+							{
+								ErrorLogger.aiq(StringTable.aht(-1547565926), StringTable.aht(-1547561285));
+							}
+						}
+						catch (Exception ex)
+						{
+							ErrorLogger.aiq(ex, StringTable.aht(-1547565889), StringTable.aht(-1547559069), -1, true);
+							// An assembly failure drops the rest of this batch. processing stays
+							// true until a later batch completes.
+							break;
+						}
+						foreach (byte[] item2 in list2)
+						{
+							// Frames shorter than 24 bytes cannot hold the 22-byte prefix that is
+							// stripped below plus a message code, so they are skipped.
+							if (item2.Length < 24)
+							{
+								continue;
+							}
+							byte[] array = item2.Skip(22).ToArray();
+							num = 8;
+							ushort num2 = recordParser.__n05cdaf632c4e21ff4f59ecc6(array);
+							num = 9;
+							if (IsDebugEnabled())
+							{
+								ErrorLogger.aiq(string.Format(CultureInfo.CurrentCulture, StringTable.aht(-1547565909), num2), StringTable.aht(-1547561285));
+							}
+							short num3 = (short)num2;
+							switch (num3)
+							{
+							// Code 2300 is the logon request's own code; it is ignored here.
+							case 2300:
+								break;
+							case 2301:
+								{
+									num = 10;
+									FileHeader header = recordParser.__n05cdaf632c4e21ff4f59ecc6(array);
+									num = 11;
+									short aft = header.aft;
+									// A zero status in the logon reply means success. Any other
+									// value is the rejection code passed to GetErrorText.
+									connectionState.ty(aft == 0);
+									num = 12;
+									if (connectionState.ty())
+									{
+										num = 13;
+										try
+										{
+											SetLastErrorCode((short)header.afr[0]);
+										}
+										catch (Exception ex2)
+										{
+											errorRaised?.Invoke(StringTable.aht(-1547565873), StringTable.aht(-1547565843) + ex2.Message);
+										}
+										connectionState.ty(DateTime.Now);
+										num = 14;
+										StartHeartbeat();
+										if (CurrentConnection != null)
+										{
+											CurrentConnection.tp(true);
+										}
+										connectionChanged?.Invoke(true, 0, string.Empty);
+									}
+									else
+									{
+										num = 15;
+										SetLastErrorCode((short)0);
+										connectionState.ty(bp.aik);
+										connectionState.ty(aft);
+										num = 16;
+										connectionState.tz(DateTime.Now);
+										StopHeartbeat();
+										// A rejected logon clears CurrentConnection, so Reconnect
+										// cannot run again until ConnectTo succeeds.
+										CurrentConnection = null;
+										connectionChanged?.Invoke(false, aft, GetErrorText(aft));
+										num = 17;
+									}
+									break;
+								}
+							case 2222:
+							case 2282:
+							case 2286:
+							case 2287:
+							case 2288:
+								{
+									num = 18;
+									ReportRecord arg = recordParser.__n05cdaf632c4e21ff4f59ecc6(array);
+									num = 19;
+									messageReceived?.Invoke((short)num2, arg);
+									break;
+								}
+							case 4506:
+							case 4507:
+								{
+									IndexHeader arg2 = recordParser.__n05cdaf632c4e21ff4f59ecc6(array);
+									responseReceived?.Invoke((short)num2, arg2);
+									break;
+								}
+							default:
+								errorRaised?.Invoke(StringTable.aht(-1547565889), string.Format(CultureInfo.CurrentCulture, StringTable.aht(-1547566075), num2));
+								break;
+							}
+						}
+					}
+					processing = false;
+				}
+				catch (ObjectDisposedException ex3)
+				{
+					// ObjectDisposedException is expected while Shutdown disposes the socket, so
+					// it is logged only if the loop was still meant to run.
+					if (running)
+					{
+						ErrorLogger.aiq(ex3, StringTable.aht(-1547565889), StringTable.aht(-1547559069), num, true);
+					}
+				}
+				catch (Exception ex4)
+				{
+					ErrorLogger.aiq(ex4, StringTable.aht(-1547565889), StringTable.aht(-1547559069), num, true);
+				}
+			}
+		}
+		catch (Exception ex5)
+		{
+			ErrorLogger.aiq(ex5, StringTable.aht(-1547565889), StringTable.aht(-1547559069), num, true);
+		}
+	}
+}
+/// <summary>
+/// Builds the outgoing frames for the FO segment. All numeric header fields are converted to
+/// network byte order.
+/// </summary>
+internal sealed class CommandWriter : bq
+{
+	private FrameBuilder frameBuilder;
+
+	private int connectId;
+
+	public CommandWriter()
+	{
+		frameBuilder = new FrameBuilder();
+		connectId = 0;
+	}
+
+	public byte[] BuildHeartbeat()
+	{
+		// Code 23506 with a 40-byte length is the heartbeat frame; it uses the id from the last
+		// logon.
+		return frameBuilder.BuildFrame(CreateHeader(23506, 40), 40);
+	}
+
+	public byte[] BuildConnectCommand(string name, int id, string password)
+	{
+		cv request = new cv();
+		// Name and password are space-padded or cut to fixed widths of 5 and 12 characters. For
+		// example "AB" becomes "AB   ".
+		request.akn = PadToChars(name, 5, string.Empty);
+		request.aki = NetworkByteOrder.ToNetworkOrder(id);
+		request.akk = PadToChars(password, 12, string.Empty);
+		request.akh = CreateHeader(2300, 278, id);
+		byte[] result = frameBuilder.BuildFrame(request, 278);
+		// Stored after the frame is built, so later heartbeats and commands carry this id.
+		connectId = id;
+		return result;
+	}
+
+	public byte[] BuildSendCommand(byte command, string value)
+	{
+		ab message = new ab();
+		if (value == StringTable.aht(-1547562137))
+		{
+			message.ob = new byte[8];
+		}
+		else
+		{
+			// The value is written as a big-endian 64-bit integer: BitConverter gives
+			// little-endian bytes on x86, and the reverse flips them. For example 1 becomes 00 00
+			// 00 00 00 00 00 01. Text that is not a number throws.
+			byte[] bytes = BitConverter.GetBytes(Convert.ToInt64(value)).Reverse().ToArray();
+			message.ob = bytes;
+		}
+		message.oa = CreateHeader(8000, 48);
+		// The command byte goes in the first byte of a fresh 2-byte field in the header.
+		message.oa.afr = new byte[2];
+		message.oa.afr[0] = command;
+		return frameBuilder.BuildFrame(message, 48);
+	}
+
+	private byte[] PadToBytes(string text, int length, string replacement)
+	{
+		text = text.PadRight(length);
+		if (replacement != string.Empty)
+		{
+			text = text.Replace(StringTable.aht(-1547566385), replacement);
+		}
+		// PadRight never shortens the text, so Substring is needed to cut longer input to the
+		// exact width.
+		text = text.Substring(0, length);
+		// UTF-8 can give more bytes than length for non-ASCII characters.
+		return Encoding.UTF8.GetBytes(text);
+	}
+
+	private char[] PadToChars(string text, int length, string replacement)
+	{
+		text = text.PadRight(length);
+		if (replacement != string.Empty)
+		{
+			text = text.Replace(StringTable.aht(-1547566385), replacement);
+		}
+		text = text.Substring(0, length);
+		return text.ToCharArray();
+	}
+
+	private FileHeader CreateHeader(short code, short length)
+	{
+		return CreateHeader(code, length, connectId);
+	}
+
+	private FileHeader CreateHeader(short code, short length, int id)
+	{
+		FileHeader result = new FileHeader();
+		result.afp = NetworkByteOrder.ToNetworkOrder(code);
+		result.afx = NetworkByteOrder.ToNetworkOrder(length);
+		result.afs = NetworkByteOrder.ToNetworkOrder(id);
+		return result;
+	}
+}
+internal sealed class SessionStateHolder
+{
+}
+internal sealed class ConnectionHelper
+{
+}
