@@ -356,7 +356,7 @@ internal sealed class DeviceSession
 		{
 		case RecordKind.CM:
 			recordParser = new PacketParser();
-			commandWriter = new cf();
+			commandWriter = new CommandWriter();
 			break;
 		case RecordKind.FO:
 			recordParser = new RecordReader();
@@ -364,7 +364,7 @@ internal sealed class DeviceSession
 			break;
 		case RecordKind.CD:
 			recordParser = new PageDeserializer();
-			commandWriter = new bb(IsDebugEnabled());
+			commandWriter = new CommandWriter();
 			break;
 		}
 	}
@@ -935,7 +935,7 @@ internal sealed class DeviceSession
 							}
 							byte[] array = item2.Skip(22).ToArray();
 							num = 8;
-							ushort num2 = recordParser.__n05cdaf632c4e21ff4f59ecc6(array);
+							ushort num2 = recordParser.ReadLength(array);
 							num = 9;
 							if (IsDebugEnabled())
 							{
@@ -950,9 +950,9 @@ internal sealed class DeviceSession
 							case 2301:
 								{
 									num = 10;
-									FileHeader header = recordParser.__n05cdaf632c4e21ff4f59ecc6(array);
+									FileHeader header = recordParser.ParseFileHeader(array);
 									num = 11;
-									short aft = header.aft;
+									short aft = header.ErrorCode;
 									// A zero status in the logon reply means success. Any other
 									// value is the rejection code passed to GetErrorText.
 									connectionState.ty(aft == 0);
@@ -962,7 +962,7 @@ internal sealed class DeviceSession
 										num = 13;
 										try
 										{
-											SetLastErrorCode((short)header.afr[0]);
+											SetLastErrorCode((short)header.AlphaChar[0]);
 										}
 										catch (Exception ex2)
 										{
@@ -1001,7 +1001,7 @@ internal sealed class DeviceSession
 							case 2288:
 								{
 									num = 18;
-									ReportRecord arg = recordParser.__n05cdaf632c4e21ff4f59ecc6(array);
+									ReportRecord arg = recordParser.ParseRecord(array);
 									num = 19;
 									messageReceived?.Invoke((short)num2, arg);
 									break;
@@ -1009,7 +1009,7 @@ internal sealed class DeviceSession
 							case 4506:
 							case 4507:
 								{
-									IndexHeader arg2 = recordParser.__n05cdaf632c4e21ff4f59ecc6(array);
+									IndexHeader arg2 = recordParser.ParseIndexHeader(array);
 									responseReceived?.Invoke((short)num2, arg2);
 									break;
 								}
@@ -1097,8 +1097,8 @@ internal sealed class CommandWriter : bq
 		}
 		message.oa = CreateHeader(8000, 48);
 		// The command byte goes in the first byte of a fresh 2-byte field in the header.
-		message.oa.afr = new byte[2];
-		message.oa.afr[0] = command;
+		message.oa.AlphaChar = new byte[2];
+		message.oa.AlphaChar[0] = command;
 		return frameBuilder.BuildFrame(message, 48);
 	}
 
@@ -1135,9 +1135,9 @@ internal sealed class CommandWriter : bq
 	private FileHeader CreateHeader(short code, short length, int id)
 	{
 		FileHeader result = new FileHeader();
-		result.afp = NetworkByteOrder.ToNetworkOrder(code);
-		result.afx = NetworkByteOrder.ToNetworkOrder(length);
-		result.afs = NetworkByteOrder.ToNetworkOrder(id);
+		result.TransactionCode = NetworkByteOrder.ToNetworkOrder(code);
+		result.MessageLength = NetworkByteOrder.ToNetworkOrder(length);
+		result.TraderId = NetworkByteOrder.ToNetworkOrder(id);
 		return result;
 	}
 }

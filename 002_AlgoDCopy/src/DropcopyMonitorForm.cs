@@ -289,13 +289,13 @@ public sealed class DropcopyMonitorForm : Form, AgentState
                     // In notification mode the write counter starts at 0. Otherwise it continues
                     // from today's saved TotalWritesToFile.
                     AppConfig.SetRouteTable(new TradeLogWriter(txtFilePath.Text, AppConfig.GetServerAddress(), AppConfig.GetStartDate(), GetSelectedLogLevel(), chkAutoRetry.Checked, chkTrace.Checked,
-                        chkCompression.Checked, AppConfig.IsHeartbeatEnabled(), AppConfig.IsEncryptionEnabled(), AppConfig.GetBatchSize(), AppConfig.GetTimeoutSeconds(), AppConfig.IsNotificationEnabled() ? 0 : stats.TotalWritesToFile, AppConfig.IsFilterEnabled(), AppConfig.GetWindowSize(), AppConfig.GetRefreshSeconds(), AppConfig.GetSessionState().GetSessionType(), AppConfig.GetTalkServerUrl(), AppConfig.IsReconnectEnabled(), AppConfig.IsSyncEnabled()));
+                        chkCompression.Checked, AppConfig.IsHeartbeatEnabled(), AppConfig.IsEncryptionEnabled(), AppConfig.GetBatchSize(), AppConfig.GetTimeoutSeconds(), AppConfig.IsNotificationEnabled() ? 0 : stats.TotalWritesToFile, AppConfig.IsFilterEnabled(), AppConfig.GetWindowSize(), AppConfig.GetRefreshSeconds(), AppConfig.GetSessionState().GetMode(), AppConfig.GetTalkServerUrl(), AppConfig.IsReconnectEnabled(), AppConfig.IsSyncEnabled()));
                     // Subscription order matters: the writer queues the record first, then the
                     // form reacts, then the route table records it. Reset removes these same three
                     // handlers.
-                    AppConfig.GetSessionState().Subscribe(new ChangeHandler(AppConfig.GetRouteTable().EnqueueEntry));
-                    AppConfig.GetSessionState().Subscribe(new ChangeHandler(OnRecordReceived));
-                    AppConfig.GetSessionState().Subscribe(new ChangeHandler(routeTable.HandleRecord));
+                    AppConfig.GetSessionState().AddMessageReceived(new ChangeHandler(AppConfig.GetRouteTable().EnqueueEntry));
+                    AppConfig.GetSessionState().AddMessageReceived(new ChangeHandler(OnRecordReceived));
+                    AppConfig.GetSessionState().AddMessageReceived(new ChangeHandler(routeTable.HandleRecord));
                     // While the writer exists its file path is fixed, so the path box and the
                     // browse button are locked.
                     btnBrowse.Enabled = txtFilePath.Enabled = false;
@@ -315,11 +315,11 @@ public sealed class DropcopyMonitorForm : Form, AgentState
                         // passed on open. Without one, the fixed default value is passed.
                         if (AppConfig.IsConnectionLimitless() && routeTable.GetRoutes().ContainsKey(sessionNo))
                         {
-                            error = AppConfig.GetSessionState().OpenSession(Convert.ToByte(sessionNo), routeTable.GetRoutes()[sessionNo].ToString()); ;
+                            error = AppConfig.GetSessionState().SendCommand(Convert.ToByte(sessionNo), routeTable.GetRoutes()[sessionNo].ToString()); ;
                         }
                         else
                         {
-                            error = AppConfig.GetSessionState().OpenSession(Convert.ToByte(sessionNo), StringTable.Get(-1547562137));
+                            error = AppConfig.GetSessionState().SendCommand(Convert.ToByte(sessionNo), StringTable.Get(-1547562137));
                         }
 
                         if (error != string.Empty)
@@ -357,11 +357,11 @@ public sealed class DropcopyMonitorForm : Form, AgentState
                     byte sessionId = Convert.ToByte(txtSessionNo.Text);
                     if (AppConfig.IsConnectionLimitless() && routeTable.GetRoutes().ContainsKey(sessionId))
                     {
-                        AppConfig.GetSessionState().OpenSession(sessionId, routeTable.GetRoutes()[sessionId].ToString()); ;
+                        AppConfig.GetSessionState().SendCommand(sessionId, routeTable.GetRoutes()[sessionId].ToString()); ;
                     }
                     else
                     {
-                        AppConfig.GetSessionState().OpenSession(sessionId, StringTable.Get(-1547562137));
+                        AppConfig.GetSessionState().SendCommand(sessionId, StringTable.Get(-1547562137));
                     }
                     if (message == string.Empty)
                     {
@@ -389,7 +389,7 @@ public sealed class DropcopyMonitorForm : Form, AgentState
         {
             // Reopens the record's session with the record value as its argument. Any non-empty
             // result is shown as an error.
-            string error = AppConfig.GetSessionState().OpenSession(Convert.ToByte(sessionNo), record.Value.ToString());
+            string error = AppConfig.GetSessionState().SendCommand(Convert.ToByte(sessionNo), record.Value.ToString());
             if (error != string.Empty)
             {
                 MessageBox.Show(StringTable.Get(11604831) + error, StringTable.Get(11604199),
@@ -418,18 +418,18 @@ public sealed class DropcopyMonitorForm : Form, AgentState
                         lblTitle.Text = StringTable.Get(-1547544633);
                         btnFolderSettings.Visible = true;
                     }
-                    lblTitle.Text += string.Format(StringTable.Get(-1547554574), AppConfig.GetSessionState().GetSessionType());
+                    lblTitle.Text += string.Format(StringTable.Get(-1547554574), AppConfig.GetSessionState().GetMode());
                     Text = lblTitle.Text;
                     // Adding the session type to the prefix keeps file names for different session
                     // types apart.
-                    filePrefix = StringTable.Get(-1547553782) + AppConfig.GetSessionState().GetSessionType().ToString();
+                    filePrefix = StringTable.Get(-1547553782) + AppConfig.GetSessionState().GetMode().ToString();
                 }
                 else
                 {
                     filePrefix = StringTable.Get(-1547554585);
                 }
 
-                AppConfig.GetSessionState().Subscribe(new ConnectionNotifier(OnSessionConnected));
+                AppConfig.GetSessionState().AddConnectionChanged(new ConnectionNotifier(OnSessionConnected));
             }
             catch (Exception ex)
             {
@@ -454,7 +454,7 @@ public sealed class DropcopyMonitorForm : Form, AgentState
             // stays empty.
             if (AppConfig.GetSessionState() != null && AppConfig.GetSessionState().IsConnected())
             {
-                txtMaxSessionNo.Text = AppConfig.GetSessionState().GetMaxSessionNo().ToString();
+                txtMaxSessionNo.Text = AppConfig.GetSessionState().GetLastErrorCode().ToString();
                 txtSessionNo.Text = StringTable.Get(-1547562963);
 
             }
@@ -463,7 +463,7 @@ public sealed class DropcopyMonitorForm : Form, AgentState
             txtBrokerId.Text = AppConfig.GetHostName();
             // The Cm level is offered only for CM sessions, so a saved Cm level on another session
             // type falls back to the default button.
-            rdoLevelCm.Visible = AppConfig.GetSessionState().GetSessionType() == RecordKind.CM;
+            rdoLevelCm.Visible = AppConfig.GetSessionState().GetMode() == RecordKind.CM;
             if (rdoLevelB.Visible && AppConfig.GetLogLevel() == StringTable.Get(-1547564210))
             {
                 rdoLevelB.Checked = true;
@@ -508,9 +508,9 @@ public sealed class DropcopyMonitorForm : Form, AgentState
             RefreshRunInfoSafe();
             // The last disconnect label shows the latest time in the saved connect log. It is
             // skipped when there is no log file.
-            if (File.Exists(AppConfig.GetSessionState().GetConnectLogPath()))
+            if (File.Exists(AppConfig.GetSessionState().BuildArchivePath()))
             {
-                DateTime lastConnect = TelbeVex.GenericFunctions.DeSerializeObjectFromXML<List<AlgoDCopy.Classes.ConnectInfo>>(AppConfig.GetSessionState().GetConnectLogPath()).Max(delegate (AlgoDCopy.Classes.ConnectInfo info)
+                DateTime lastConnect = TelbeVex.GenericFunctions.DeSerializeObjectFromXML<List<AlgoDCopy.Classes.ConnectInfo>>(AppConfig.GetSessionState().BuildArchivePath()).Max(delegate (AlgoDCopy.Classes.ConnectInfo info)
                 {
                     return info.Time;
                 });
@@ -556,7 +556,7 @@ public sealed class DropcopyMonitorForm : Form, AgentState
             txtAccountId.Text = AppConfig.GetAccountId();
             txtUserName.Text = AppConfig.GetUserName();
             txtPassword.Text = AppConfig.GetPassword();
-            txtSessionType.Text = AppConfig.GetSessionState().GetSessionType().ToString();
+            txtSessionType.Text = AppConfig.GetSessionState().GetMode().ToString();
         }
         catch (Exception ex)
         {
@@ -614,9 +614,9 @@ public sealed class DropcopyMonitorForm : Form, AgentState
                 {
                     // Each new delegate wraps the same method and target as the ones added in
                     // Start, so these unsubscribe calls remove those handlers.
-                    AppConfig.GetSessionState().Unsubscribe(new ChangeHandler(AppConfig.GetRouteTable().EnqueueEntry));
-                    AppConfig.GetSessionState().Unsubscribe(new ChangeHandler(OnRecordReceived));
-                    AppConfig.GetSessionState().Unsubscribe(new ChangeHandler(routeTable.HandleRecord));
+                    AppConfig.GetSessionState().RemoveMessageReceived(new ChangeHandler(AppConfig.GetRouteTable().EnqueueEntry));
+                    AppConfig.GetSessionState().RemoveMessageReceived(new ChangeHandler(OnRecordReceived));
+                    AppConfig.GetSessionState().RemoveMessageReceived(new ChangeHandler(routeTable.HandleRecord));
                     AppConfig.SetRouteTable(null);
 
                 }
@@ -677,7 +677,7 @@ public sealed class DropcopyMonitorForm : Form, AgentState
                     // The order is: log out, stop the writer, save routes, stop the timers, then
                     // flush the logs. This way no new records or heartbeat lines arrive while the
                     // logs are being written.
-                    AppConfig.GetSessionState().Logout();
+                    AppConfig.GetSessionState().Shutdown();
                 }
 
                 stage = 2;
@@ -791,7 +791,7 @@ public sealed class DropcopyMonitorForm : Form, AgentState
             }
             if (AppConfig.GetSessionState() != null)
             {
-                ExtendWin.SetTextSafe(lblServerTime, AppConfig.GetSessionState().GetServerTime());
+                ExtendWin.SetTextSafe(lblServerTime, AppConfig.GetSessionState().GetConnectionDescription());
             }
         }
         catch (Exception ex)
@@ -1013,7 +1013,7 @@ public sealed class DropcopyMonitorForm : Form, AgentState
         {
             if (success)
             {
-                MessageBox.Show(string.Format(StringTable.Get(-1547551713), AppConfig.GetSessionState().GetSessionType()), StringTable.Get(-1547551701), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format(StringTable.Get(-1547551713), AppConfig.GetSessionState().GetMode()), StringTable.Get(-1547551701), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 stage = 1;
                 TelbeVex.GenericFunctions.UpdateExeConfig(StringTable.Get(-1547559271), TelbeVex.ExtensionMethod.ToInvariantFormat(DateTime.Now, StringTable.Get(-1547561772)));
                 // The count is read from the config and increased by one, so it goes up once per
@@ -1102,11 +1102,11 @@ public sealed class DropcopyMonitorForm : Form, AgentState
             if (AppConfig.GetSessionState() != null)
             {
                 List<AlgoDCopy.Classes.ConnectInfo> connections = new List<AlgoDCopy.Classes.ConnectInfo>();
-                if (File.Exists(AppConfig.GetSessionState().GetConnectLogPath()))
+                if (File.Exists(AppConfig.GetSessionState().BuildArchivePath()))
                 {
-                    connections.AddRange(TelbeVex.GenericFunctions.DeSerializeObjectFromXML<List<AlgoDCopy.Classes.ConnectInfo>>(AppConfig.GetSessionState().GetConnectLogPath()));
+                    connections.AddRange(TelbeVex.GenericFunctions.DeSerializeObjectFromXML<List<AlgoDCopy.Classes.ConnectInfo>>(AppConfig.GetSessionState().BuildArchivePath()));
                 }
-                connections.AddRange(AppConfig.GetSessionState().GetConnectHistory());
+                connections.AddRange(AppConfig.GetSessionState().GetConnectInfos());
                 if (connections.Count > 0)
                 {
                     ConnectionsForm connectionsForm = new ConnectionsForm();

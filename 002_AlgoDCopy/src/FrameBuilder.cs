@@ -24,9 +24,9 @@ internal sealed class FrameBuilder {
 	/// </summary>
 	internal FileHeader CreateNetworkValue(short first, short second, int third) {
 		return new FileHeader {
-			afp = NetworkByteOrder.ToNetworkOrder(first),
-			afx = NetworkByteOrder.ToNetworkOrder(second),
-			afs = NetworkByteOrder.ToNetworkOrder(third)
+			TransactionCode = NetworkByteOrder.ToNetworkOrder(first),
+			MessageLength = NetworkByteOrder.ToNetworkOrder(second),
+			TraderId = NetworkByteOrder.ToNetworkOrder(third)
 		};
 	}
 

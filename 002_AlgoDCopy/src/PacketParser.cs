@@ -19,7 +19,7 @@ internal sealed class PacketParser : IRecordParser
     public FileHeader ParseFileHeader(byte[] data)
     {
         FileHeader result = default(FileHeader);
-        result.aft = -1;
+        result.ErrorCode = -1;
         // The 276 test is subsumed by the 40 test, so any input of at least 40 bytes is accepted.
         if (data.Length >= 276 || data.Length >= 40)
         {
@@ -68,7 +68,7 @@ internal sealed class PacketParser : IRecordParser
                         result.Timestamp = NetworkByteOrder.ToHostOrder(binaryReader.ReadInt32());
                         result.Route.Bytes = binaryReader.ReadBytes(BitFlags.FlagByteCount);
                         // Venue is allocated empty here; no bytes are read from the stream for it.
-                        result.Venue.aib = new byte[ArraySizes.aia];
+                        result.Venue.Data = new byte[ArraySizes.VenueLength];
                         result.Bid = NetworkByteOrder.ToHostOrder(binaryReader.ReadInt32());
                         result.Ask = NetworkByteOrder.ToHostOrder(binaryReader.ReadInt32());
                         result.BidSize = NetworkByteOrder.ToHostOrder(binaryReader.ReadInt32());
@@ -81,12 +81,12 @@ internal sealed class PacketParser : IRecordParser
                         result.Priority = 0;
                         result.Category = 0;
                         result.Source = new CategoryInfo();
-                        result.Source.aem = ReadString(binaryReader, 10);
-                        result.Source.ael = ReadString(binaryReader, 2);
-                        result.Source.aen = 0;
-                        result.Source.aep = string.Empty;
-                        result.Source.aeo = 0;
-                        result.Source.aeq = 0;
+                        result.Source.Symbol = ReadString(binaryReader, 10);
+                        result.Source.InstrumentName = ReadString(binaryReader, 2);
+                        result.Source.ExpiryDate = 0;
+                        result.Source.OptionType = string.Empty;
+                        result.Source.StrikePrice = 0;
+                        result.Source.Revision = 0;
                         // Reads and discards one char to stay aligned with the wire layout.
                         binaryReader.ReadChar();
                         result.Mode = ' ';
@@ -105,7 +105,7 @@ internal sealed class PacketParser : IRecordParser
                         result.Reference = new string('0', 10);
                         result.Label = new string('0', 12);
                         result.Description = new string('0', 12);
-                        result.Region.aet = 0;
+                        result.Region.Value = 0;
                         result.Tier = ' ';
                         result.Grade = ' ';
                         result.Rank = ' ';
@@ -160,15 +160,15 @@ internal sealed class PacketParser : IRecordParser
     {
         return new FileHeader
         {
-            afp = NetworkByteOrder.ToHostOrder(reader.ReadInt16()),
-            afq = NetworkByteOrder.ToHostOrder(reader.ReadInt32()),
-            afr = reader.ReadBytes(2).Reverse().ToArray(),
-            afs = NetworkByteOrder.ToHostOrder(reader.ReadInt32()),
-            aft = NetworkByteOrder.ToHostOrder(reader.ReadInt16()),
-            afu = reader.ReadBytes(8),
-            afv = reader.ReadBytes(8),
-            afw = reader.ReadBytes(8),
-            afx = NetworkByteOrder.ToHostOrder(reader.ReadInt16())
+            TransactionCode = NetworkByteOrder.ToHostOrder(reader.ReadInt16()),
+            LogTime = NetworkByteOrder.ToHostOrder(reader.ReadInt32()),
+            AlphaChar = reader.ReadBytes(2).Reverse().ToArray(),
+            TraderId = NetworkByteOrder.ToHostOrder(reader.ReadInt32()),
+            ErrorCode = NetworkByteOrder.ToHostOrder(reader.ReadInt16()),
+            TimeStamp = reader.ReadBytes(8),
+            TimeStamp1 = reader.ReadBytes(8),
+            TimeStamp2 = reader.ReadBytes(8),
+            MessageLength = NetworkByteOrder.ToHostOrder(reader.ReadInt16())
         };
     }
 

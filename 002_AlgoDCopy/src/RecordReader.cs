@@ -12,7 +12,7 @@ internal sealed class RecordReader :
 
 
 
-    public ushort ReadBigEndianUInt16(byte[] data) {
+    public ushort ReadLength(byte[] data) {
         if (data.Length > 2) {
 
             if (BitConverter.IsLittleEndian) {
@@ -40,7 +40,7 @@ internal sealed class RecordReader :
 
         // Stays -1 only if the header is never read, but every failing path throws, so callers
         // never see this value.
-        item.aft = -1;
+        item.ErrorCode = -1;
 
         if (data.Length >= 234 ||
             data.Length >= 40) {
@@ -88,7 +88,7 @@ internal sealed class RecordReader :
     /// Fields are read strictly in wire order. Inserting, removing or resizing one field misaligns
     /// every later field.
     /// </summary>
-    public ReportRecord ParseReportRecord(byte[] data) {
+    public ReportRecord ParseRecord(byte[] data) {
 
         ReportRecord item = new ReportRecord();
 
@@ -138,10 +138,10 @@ internal sealed class RecordReader :
                             item.Timestamp
                             = NetworkByteOrder.ToHostOrder(reader.ReadInt32());
 
-                            // The width comes from ArraySizes.aia, so this field's size is set
+                            // The width comes from ArraySizes.VenueLength, so this field's size is set
                             // outside this method.
-                            item.Venue.aib
-                         = reader.ReadBytes(ArraySizes.aia);
+                            item.Venue.Data
+                         = reader.ReadBytes(ArraySizes.VenueLength);
                             item.Bid
                             = NetworkByteOrder.ToHostOrder(reader.ReadInt32());
 
@@ -195,7 +195,7 @@ internal sealed class RecordReader :
                             item.Description
                              = ReadString(reader, 12);
 
-                            item.Region.aet = reader.ReadByte();
+                            item.Region.Value = reader.ReadByte();
 
                             item.Tier = reader.ReadChar();
                             item.Grade = reader.ReadChar();
@@ -277,68 +277,68 @@ internal sealed class RecordReader :
                         = new BinaryReader(ms)) {
                         try {
 
-                            item.aex
+                            item.Header
                              = ReadFileHeader(reader);
 
-                            item.aey
+                            item.ReasonCode
                            = NetworkByteOrder.ToHostOrder(reader.ReadInt16());
 
-                            item.aez
+                            item.EventTime
                              = NetworkByteOrder.ToNetworkOrderLong(reader.ReadInt64());
 
 
-                            item.afa
+                            item.Token
                              = NetworkByteOrder.ToHostOrder(reader.ReadInt32());
 
 
 
                             // Passed by ref so the nested struct is filled in place rather than
                             // filled as a copy.
-                            ReadCategoryInfo(reader, ref item.afb);
+                            ReadCategoryInfo(reader, ref item.Category);
 
-                            item.afc
+                            item.FirstValue
                             = NetworkByteOrder.ToHostOrder(reader.ReadInt32());
 
 
-                            item.afd
+                            item.SecondValue
                             = NetworkByteOrder.ToHostOrder(reader.ReadInt32());
 
-                            item.afe
+                            item.Series
                              = ReadString(reader, 5);
 
-                            item.aff
+                            item.Indicator
 
          = reader.ReadChar();
 
 
 
-                            item.afg
+                            item.MarketType
                              = NetworkByteOrder.ToHostOrder(reader.ReadInt16());
 
 
-                            item.afh
+                            item.BookType
 
                                = NetworkByteOrder.ToHostOrder(reader.ReadInt16());
 
 
-                            item.afi
+                            item.Amount
 
                              = NetworkByteOrder.ToHostOrder(reader.ReadInt32());
 
 
-                            item.afj
+                            item.FlagA
          = reader.ReadChar();
 
 
-                            item.afk = reader.ReadChar();
-                            item.afl = reader.ReadChar();
+                            item.FlagB = reader.ReadChar();
+                            item.FlagC = reader.ReadChar();
 
 
-                            item.afm
+                            item.Name
                              = ReadString(reader, 12);
-                            item.afn
+                            item.FlagD
                         = reader.ReadChar();
-                            item.afo
+                            item.FlagE
                     = reader.ReadChar();
 
                         }
@@ -384,16 +384,16 @@ internal sealed class RecordReader :
     /// </summary>
     private void ReadCategoryInfo(BinaryReader reader, ref CategoryInfo item) {
 
-        item.ael = ReadString(reader, 6);
+        item.InstrumentName = ReadString(reader, 6);
 
-        item.aem = ReadString(reader, 10);
-        item.aen =
+        item.Symbol = ReadString(reader, 10);
+        item.ExpiryDate =
             NetworkByteOrder.ToHostOrder(reader.ReadInt32()); //actual value
 
-        item.aeo =
+        item.StrikePrice =
         NetworkByteOrder.ToHostOrder(reader.ReadInt32()); //actual value
 
-        item.aep =
+        item.OptionType =
             ReadString(reader, 2);
 
 
@@ -402,7 +402,7 @@ internal sealed class RecordReader :
 
 
 
-        item.aeq = NetworkByteOrder.ToHostOrder(reader.ReadInt16());
+        item.Revision = NetworkByteOrder.ToHostOrder(reader.ReadInt16());
     }
 
     /// <summary>
@@ -414,19 +414,19 @@ internal sealed class RecordReader :
 
 
 
-        result.afp =
+        result.TransactionCode =
             NetworkByteOrder.ToHostOrder(reader.ReadInt16());
-        result.afq =
+        result.LogTime =
         NetworkByteOrder.ToHostOrder(reader.ReadInt32());
         // These two bytes are kept raw, with no byte-order conversion.
-        result.afr = reader.ReadBytes(2).ToArray();//Convert To Array 2Byte
-        result.afs = NetworkByteOrder.ToHostOrder(reader.ReadInt32());
-        result.aft = NetworkByteOrder.ToHostOrder(reader.ReadInt16());
+        result.AlphaChar = reader.ReadBytes(2).ToArray();//Convert To Array 2Byte
+        result.TraderId = NetworkByteOrder.ToHostOrder(reader.ReadInt32());
+        result.ErrorCode = NetworkByteOrder.ToHostOrder(reader.ReadInt16());
         // The next three 8-byte blocks are kept as raw bytes and not interpreted.
-        result.afu = reader.ReadBytes(8); //buffer
-        result.afv = reader.ReadBytes(8); //buffer
-        result.afw = reader.ReadBytes(8); //buffer
-        result.afx = NetworkByteOrder.ToHostOrder(reader.ReadInt16());
+        result.TimeStamp = reader.ReadBytes(8); //buffer
+        result.TimeStamp1 = reader.ReadBytes(8); //buffer
+        result.TimeStamp2 = reader.ReadBytes(8); //buffer
+        result.MessageLength = NetworkByteOrder.ToHostOrder(reader.ReadInt16());
 
         return result;
     }

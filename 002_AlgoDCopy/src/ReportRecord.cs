@@ -113,6 +113,11 @@ public struct ReportRecord {
 	}
 
 	/// <summary>
+	/// The value a stream is resumed from: the header's TimeStamp1 as a big-endian number.
+	/// </summary>
+	public long Value => NetworkByteOrder.ToHostOrderLong(BitConverter.ToInt64(Header.TimeStamp1, 0));
+
+	/// <summary>
 	/// Writes fields in a fixed column order, each followed by the separator except the last. Side,
 	/// Tier, Rank, Priority, Version, Retries, Offset, Description, Label, Payload and the detail
 	/// are not written.
@@ -124,6 +129,6 @@ public struct ReportRecord {
 		long ratioValue = Convert.ToInt64(Ratio);
 		// Header bytes are joined into one field. Timestamp and AskSize go through the same
 		// conversion, while the other numbers are written raw. A null Code throws here.
-		return string.Format(StringTable.aht(-1547561851), string.Join<byte>(StringTable.aht(-1547565717), Header.afv), sep, Sequence, sep, Symbol, sep) + string.Format(StringTable.aht(-1547566919), Quantity, sep, Account, sep, Flags, sep, Price, sep, Volume, sep) + string.Format(StringTable.aht(-1547561851), Level, sep, Depth, sep, ErrorLogger.aiq(Timestamp, false, true), sep) + string.Format(StringTable.aht(-1547566919), Venue.aic(StringTable.aht(-1547566906)), sep, Bid, sep, Ask, sep, BidSize, sep, ErrorLogger.aiq(AskSize, false, true), sep) + string.Format(StringTable.aht(-1547566898), Status, sep, new string(Code), sep, Batch, sep, Token, sep) + string.Format(StringTable.aht(-1547566867), Comment, sep, Category, sep, Source.aer(StringTable.aht(-1547566906)), sep, Mode, sep, Kind, sep, Channel, sep) + string.Format(StringTable.aht(-1547561851), Group, sep, Reference, sep, Region.aeu(StringTable.aht(-1547566906)), sep) + string.Format(StringTable.aht(-1547567054), Grade, sep, Notes, sep, Owner, sep, Weight, sep, Limit, sep, Stamp, sep, ratioValue);
+		return string.Format(StringTable.aht(-1547561851), string.Join<byte>(StringTable.aht(-1547565717), Header.TimeStamp1), sep, Sequence, sep, Symbol, sep) + string.Format(StringTable.aht(-1547566919), Quantity, sep, Account, sep, Flags, sep, Price, sep, Volume, sep) + string.Format(StringTable.aht(-1547561851), Level, sep, Depth, sep, ErrorLogger.aiq(Timestamp, false, true), sep) + string.Format(StringTable.aht(-1547566919), Venue.aic(StringTable.aht(-1547566906)), sep, Bid, sep, Ask, sep, BidSize, sep, ErrorLogger.aiq(AskSize, false, true), sep) + string.Format(StringTable.aht(-1547566898), Status, sep, new string(Code), sep, Batch, sep, Token, sep) + string.Format(StringTable.aht(-1547566867), Comment, sep, Category, sep, Source.aer(StringTable.aht(-1547566906)), sep, Mode, sep, Kind, sep, Channel, sep) + string.Format(StringTable.aht(-1547561851), Group, sep, Reference, sep, Region.aeu(StringTable.aht(-1547566906)), sep) + string.Format(StringTable.aht(-1547567054), Grade, sep, Notes, sep, Owner, sep, Weight, sep, Limit, sep, Stamp, sep, ratioValue);
 	}
 }

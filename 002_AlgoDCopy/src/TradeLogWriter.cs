@@ -817,7 +817,7 @@ internal sealed class TradeLogWriter
 									WriteEntry(0, entry);
 								}
 								num2 = 2;
-								lastOutput = string.Join(StringTable.aht(-1547565717), entry.Header.afv);
+								lastOutput = string.Join(StringTable.aht(-1547565717), entry.Header.TimeStamp1);
 								startDate = DateTime.Now;
 								num2 = 3;
 								queue.TryDequeue(out entry);
@@ -882,15 +882,15 @@ internal sealed class TradeLogWriter
 		}
 		if (GetFormatName() == StringTable.aht(-1547564488))
 		{
-			DateTime date = ErrorLogger.aiq(record.Source.aen);
+			DateTime date = ErrorLogger.aiq(record.Source.ExpiryDate);
 			string text3 = ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Batch), StringTable.aht(-1547564512)).ToUpper();
-			string text4 = record.Source.ael.Trim();
+			string text4 = record.Source.InstrumentName.Trim();
 			string text5 = StringTable.aht(-1547562137);
 			// The extra field is filled only when the trimmed source text is longer than 3
 			// characters and its first three letters, in upper case, match the marker string.
 			if (text4.Length > 3 && text4.Substring(0, 3).ToUpper() == StringTable.aht(-1547564453))
 			{
-				text5 = ErrorLogger.aiq(record.Source.aeo, false, true);
+				text5 = ErrorLogger.aiq(record.Source.StrikePrice, false, true);
 			}
 			string text6 = string.Empty;
 			if (record.Channel == '1')
@@ -929,15 +929,15 @@ internal sealed class TradeLogWriter
 			{
 				text6 = StringTable.aht(-1547564107);
 			}
-			text = string.Format(StringTable.aht(-1547564098), record.Ask, tFR, tFR, text4, tFR) + record.Source.aem.Trim() + tFR + ExtensionMethod.ToInvariantFormat(date, StringTable.aht(-1547559014)).ToUpper() + tFR + text5 + tFR + record.Source.aep.Trim() + tFR + record.Source.aem.Trim() + ExtensionMethod.ToInvariantFormat(date, StringTable.aht(-1547564074)).ToUpper() + text5 + record.Source.aep.Trim() + tFR + StringTable.aht(-1547562963) + tFR + string.Format(StringTable.aht(-1547564070), text6, tFR, tFR, record.Account, tFR, tFR, record.Flags, tFR, record.BidSize, tFR, ErrorLogger.aiq(record.AskSize, false, true), tFR) + string.Format(StringTable.aht(-1547564055), tFR, record.Symbol, tFR, record.Quantity, tFR, (record.Mode != 'O') ? StringTable.aht(-1547564274) : StringTable.aht(-1547564238), tFR) + string.Format(StringTable.aht(-1547564251), tFR, text3, tFR, text3, tFR, record.Sequence, tFR) + StringTable.aht(-1547564220) + tFR + text3 + tFR + string.Format(StringTable.aht(-1547561889), Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
+			text = string.Format(StringTable.aht(-1547564098), record.Ask, tFR, tFR, text4, tFR) + record.Source.Symbol.Trim() + tFR + ExtensionMethod.ToInvariantFormat(date, StringTable.aht(-1547559014)).ToUpper() + tFR + text5 + tFR + record.Source.OptionType.Trim() + tFR + record.Source.Symbol.Trim() + ExtensionMethod.ToInvariantFormat(date, StringTable.aht(-1547564074)).ToUpper() + text5 + record.Source.OptionType.Trim() + tFR + StringTable.aht(-1547562963) + tFR + string.Format(StringTable.aht(-1547564070), text6, tFR, tFR, record.Account, tFR, tFR, record.Flags, tFR, record.BidSize, tFR, ErrorLogger.aiq(record.AskSize, false, true), tFR) + string.Format(StringTable.aht(-1547564055), tFR, record.Symbol, tFR, record.Quantity, tFR, (record.Mode != 'O') ? StringTable.aht(-1547564274) : StringTable.aht(-1547564238), tFR) + string.Format(StringTable.aht(-1547564251), tFR, text3, tFR, text3, tFR, record.Sequence, tFR) + StringTable.aht(-1547564220) + tFR + text3 + tFR + string.Format(StringTable.aht(-1547561889), Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
 				.ToString() + ((!includeLimit) ? string.Empty : (tFR + record.Limit));
 		}
 		else if (GetFormatName() == StringTable.aht(-1547564210))
 		{
-			DateTime date2 = ErrorLogger.aiq(record.Source.aen);
+			DateTime date2 = ErrorLogger.aiq(record.Source.ExpiryDate);
 			string text7 = ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Batch), StringTable.aht(-1547564512)).ToUpper();
-			string text8 = record.Source.ael.Trim();
-			string text9 = record.Source.aep.Trim();
+			string text8 = record.Source.InstrumentName.Trim();
+			string text9 = record.Source.OptionType.Trim();
 			string text10 = text9;
 			string text11 = StringTable.aht(-1547562137);
 			string text12 = StringTable.aht(-1547562137);
@@ -947,8 +947,8 @@ internal sealed class TradeLogWriter
 			{
 				if (text8.Substring(0, 3).ToUpper() == StringTable.aht(-1547564453))
 				{
-					text11 = ErrorLogger.aiq(record.Source.aeo, false, true);
-					text12 = ErrorLogger.aiq(record.Source.aeo, false, false);
+					text11 = ErrorLogger.aiq(record.Source.StrikePrice, false, true);
+					text12 = ErrorLogger.aiq(record.Source.StrikePrice, false, false);
 				}
 				else
 				{
@@ -995,18 +995,18 @@ internal sealed class TradeLogWriter
 			{
 				text13 = StringTable.aht(-1547564107);
 			}
-			text = string.Format(StringTable.aht(-1547564098), record.Ask, tFR, tFR, text8.Trim(), tFR) + record.Source.aem.Trim() + tFR + ExtensionMethod.ToInvariantFormat(date2, StringTable.aht(-1547559014)).ToUpper() + tFR + text11 + tFR + text9 + tFR + record.Source.aem.Trim() + ExtensionMethod.ToInvariantFormat(date2, StringTable.aht(-1547564074)).ToUpper() + text12 + text10 + tFR + StringTable.aht(-1547562963) + tFR + string.Format(StringTable.aht(-1547564070), text13, tFR, tFR, record.Quantity, tFR, tFR, record.Flags, tFR, record.BidSize, tFR, ErrorLogger.aiq(record.AskSize, false, true), tFR) + StringTable.aht(-1547562963) + tFR + record.Account.Trim() + tFR + record.Label.Trim() + tFR + StringTable.aht(-1547564238) + tFR + string.Format(StringTable.aht(-1547564168), tFR, text7, tFR, text7, tFR, record.Sequence, tFR) + record.Symbol.Trim() + tFR + text7 + tFR + string.Format(StringTable.aht(-1547561889), Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
+			text = string.Format(StringTable.aht(-1547564098), record.Ask, tFR, tFR, text8.Trim(), tFR) + record.Source.Symbol.Trim() + tFR + ExtensionMethod.ToInvariantFormat(date2, StringTable.aht(-1547559014)).ToUpper() + tFR + text11 + tFR + text9 + tFR + record.Source.Symbol.Trim() + ExtensionMethod.ToInvariantFormat(date2, StringTable.aht(-1547564074)).ToUpper() + text12 + text10 + tFR + StringTable.aht(-1547562963) + tFR + string.Format(StringTable.aht(-1547564070), text13, tFR, tFR, record.Quantity, tFR, tFR, record.Flags, tFR, record.BidSize, tFR, ErrorLogger.aiq(record.AskSize, false, true), tFR) + StringTable.aht(-1547562963) + tFR + record.Account.Trim() + tFR + record.Label.Trim() + tFR + StringTable.aht(-1547564238) + tFR + string.Format(StringTable.aht(-1547564168), tFR, text7, tFR, text7, tFR, record.Sequence, tFR) + record.Symbol.Trim() + tFR + text7 + tFR + string.Format(StringTable.aht(-1547561889), Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
 				.ToString() + ((!includeLimit) ? string.Empty : (tFR + record.Limit));
 		}
 		else if (GetFormatName() == StringTable.aht(-1547567037))
 		{
 			// The value 2222 is written as a fixed string, and every other value is written as its
 			// number.
-			string text14 = (record.Header.afp == 2222) ? StringTable.aht(-1547564901) : record.Header.afp.ToString();
+			string text14 = (record.Header.TransactionCode == 2222) ? StringTable.aht(-1547564901) : record.Header.TransactionCode.ToString();
 			string text15 = ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Batch), StringTable.aht(-1547564914));
 			if (record.GetDetail() == default(RecordKind))
 			{
-				string text16 = record.Source.ael.Trim();
+				string text16 = record.Source.InstrumentName.Trim();
 				int num = Convert.ToInt32(record.Channel);
 				int num2 = 0;
 				// Maps the channel code to a column value: 1 to 4 give 1, 5 gives 2, 6 gives 3, 7
@@ -1026,7 +1026,7 @@ internal sealed class TradeLogWriter
 				// thread-safe, so concurrent Task.Run writes can repeat numbers.
 				long currentLine = GetLineNumber();
 				SetLineNumber(currentLine + 1);
-				text = string.Concat(string.Format(StringTable.aht(-1547566919), currentLine, tFR, num2, tFR, record.Ask, tFR, text15, tFR, record.Category, tFR), string.Format(StringTable.aht(-1547564888), record.BidSize, tFR, record.AskSize, tFR, record.Flags, tFR, record.Sequence, tFR, tFR), string.Format(StringTable.aht(-1547566867), record.Quantity, tFR, record.Retries, tFR, record.Account, tFR, record.Label, tFR, text17, tFR, text18, tFR), string.Format(StringTable.aht(-1547561851), text14, tFR, text19, tFR, num, tFR), text21, tFR, text24, tFR, string.Format(StringTable.aht(-1547566898), record.Comment, tFR, text22, tFR, Convert.ToInt64(record.Ratio), tFR, text23, tFR), text20, tFR, record.Source.aem.Trim(), tFR, text16, tFR, record.Source.aem.Trim(), tFR, text16, tFR, record.Symbol, tFR);
+				text = string.Concat(string.Format(StringTable.aht(-1547566919), currentLine, tFR, num2, tFR, record.Ask, tFR, text15, tFR, record.Category, tFR), string.Format(StringTable.aht(-1547564888), record.BidSize, tFR, record.AskSize, tFR, record.Flags, tFR, record.Sequence, tFR, tFR), string.Format(StringTable.aht(-1547566867), record.Quantity, tFR, record.Retries, tFR, record.Account, tFR, record.Label, tFR, text17, tFR, text18, tFR), string.Format(StringTable.aht(-1547561851), text14, tFR, text19, tFR, num, tFR), text21, tFR, text24, tFR, string.Format(StringTable.aht(-1547566898), record.Comment, tFR, text22, tFR, Convert.ToInt64(record.Ratio), tFR, text23, tFR), text20, tFR, record.Source.Symbol.Trim(), tFR, text16, tFR, record.Source.Symbol.Trim(), tFR, text16, tFR, record.Symbol, tFR);
 				// Seven empty trailing columns keep the row aligned with the header's column
 				// count.
 				for (int i = 0; i < 7; i++)
@@ -1040,7 +1040,7 @@ internal sealed class TradeLogWriter
 			}
 			else
 			{
-				string text25 = record.Source.ael.Trim();
+				string text25 = record.Source.InstrumentName.Trim();
 				int num3 = Convert.ToInt32(record.Channel);
 				int num4 = 0;
 				// Same mapping as above, but without codes 11 and 12.
@@ -1052,7 +1052,7 @@ internal sealed class TradeLogWriter
 				string text30 = string.Empty;
 				long currentLine = GetLineNumber();
 				SetLineNumber(currentLine + 1);
-				text = string.Format(StringTable.aht(-1547566919), currentLine, tFR, num4, tFR, record.Ask, tFR, text15, tFR, record.Category, tFR) + string.Format(StringTable.aht(-1547564888), record.BidSize, tFR, record.AskSize, tFR, record.Flags, tFR, record.Sequence, tFR, tFR) + string.Format(StringTable.aht(-1547566867), record.Quantity, tFR, record.Rank, tFR, record.Account, tFR, record.Label, tFR, text26, tFR, text27, tFR) + string.Format(StringTable.aht(-1547561851), text14, tFR, text28, tFR, num3, tFR) + string.Format(StringTable.aht(-1547561851), record.Comment, tFR, Convert.ToInt64(record.Ratio), tFR, text29, tFR) + record.Symbol + tFR + record.Source.aem.Trim() + tFR + text30 + tFR + text25.Trim() + tFR + ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Source.aen), StringTable.aht(-1547564853)) + tFR + string.Format(StringTable.aht(-1547561110), record.Source.aeo, tFR, record.Source.aep, tFR);
+				text = string.Format(StringTable.aht(-1547566919), currentLine, tFR, num4, tFR, record.Ask, tFR, text15, tFR, record.Category, tFR) + string.Format(StringTable.aht(-1547564888), record.BidSize, tFR, record.AskSize, tFR, record.Flags, tFR, record.Sequence, tFR, tFR) + string.Format(StringTable.aht(-1547566867), record.Quantity, tFR, record.Rank, tFR, record.Account, tFR, record.Label, tFR, text26, tFR, text27, tFR) + string.Format(StringTable.aht(-1547561851), text14, tFR, text28, tFR, num3, tFR) + string.Format(StringTable.aht(-1547561851), record.Comment, tFR, Convert.ToInt64(record.Ratio), tFR, text29, tFR) + record.Symbol + tFR + record.Source.Symbol.Trim() + tFR + text30 + tFR + text25.Trim() + tFR + ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Source.ExpiryDate), StringTable.aht(-1547564853)) + tFR + string.Format(StringTable.aht(-1547561110), record.Source.StrikePrice, tFR, record.Source.OptionType, tFR);
 				for (int i = 0; i < 7; i++)
 				{
 					text += tFR;
@@ -1063,7 +1063,7 @@ internal sealed class TradeLogWriter
 		else if (GetFormatName() == StringTable.aht(-1547564828))
 		{
 			string text31 = ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Batch), StringTable.aht(-1547564512)).ToUpper();
-			string text32 = record.Source.ael.Trim();
+			string text32 = record.Source.InstrumentName.Trim();
 			string text33 = string.Format(StringTable.aht(-1547561889), record.Channel);
 			string text34 = StringTable.aht(-1547562137);
 			string text35 = StringTable.aht(-1547562137);
@@ -1075,7 +1075,7 @@ internal sealed class TradeLogWriter
 			string text41 = string.Empty;
 			string text42 = StringTable.aht(-1547564820);
 			string text43 = StringTable.aht(-1547562137);
-			text = string.Format(StringTable.aht(-1547564098), record.Ask, tFR, tFR, record.Source.aem.Trim(), tFR) + text32 + tFR + record.Source.aem.Trim() + tFR + text43 + tFR + text33 + tFR + text36 + tFR + string.Format(StringTable.aht(-1547561851), record.Quantity, tFR, text34, tFR, record.Flags, tFR) + string.Format(StringTable.aht(-1547561110), record.BidSize, tFR, ErrorLogger.aiq(record.AskSize, false, true), tFR) + string.Format(StringTable.aht(-1547566919), record.Retries, tFR, record.Account, tFR, text35, tFR, text37, tFR, text38, tFR) + string.Format(StringTable.aht(-1547566919), text39, tFR, text31, tFR, text40, tFR, record.Sequence, tFR, text42, tFR) + string.Format(StringTable.aht(-1547561964), text41, tFR, Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
+			text = string.Format(StringTable.aht(-1547564098), record.Ask, tFR, tFR, record.Source.Symbol.Trim(), tFR) + text32 + tFR + record.Source.Symbol.Trim() + tFR + text43 + tFR + text33 + tFR + text36 + tFR + string.Format(StringTable.aht(-1547561851), record.Quantity, tFR, text34, tFR, record.Flags, tFR) + string.Format(StringTable.aht(-1547561110), record.BidSize, tFR, ErrorLogger.aiq(record.AskSize, false, true), tFR) + string.Format(StringTable.aht(-1547566919), record.Retries, tFR, record.Account, tFR, text35, tFR, text37, tFR, text38, tFR) + string.Format(StringTable.aht(-1547566919), text39, tFR, text31, tFR, text40, tFR, record.Sequence, tFR, text42, tFR) + string.Format(StringTable.aht(-1547561964), text41, tFR, Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
 				.ToString() + ((!includeLimit) ? string.Empty : (tFR + record.Limit));
 		}
 		if (IsFlushTimerEnabled())
@@ -1121,7 +1121,7 @@ internal sealed class TradeLogWriter
 			queueSignal.Set();
 			return;
 		}
-		lastOutput = string.Join(StringTable.aht(-1547565717), record.Header.afv);
+		lastOutput = string.Join(StringTable.aht(-1547565717), record.Header.TimeStamp1);
 		startDate = DateTime.Now;
 		Task.Run(delegate
 		{

@@ -21,7 +21,7 @@ namespace AlgoDCopy
 	/// </summary>
 	internal sealed class PageDeserializer : IRecordParser
 	{
-		public FileHeader ParseHeader(byte[] ought)
+		public FileHeader ParseFileHeader(byte[] ought)
 		{
 			FileHeader result = default(FileHeader);
 			result.ErrorCode = -1;
@@ -118,7 +118,7 @@ namespace AlgoDCopy
 			return result;
 		}
 
-		public IndexHeader ParseIndex(byte[] ought)
+		public IndexHeader ParseIndexHeader(byte[] ought)
 		{
 			IndexHeader result = default(IndexHeader);
 			// 122 is the minimum buffer size for an index message, including its 40-byte header.

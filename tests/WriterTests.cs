@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Xunit;
+
+public class WriterTests
+{
+    internal static string NewFile()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "WriterTests", Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(folder);
+        return Path.Combine(folder, "trades.txt");
+    }
+
+    internal static TradeLogWriter Writer(string file, string format, RecordKind kind, bool deduplicate = true, bool queue = false, bool flushTimer = false, bool batch = false)
+    {
+        return new TradeLogWriter(file, "0", DateTime.Now, format, false, deduplicate, queue, false, flushTimer, 2, 60, 0, batch, 2, 2, kind, "|", true, false);
+    }
+
+    internal static string[] WaitForLines(string file, int count)
+    {
+        for (int i = 0; i < 100 && (!File.Exists(file) || File.ReadAllLines(file).Length < count); i++)
+            Thread.Sleep(50);
+        Thread.Sleep(100);
+        return File.Exists(file) ? File.ReadAllLines(file) : new string[0];
+    }
+
+    private static string[] WriteOnce(int formatId, byte[] bytes, RecordKind kind)
+    {
+        string file = NewFile();
+        TradeLogWriter writer = Writer(file, StringTable.Get(formatId), kind);
+        ReportRecord record = (kind == RecordKind.CM ? (IRecordParser)new PacketParser() : new RecordReader()).ParseRecord(bytes);
+        writer.EnqueueEntry(2222, record);
+        int count = WaitForLines(file, 1).Length;
+        // Each write runs on its own task, so the duplicate goes in after the first is done.
+        writer.EnqueueEntry(2222, record);
+        Thread.Sleep(200);
+        string[] lines = File.ReadAllLines(file);
+        Assert.Equal(count, lines.Length);
+        return lines;
+    }
+
+    [Fact]
+    public void FormatRecordWritesTheFixedColumnOrder()
+    {
+        ReportRecord record = new PacketParser().ParseRecord(WireBytes.CmRecord(1, 1001));
+        string[] fields = record.FormatRecord("|").Split('|');
+        Assert.Equal(36, fields.Length);
+        Assert.Equal(new[] { "INFY ", "75", "ACC1      ", "3", "150050" }, fields.Skip(2).Take(5));
+        // Timestamp and AskSize go through the amount conversion, the ratio is rounded to even.
+        Assert.Equal("5.00", fields[10]);
+        Assert.Equal("0.20", fields[15]);
+        Assert.Equal("2", fields[35]);
+    }
+
+    [Fact]
+    public void DefaultFormatWritesFormatRecordOnceForDuplicates()
+    {
+        byte[] bytes = WireBytes.CmRecord(1, 1001);
+        string[] lines = WriteOnce(-1547562963, bytes, RecordKind.CM);
+        Assert.Equal(new[] { new PacketParser().ParseRecord(bytes).FormatRecord("|") }, lines);
+    }
+
+    [Theory]
+    [InlineData(-1547564488, "150100", "ACC1      ")]
+    [InlineData(-1547564210, "150100", "ACC1")]
+    [InlineData(-1547564828, "150100", "INFY")]
+    public void NamedFormatsStartWithTheAskAndHoldTheirFields(int formatId, string first, string field)
+    {
+        string[] lines = WriteOnce(formatId, WireBytes.CmRecord(1, 1001), RecordKind.CM);
+        string[] fields = Assert.Single(lines).Split('|');
+        Assert.Equal(first, fields[0]);
+        Assert.Contains(field, fields);
+        Assert.Equal("11", fields.Last());
+    }
+
+    [Theory]
+    [InlineData(RecordKind.CM)]
+    [InlineData(RecordKind.FO)]
+    public void HeaderFormatWritesTheHeaderRowThenNumberedLines(RecordKind kind)
+    {
+        string[] lines = WriteOnce(-1547567037, kind == RecordKind.CM ? WireBytes.CmRecord(1, 1001) : WireBytes.FoRecord(1, 1001), kind);
+        Assert.Equal(2, lines.Length);
+        Assert.StartsWith(StringTable.Get(-1547567029) + "|", lines[0]);
+        string[] fields = lines[1].Split('|');
+        Assert.Equal("1", fields[0]);
+        Assert.Equal(kind == RecordKind.CM ? "150100" : "2010000", fields[2]);
+        Assert.Equal("11", fields.Last());
+    }
+
+    [Fact]
+    public void BuildFilePathJoinsFolderPrefixDateSuffixAndExtension()
+    {
+        string folder = Path.GetTempPath();
+        Assert.Equal(Path.Combine(folder, "T_a.csv"), TradeLogWriter.BuildFilePath(folder, false, null, "T", "_a", "csv"));
+        Assert.Equal(Path.Combine(folder, "T" + DateTime.Now.ToString("yyyyMMdd") + ".txt"), TradeLogWriter.BuildFilePath(folder, true, "yyyyMMdd", "T", null, ".txt"));
+        Assert.Equal(Path.Combine(folder, "T." + StringTable.Get(-1547559030)), TradeLogWriter.BuildFilePath(folder, false, null, "T", null, null));
+        Assert.Equal(string.Empty, TradeLogWriter.BuildFilePath("", true, null, "T", "_a", "csv"));
+    }
+
+    [Fact]
+    public void RouteTableSavesAndReloadsEachStreamsLastValue()
+    {
+        Directory.CreateDirectory(AppConfig.GetDataFilePath());
+        string name = Guid.NewGuid().ToString("N") + ".xml";
+        RouteTable routes = new RouteTable(name);
+        routes.HandleRecord(2, new PacketParser().ParseRecord(WireBytes.CmRecord(2, 2001)));
+        routes.HandleRecord(2, new PacketParser().ParseRecord(WireBytes.CmRecord(2, 2004)));
+        routes.HandleRecord(1, new PacketParser().ParseRecord(WireBytes.CmRecord(1, 1001)));
+        routes.SaveRoutes();
+        Assert.Equal(new Dictionary<short, long> { { 1, 1001 }, { 2, 2004 } }, new RouteTable(name).GetRoutes());
+    }
+}
