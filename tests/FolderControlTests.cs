@@ -28,6 +28,7 @@ public class FolderControlTests : IDisposable
     {
         form.Close();
         form.Dispose();
+        MonitorRun.Collect();
     }
 
     private T Find<T>(Control parent, string name) where T : Control

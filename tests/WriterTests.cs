@@ -91,6 +91,20 @@ public class WriterTests
     }
 
     [Fact]
+    public void QueuedBatchModeWritesEveryRecordInOrder()
+    {
+        string file = NewFile();
+        TradeLogWriter writer = Writer(file, StringTable.Get(-1547562963), RecordKind.CM, deduplicate: false, queue: true, batch: true);
+        long[] values = { 1001, 1002, 1005, 1007 };
+        foreach (long value in values)
+            writer.EnqueueEntry(2222, new PacketParser().ParseRecord(WireBytes.CmRecord(1, value)));
+        string[] lines = WaitForLines(file, values.Length);
+        writer.Stop();
+        Assert.Equal(values.Select(v => v.ToString()), lines.Select(l => l.Split('|')[1]));
+        Assert.True(writer.IsQueueEmpty());
+    }
+
+    [Fact]
     public void BuildFilePathJoinsFolderPrefixDateSuffixAndExtension()
     {
         string folder = Path.GetTempPath();

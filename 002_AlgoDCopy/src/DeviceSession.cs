@@ -1003,7 +1003,7 @@ internal sealed class DeviceSession
 									num = 18;
 									ReportRecord arg = recordParser.ParseRecord(array);
 									num = 19;
-									messageReceived?.Invoke((short)num2, arg);
+									messageReceived?.Invoke(arg.Header.AlphaChar[0], arg);
 									break;
 								}
 							case 4506:

@@ -668,8 +668,8 @@ public sealed class DropcopyMonitorForm : Form, AgentState
                 {
                     // The last output and start date are written to the config before shutdown so
                     // the next run can pick up from them.
-                    TelbeVex.GenericFunctions.UpdateExeConfig(StringTable.Get(-1547565006), AppConfig.GetRouteTable().GetLastOutput());
-                    TelbeVex.GenericFunctions.UpdateExeConfig(StringTable.Get(-1547564971), TelbeVex.ExtensionMethod.ToInvariantFormat(AppConfig.GetRouteTable().GetStartDate(), StringTable.Get(-1547562874)));
+                    TelbeVex.GenericFunctions.UpdateExeConfig(StringTable.Get(-1547562164), AppConfig.GetRouteTable().GetLastOutput());
+                    TelbeVex.GenericFunctions.UpdateExeConfig(StringTable.Get(-1547562129), TelbeVex.ExtensionMethod.ToInvariantFormat(AppConfig.GetRouteTable().GetStartDate(), StringTable.Get(-1547562874)));
                 }
                 stage = 1;
                 if (AppConfig.GetSessionState() != null)
@@ -923,7 +923,7 @@ public sealed class DropcopyMonitorForm : Form, AgentState
     {
         if (AppConfig.GetSessionState() != null)
         {
-            if (!AppConfig.GetSessionState().IsConnected())
+            if (!AppConfig.GetSessionState().CheckConnectionState())
             {
                 UpdateConnectionIndicator(false);
                 AddHeartbeatLog(StringTable.Get(-1547550877));
@@ -1235,8 +1235,8 @@ public sealed class DropcopyMonitorForm : Form, AgentState
                 // value.
                 TelbeVex.GenericFunctions.UpdateExeConfig(StringTable.Get(-1547559329), string.IsNullOrEmpty(dialog.GetTalkServerUrl()) ? StringTable.Get(-1547566906) : dialog.GetTalkServerUrl());
 
-                TelbeVex.GenericFunctions.UpdateExeConfig(StringTable.Get(-1547564747), dialog.IsReconnectEnabled() ? StringTable.Get(-1547562963) : StringTable.Get(-1547562137));
-                TelbeVex.GenericFunctions.UpdateExeConfig(StringTable.Get(-1547564763), dialog.IsSyncEnabled() ? StringTable.Get(-1547562963) : StringTable.Get(-1547562137));
+                TelbeVex.GenericFunctions.UpdateExeConfig(StringTable.Get(-1547559347), dialog.IsReconnectEnabled() ? StringTable.Get(-1547562963) : StringTable.Get(-1547562137));
+                TelbeVex.GenericFunctions.UpdateExeConfig(StringTable.Get(-1547559299), dialog.IsSyncEnabled() ? StringTable.Get(-1547562963) : StringTable.Get(-1547562137));
 
                 bool isRunning = AppConfig.GetRouteTable() != null;
                 if (!isRunning)

@@ -33,7 +33,20 @@ internal static class ErrorLogger {
 			AddErrorRow(exception, text, caption, step);
 		}
 		if (showMessage) {
-			MessageBox.Show(text + Environment.NewLine + exception.Message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MethodInvoker show = () => MessageBox.Show(text + Environment.NewLine + exception.Message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			// Mono's drawing libraries are not thread-safe: from another thread the box goes to the
+			// main window's thread while there is one.
+			Form main = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+			if (main == null || !main.InvokeRequired) {
+				show();
+				return;
+			}
+			try {
+				main.BeginInvoke(show);
+			}
+			catch (InvalidOperationException) {
+				// The window is closing; the error stays in the log.
+			}
 		}
 	}
 

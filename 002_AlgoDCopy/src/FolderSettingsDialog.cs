@@ -18,7 +18,7 @@ internal sealed class FolderSettingsDialog : Form {
 		Text = nameof(FolderSettingsDialog);
 		FormBorderStyle = FormBorderStyle.FixedDialog;
 		StartPosition = FormStartPosition.CenterParent;
-		ClientSize = new System.Drawing.Size(930, 330);
+		ClientSize = new System.Drawing.Size(1100, 330);
 		TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2 };
 		AddRow(table, nameof(FolderControl.FilePrefix), txtPrefix);
 		AddRow(table, nameof(FolderControl.Suffix), txtSuffix);

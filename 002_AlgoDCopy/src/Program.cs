@@ -15,10 +15,7 @@ internal static class Program {
 	private static void Main() {
 		Application.EnableVisualStyles();
 		Application.SetCompatibleTextRenderingDefault(false);
-		AlgoUtilSettings.DoSettings(AssemblyInfo.GetTitle(), AppConfig.GetDataFilePath(), AppConfig.GetSettingsFilePath(), "ErrorLogs", null,
-			AlgoUtilClassExceptions.WriteExceptionToSpecifiedFileName, Path.Combine(AppConfig.GetSettingsFilePath(), "InternalMethodsExceptions.log"));
-		AppConfig.SetTalkAgent(new TalkDetalAgent());
-		string error = Logon();
+		string error = Start();
 		if (error == string.Empty) {
 			Application.Run(new DropcopyMonitorForm());
 			return;
@@ -29,10 +26,14 @@ internal static class Program {
 	}
 
 	/// <summary>
-	/// Creates the session from the connection settings, logs on with the broker id, dealer id and
-	/// password, and waits for the reply. Returns an empty string when the logon was accepted.
+	/// Sets up the folders and error-log table, the sign-in service and the session from the
+	/// connection settings, logs on with the broker id, dealer id and password, and waits for the
+	/// reply. Returns an empty string when the logon was accepted, else the reason.
 	/// </summary>
-	internal static string Logon() {
+	internal static string Start() {
+		AlgoUtilSettings.DoSettings(AssemblyInfo.GetTitle(), AppConfig.GetDataFilePath(), AppConfig.GetSettingsFilePath(), "ErrorLogs", null,
+			AlgoUtilClassExceptions.WriteExceptionToSpecifiedFileName, Path.Combine(AppConfig.GetSettingsFilePath(), "InternalMethodsExceptions.log"));
+		AppConfig.SetTalkAgent(new TalkDetalAgent());
 		DeviceSession session = new DeviceSession((RecordKind)Enum.Parse(typeof(RecordKind), ConfigurationManager.AppSettings["Segment"]),
 			ConfigurationManager.AppSettings["LocalAddress"], ConfigurationManager.AppSettings["ExchangeAddress"], Convert.ToInt32(ConfigurationManager.AppSettings["ExchangePort"]),
 			Convert.ToInt32(ConfigurationManager.AppSettings["HeartbeatSeconds"]), ConfigurationManager.AppSettings["Debug"] == bool.TrueString);

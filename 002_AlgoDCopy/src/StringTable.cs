@@ -44,9 +44,9 @@ internal static class StringTable {
 		// FieldName of the connection grid's columns: the ConnectInfo property each one binds.
 		{ -1547553109, "Name" }, // broker name
 		{ -1547553030, "Address" }, // dealer id
-		{ -1547553277, "Connected" }, // connected flag
-		{ -1547553186, "Time" }, // time of the logon or drop
-		{ -1547552873, "Description" } // name, address and time as one text
+		{ -1547553277, "Description" }, // name, address and time as one text (a wide column)
+		{ -1547553186, "Time" }, // time of the logon or drop (a wide column)
+		{ -1547552873, "Connected" } // connected flag
 	};
 
 	internal static string Get(int id) {

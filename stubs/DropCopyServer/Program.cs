@@ -368,7 +368,7 @@ internal static class Program
 		w.Int32(0);                // Timestamp
 		w.Zeros(2);                // CM: Route (BitFlags, 2 bytes); FO/CD: Venue (ArraySizes.aia = 2 fills 296)
 		w.Int32(0);                // Bid
-		w.Int32(0);                // Ask
+		w.Int32((int)t.Value);     // Ask: the writers skip a record without one and deduplicate by it
 		w.Int32(0);                // BidSize
 		w.Int32(0);                // AskSize
 		w.Int32(0);                // Status

@@ -10,6 +10,9 @@ using System.Windows.Forms;
 /// </summary>
 public static class ModalDialogs
 {
+    [ThreadStatic]
+    private static bool running;
+
     /// <summary>
     /// Runs action on this thread and answers each modal dialog it opens with the next of
     /// answers; once they run out, with Yes when the message box has a Yes button, else OK.
@@ -19,6 +22,12 @@ public static class ModalDialogs
     public static List<(string Caption, string Message)> Run(Action action, params DialogResult[] answers)
     {
         var seen = new List<(string Caption, string Message)>();
+        // Inside another Run, that one answers and records.
+        if (running)
+        {
+            action();
+            return seen;
+        }
         var pending = new Queue<DialogResult>(answers);
         var answered = new HashSet<Form>();
         using (var timer = new Timer { Interval = 50 })
@@ -34,12 +43,25 @@ public static class ModalDialogs
                     seen.Add((form.Text, (string)Field(form, "msgbox_text")));
                     object buttons = Field(form, "msgbox_buttons");
                     bool hasYes = buttons is MessageBoxButtons b && (b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel);
-                    form.DialogResult = pending.Count > 0 ? pending.Dequeue() : hasYes ? DialogResult.Yes : DialogResult.OK;
+                    DialogResult answer = pending.Count > 0 ? pending.Dequeue() : hasYes ? DialogResult.Yes : DialogResult.OK;
+                    // A dialog shown from another thread is answered on its own thread.
+                    if (form.InvokeRequired)
+                        form.BeginInvoke((MethodInvoker)(() => form.DialogResult = answer));
+                    else
+                        form.DialogResult = answer;
                     break;
                 }
             };
             timer.Start();
-            action();
+            running = true;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                running = false;
+            }
         }
         return seen;
     }
