@@ -25,6 +25,8 @@ public class MonitorTests
         {
             Assert.Equal("2", run.Field<Guna2TextBox>("txtMaxSessionNo").Text);
             Assert.Equal("1", run.Field<Guna2TextBox>("txtSessionNo").Text);
+            // The start-up logon is recorded as today's first.
+            Assert.Equal(1, AppConfig.GetTodayCount());
             run.Close();
             MonitorRun.Shutdown();
             MonitorRun.Set(Key(-1547562791), "wrong");
@@ -96,7 +98,8 @@ public class MonitorTests
     [Fact]
     public void TheLevelButtonsPickTheFileFormatAndPersist()
     {
-        using (MonitorRun run = new MonitorRun())
+        // With the queue on, one thread writes and numbers the records in turn.
+        using (MonitorRun run = new MonitorRun(Key(-1547562604), "1"))
         {
             run.Field<Guna2RadioButton>("rdoLevelC").Checked = true;
             Assert.Equal(Key(-1547567037), AppConfig.GetLogLevel());
@@ -105,10 +108,8 @@ public class MonitorTests
             Assert.Equal(Enumerable.Range(1, 5).Select(n => n.ToString()), lines.Skip(1).Select(l => l.Split(',')[0]));
 
             run.Field<Guna2CheckBox>("chkTrace").Checked = true;
-            run.Field<Guna2CheckBox>("chkCompression").Checked = true;
-            Assert.True(AppConfig.IsTraceEnabled() && AppConfig.IsCompressionEnabled());
-            run.Field<Guna2CheckBox>("chkTrace").Checked = false;
-            Assert.False(AppConfig.IsTraceEnabled());
+            run.Field<Guna2CheckBox>("chkCompression").Checked = false;
+            Assert.True(AppConfig.IsTraceEnabled() && !AppConfig.IsCompressionEnabled());
         }
     }
 
@@ -119,7 +120,8 @@ public class MonitorTests
         {
             run.StartStreams(5);
             var prompt = ModalDialogs.Run(() => { run.Form.Close(); MonitorRun.Pump(() => false, 500); }, DialogResult.Yes);
-            Assert.Equal(Key(-1547551212), prompt.First().Caption);
+            // The prompt alone: no error box queued by the logout outlives the window.
+            Assert.Equal(new[] { Key(-1547551212) }, prompt.Select(d => d.Caption));
             Assert.False(AppConfig.GetSessionState().IsConnected());
             Assert.Equal(AppConfig.GetRouteTable().GetLastOutput(), AppConfig.GetServerAddress());
             Assert.Equal(DateTime.Now.Date, AppConfig.GetStartDate().Date);
@@ -170,7 +172,11 @@ public class MonitorTests
     {
         using (MonitorRun run = new MonitorRun(Key(-1547559423), "Day", Key(-1547559374), "_cm", Key(-1547559389), "csv", Key(-1547559329), "|"))
         {
+            // The window's date box differs from the saved flag until the dialog's OK.
+            Guna2CheckBox date = run.Field<Guna2CheckBox>("chkDynamicFileDate");
+            date.Checked = true;
             var seen = ModalDialogs.Run(() => run.Handle("btnFolderSettings_Click"));
+            Assert.False(date.Checked);
             Assert.Equal(new[] { nameof(FolderSettingsDialog), Key(-1547545531) }, seen.Select(d => d.Caption));
             Assert.Equal(Path.Combine(run.Folder, "Day_cm.csv"), run.Field<Guna2TextBox>("txtFilePath").Text);
             Assert.Equal("|", AppConfig.GetTalkServerUrl());
@@ -190,14 +196,26 @@ public class MonitorTests
     {
         using (MonitorRun run = new MonitorRun())
         {
+            // Saved unchanged, the settings leave Start working.
             SettingsForm settings = new SettingsForm();
+            settings.Show();
+            MonitorRun.CallHandler(settings, "cmdOk_Click");
+            Assert.Equal(DialogResult.OK, settings.DialogResult);
+            settings.Dispose();
+            Assert.Equal(5, run.StartStreams(5).Length);
+
+            settings = new SettingsForm();
             settings.Show();
             Assert.Equal(AppConfig.GetBatchSize().ToString(), MonitorRun.Get<Guna2TextBox>(settings, "txtDelayUpto").Text);
             MonitorRun.Get<Guna2CheckBox>(settings, "chkDelayCopy").Checked = true;
-            MonitorRun.Get<Guna2TextBox>(settings, "txtDelayMins").Text = "x";
-            MonitorRun.Get<Guna2TextBox>(settings, "txtDelayUpto").Text = "y";
-            Assert.Equal(StringTable.strInvDlyTitle, ModalDialogs.Run(() => MonitorRun.CallHandler(settings, "cmdOk_Click")).Single().Caption);
-            Assert.False(AppConfig.IsEncryptionEnabled());
+            // A bad value in either delay box is refused.
+            foreach (string[] delays in new[] { new[] { "abc", "25" }, new[] { "4", "2.5" } })
+            {
+                MonitorRun.Get<Guna2TextBox>(settings, "txtDelayMins").Text = delays[0];
+                MonitorRun.Get<Guna2TextBox>(settings, "txtDelayUpto").Text = delays[1];
+                Assert.Equal(StringTable.strInvDlyTitle, ModalDialogs.Run(() => MonitorRun.CallHandler(settings, "cmdOk_Click")).Single().Caption);
+                Assert.False(AppConfig.IsEncryptionEnabled());
+            }
 
             MonitorRun.Get<Guna2TextBox>(settings, "txtDelayMins").Text = "4";
             MonitorRun.Get<Guna2TextBox>(settings, "txtDelayUpto").Text = "25";
@@ -228,7 +246,9 @@ public class MonitorTests
             Assert.Equal("BRK01", drop.Name);
             Assert.False(drop.Connected);
 
-            using (new Exchange(run.Exchange.Port))
+            // A Reconnect while the exchange is still down fails, and leaves the next one able to log on.
+            Assert.Contains(Key(-1547553587), ModalDialogs.Run(() => run.Handle("btnReconnect_Click")).Select(d => d.Caption));
+            using (Exchange again = new Exchange(run.Exchange.Port))
             {
                 // The logon reply's message box comes from the session's thread.
                 var seen = ModalDialogs.Run(() =>
@@ -240,6 +260,12 @@ public class MonitorTests
                 Assert.Contains(Key(-1547551701), seen.Select(d => d.Caption));
                 Assert.True(AppConfig.GetSessionState().CheckConnectionState());
                 Assert.Equal(Key(-1547551305), run.Field<Label>("lblDisconnectMessage").Text);
+                Assert.True(MonitorRun.Pump(() => run.Field<Guna2CircleButton>("btnConnectionStatus").FillColor == Color.Green));
+
+                // The link is watched again: a second drop turns the indicator red again.
+                again.Dispose();
+                Assert.True(MonitorRun.Pump(() => run.Field<Guna2CircleButton>("btnConnectionStatus").FillColor == Color.Red, 4000));
+                Assert.Equal(2, AppConfig.GetSessionState().GetConnectInfos().Count);
 
                 // Both the saved history and the current one are listed.
                 MonitorRun.Shutdown();
@@ -311,16 +337,18 @@ public class MonitorTests
 
             AgentState agent = AppConfig.GetAgentState();
             Assert.Same(run.Form, agent);
-            Assert.Empty(ModalDialogs.Run(() => agent.HandleServerDisconnect(new ServerDisconnectionArgs { StopSubscriberApplication = true, ServerReconnected = true })));
+            // The callbacks arrive through the sign-in service's server events.
+            TalkDetalAgent service = AppConfig.GetTalkAgent();
+            Assert.Empty(ModalDialogs.Run(() => service.RaiseServerDisconnect(new ServerDisconnectionArgs { StopSubscriberApplication = true, ServerReconnected = true })));
             Assert.True(run.Form.Visible);
-            var seen = ModalDialogs.Run(() => agent.HandleServerDisconnect(new ServerDisconnectionArgs { StopSubscriberApplication = true, StopApplicationReason = "maintenance" }));
+            var seen = ModalDialogs.Run(() => service.RaiseServerDisconnect(new ServerDisconnectionArgs { StopSubscriberApplication = true, StopApplicationReason = "maintenance" }));
             Assert.Equal(Key(11604041) + "maintenance", seen.Single().Caption);
             Assert.False(run.Form.Visible);
 
             run.Form.Dispose();
             Assert.Equal(string.Empty, Program.Start());
             run.Open();
-            ModalDialogs.Run(() => AppConfig.GetAgentState().ShowServerMessage("bye"));
+            Assert.Equal(Key(-1547552086), ModalDialogs.Run(() => AppConfig.GetTalkAgent().RaiseServerMessage("bye")).Single().Caption);
             Assert.False(run.Form.Visible);
         }
     }

@@ -5,6 +5,7 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.IO;
 using System.Runtime.Serialization;
+using System.Threading.Tasks;
 using TelbeVex;
 using Xunit;
 
@@ -178,5 +179,14 @@ public class TelbeVexTests
         Assert.Equal(new[] { "four" }, File.ReadAllLines(file));
         Assert.Equal(1, GenericFunctions.WriteText(file, true, false, true, false, false, "test", "dated"));
         Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(file), "out_" + DateTime.Now.ToString("yyyyMMdd") + ".txt")));
+    }
+
+    [Fact]
+    public void WriteTextFromManyThreadsAtOnceLosesNoLine()
+    {
+        string file = Path.Combine(NewFolder(), "out.txt");
+        AlgoUtilSettings.ExceptionHandlingMode = AlgoUtilClassExceptions.IgnoreExceptions;
+        Parallel.For(0, 400, new ParallelOptions { MaxDegreeOfParallelism = 8 }, i => GenericFunctions.WriteText(i.ToString(), file, true, false, false, false, false, "test"));
+        Assert.Equal(400, File.ReadAllLines(file).Length);
     }
 }

@@ -14,17 +14,17 @@ public class WriterTests
         return Path.Combine(folder, "trades.txt");
     }
 
-    internal static TradeLogWriter Writer(string file, string format, RecordKind kind, bool deduplicate = true, bool queue = false, bool flushTimer = false, bool batch = false)
+    internal static TradeLogWriter Writer(string file, string format, RecordKind kind, bool deduplicate = true, bool queue = false, bool flushTimer = false, bool batch = false, bool delete = false, bool copy = false)
     {
-        return new TradeLogWriter(file, "0", DateTime.Now, format, false, deduplicate, queue, false, flushTimer, 2, 60, 0, batch, 2, 2, kind, "|", true, false);
+        return new TradeLogWriter(file, "0", DateTime.Now, format, delete, deduplicate, queue, copy, flushTimer, 2, 60, 0, batch, 2, 2, kind, "|", true, false);
     }
 
     internal static string[] WaitForLines(string file, int count)
     {
-        for (int i = 0; i < 100 && (!File.Exists(file) || File.ReadAllLines(file).Length < count); i++)
+        for (int i = 0; i < 100 && MonitorRun.ReadLines(file).Length < count; i++)
             Thread.Sleep(50);
         Thread.Sleep(100);
-        return File.Exists(file) ? File.ReadAllLines(file) : new string[0];
+        return MonitorRun.ReadLines(file);
     }
 
     private static string[] WriteOnce(int formatId, byte[] bytes, RecordKind kind)
@@ -125,5 +125,24 @@ public class WriterTests
         routes.HandleRecord(1, new PacketParser().ParseRecord(WireBytes.CmRecord(1, 1001)));
         routes.SaveRoutes();
         Assert.Equal(new Dictionary<short, long> { { 1, 1001 }, { 2, 2004 } }, new RouteTable(name).GetRoutes());
+    }
+
+    [Fact]
+    public void StartCopiesTheOldFileUnderATimedNameAndListsAFailedCopyWithItsDetails()
+    {
+        string file = NewFile();
+        File.WriteAllText(file, "old");
+        Writer(file, "", RecordKind.CM, copy: true);
+        Thread.Sleep(20);
+        Writer(file, "", RecordKind.CM, copy: true);
+        Assert.Equal(3, Directory.GetFiles(Path.GetDirectoryName(file)).Length);
+
+        // A file held open cannot be copied: the error list holds the message, exception and step.
+        using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.None))
+        {
+            string entry = Assert.Single(Writer(file, "", RecordKind.CM, copy: true).GetErrorLog());
+            Assert.Contains(StringTable.Get(-1547563058) + typeof(IOException).FullName, entry);
+            Assert.EndsWith("3", entry);
+        }
     }
 }

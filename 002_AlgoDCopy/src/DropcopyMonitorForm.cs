@@ -456,6 +456,10 @@ public sealed class DropcopyMonitorForm : Form, AgentState
             {
                 txtMaxSessionNo.Text = AppConfig.GetSessionState().GetLastErrorCode().ToString();
                 txtSessionNo.Text = StringTable.Get(-1547562963);
+                // The start-up logon was accepted before this window existed, so it is recorded
+                // here as OnSessionConnected records a later one.
+                TelbeVex.GenericFunctions.UpdateExeConfig(StringTable.Get(-1547559271), TelbeVex.ExtensionMethod.ToInvariantFormat(DateTime.Now, StringTable.Get(-1547561772)));
+                TelbeVex.GenericFunctions.UpdateExeConfig(StringTable.Get(-1547559189), (AppConfig.GetTodayCount() + 1).ToString());
 
             }
 
@@ -1026,6 +1030,14 @@ public sealed class DropcopyMonitorForm : Form, AgentState
                 {
                     sepSession.Visible = btnSettings.Visible = true;
                     btnFolderSettings.Visible = true;
+                    // After a reconnect the link shows as up again and, as Load starts it, the
+                    // watch runs again from now.
+                    UpdateConnectionIndicator(true);
+                    if (AppConfig.IsCacheEnabled())
+                    {
+                        tmrHeartbeat.Start();
+                        lastHeartbeat = DateTime.Now;
+                    }
                 });
                 stage = 8;
             }
@@ -1238,6 +1250,8 @@ public sealed class DropcopyMonitorForm : Form, AgentState
                 TelbeVex.GenericFunctions.UpdateExeConfig(StringTable.Get(-1547559347), dialog.IsReconnectEnabled() ? StringTable.Get(-1547562963) : StringTable.Get(-1547562137));
                 TelbeVex.GenericFunctions.UpdateExeConfig(StringTable.Get(-1547559299), dialog.IsSyncEnabled() ? StringTable.Get(-1547562963) : StringTable.Get(-1547562137));
 
+                // The date check box takes the saved flag, so the path and the next Browse use it.
+                chkDynamicFileDate.Checked = dialog.IsDynamicFileDate();
                 bool isRunning = AppConfig.GetRouteTable() != null;
                 if (!isRunning)
                 {

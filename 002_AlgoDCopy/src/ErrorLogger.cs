@@ -42,7 +42,13 @@ internal static class ErrorLogger {
 				return;
 			}
 			try {
-				main.BeginInvoke(show);
+				// A box queued while the window closes is skipped once it is gone, so it cannot keep
+				// the program running after Close.
+				main.BeginInvoke((MethodInvoker)(() => {
+					if (!main.IsDisposed) {
+						show();
+					}
+				}));
 			}
 			catch (InvalidOperationException) {
 				// The window is closing; the error stays in the log.

@@ -33,7 +33,11 @@ internal static class Program {
 	internal static string Start() {
 		AlgoUtilSettings.DoSettings(AssemblyInfo.GetTitle(), AppConfig.GetDataFilePath(), AppConfig.GetSettingsFilePath(), "ErrorLogs", null,
 			AlgoUtilClassExceptions.WriteExceptionToSpecifiedFileName, Path.Combine(AppConfig.GetSettingsFilePath(), "InternalMethodsExceptions.log"));
-		AppConfig.SetTalkAgent(new TalkDetalAgent());
+		TalkDetalAgent agent = new TalkDetalAgent();
+		// The service's server callbacks go to whatever registered itself (the main window).
+		agent.ServerDisconnected += args => AppConfig.GetAgentState().HandleServerDisconnect(args);
+		agent.ServerMessageReceived += message => AppConfig.GetAgentState().ShowServerMessage(message);
+		AppConfig.SetTalkAgent(agent);
 		DeviceSession session = new DeviceSession((RecordKind)Enum.Parse(typeof(RecordKind), ConfigurationManager.AppSettings["Segment"]),
 			ConfigurationManager.AppSettings["LocalAddress"], ConfigurationManager.AppSettings["ExchangeAddress"], Convert.ToInt32(ConfigurationManager.AppSettings["ExchangePort"]),
 			Convert.ToInt32(ConfigurationManager.AppSettings["HeartbeatSeconds"]), ConfigurationManager.AppSettings["Debug"] == bool.TrueString);

@@ -31,14 +31,10 @@ public sealed partial class SettingsForm : Form
             SetTriggerToggle(AppConfig.GetThreadCount());
             chkSLMOPositionsOnly.Checked = AppConfig.IsNotificationEnabled();
             chkMasterModiInChild.Checked = AppConfig.IsSandboxMode();
-            // The opposite-side boxes are filled only when the feature is on. Otherwise they stay
-            // empty, and saving writes that empty text back.
-            if (AppConfig.IsFilterEnabled())
-            {
-                chkChngOppSide.Checked = true;
-                txtAddDelQtyToOpp.Text = AppConfig.GetRefreshSeconds().ToString();
-                txtAddLargeQtyToOpp.Text = AppConfig.GetWindowSize().ToString();
-            }
+            // The opposite-side boxes are filled whatever the option, so saving keeps their values.
+            chkChngOppSide.Checked = AppConfig.IsFilterEnabled();
+            txtAddDelQtyToOpp.Text = AppConfig.GetRefreshSeconds().ToString();
+            txtAddLargeQtyToOpp.Text = AppConfig.GetWindowSize().ToString();
             txtCopyLatchDelay.Text = AppConfig.GetSchedulerIntervalMinutes().ToString();
         }
         catch (Exception ex)
@@ -90,7 +86,7 @@ public sealed partial class SettingsForm : Form
     {
         // Only the first failing rule shows a message. Nothing is written unless every rule
         // passes.
-        if (chkDelayCopy.Checked == true && !GenericFunctions.IsNumeric(txtDelayMins.Text, false) && !GenericFunctions.IsNumeric(txtDelayUpto.Text, true))
+        if (chkDelayCopy.Checked == true && (!GenericFunctions.IsNumeric(txtDelayMins.Text, false) || !GenericFunctions.IsNumeric(txtDelayUpto.Text, false)))
         {
             MessageBox.Show(StringTable.strInvDly, StringTable.strInvDlyTitle, MessageBoxButtons.OK);
         }

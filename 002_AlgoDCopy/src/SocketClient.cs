@@ -73,8 +73,9 @@ internal sealed class SocketClient
     }
 
     /// <summary>
-    /// Returns true only when connected and receiving; on the failure paths shown the socket is
-    /// closed. IPAddress.Parse throws on an unparsable address rather than returning false.
+    /// Returns true only when connected and receiving; on the failure paths the socket is closed
+    /// and dropped, so a later Disconnect or Reconnect finds none. IPAddress.Parse throws on an
+    /// unparsable address rather than returning false.
     /// </summary>
     public bool Connect(string localAddress, string remoteAddress, int port, int timeoutSeconds)
     {
@@ -96,7 +97,17 @@ internal sealed class SocketClient
             // -1 means block with no timeout; any other value is seconds, so 5 waits 5000 ms.
             if (timeoutSeconds == -1)
             {
-                socket.Connect(remoteEP);
+                try
+                {
+                    socket.Connect(remoteEP);
+                }
+                catch (SocketException)
+                {
+                    // A refused connect leaves no socket behind either.
+                    socket.Close();
+                    socket = null;
+                    throw;
+                }
             }
             else
             {
@@ -113,6 +124,7 @@ internal sealed class SocketClient
                 {
                     socket.Close();
                     socket.Dispose();
+                    socket = null;
                     return false;
                 }
             }
@@ -131,6 +143,7 @@ internal sealed class SocketClient
                     socket.Disconnect(false);
                     socket.Close();
                     socket.Dispose();
+                    socket = null;
                     return false;
                 }
                 // Neither ready nor in error still starts receiving and reports success.
@@ -141,6 +154,7 @@ internal sealed class SocketClient
             ErrorLogger.aiq(StringTable.aht(-1547561238), StringTable.aht(-1547561285));
             socket.Close();
             socket.Dispose();
+            socket = null;
             return false;
         }
         ErrorLogger.aiq(StringTable.aht(-1547561459), StringTable.aht(-1547561285));
@@ -148,6 +162,7 @@ internal sealed class SocketClient
         socket.Disconnect(false);
         socket.Close();
         socket.Dispose();
+        socket = null;
         return false;
     }
 

@@ -15,7 +15,9 @@ internal static class StringTable {
 		{ -1547553955, "{0}{1}" }, // 2 arguments: the stream and the error of a failed Start, shown to the user
 		{ -1547560214, "{0}{1}" }, // 2 arguments: the step and the exception of a failed Reconnect, shown to the user
 		{ -1547561964, "{0}{1}{2}" }, // 3 arguments: trade line tail
+		{ -1547563236, "{0}{1}{2}" }, // 3 arguments: time, attempt and attempts of a failed delete in the writer's error list
 		{ -1547561110, "{0}{1}{2}{3}" }, // 4 arguments: trade line part; BuildFilePath prefix, date, suffix, extension
+		{ -1547564001, "{0}{1}{2}{3}" }, // 4 arguments: time, message, exception and step of a writer's error list entry
 		{ -1547564098, "{0}{1}{2}{3}{4}" }, // 5 arguments: trade line head
 		{ -1547564538, "{0}{1}{2}{3}{4}" }, // 5 arguments: dedup key, must differ between records
 		{ -1547561851, "{0}{1}{2}{3}{4}{5}" }, // 6 arguments: trade line part
@@ -35,6 +37,7 @@ internal static class StringTable {
 		{ -1547559220, "T" }, // time of day shown in the stats boxes, parsed back on close after the date
 		{ -1547564935, "D" }, // counts shown in the boxes, read back by ParseCount (plain digits, any culture)
 		{ -1547561782, "c" }, // TimeSpan.ToString needs a valid TimeSpan pattern
+		{ -1547563052, "HHmmssfff" }, // time in the name of a trade file's copy, so copies made at different times differ
 		// Values converted to numbers or compared with what the config gives back.
 		{ -1547562963, "1" }, // on: bool settings equal it; strLoopTrue, the thread-count 1; first session number
 		{ -1547562137, "0" }, // off: strLoopFalse, the thread-count 0; "from the first record" of the 8000 request

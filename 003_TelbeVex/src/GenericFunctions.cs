@@ -14,6 +14,9 @@ namespace TelbeVex
     /// </summary>
     public static class GenericFunctions
     {
+        /// <summary> Serializes the file writes of WriteText, which callers make from several threads at once </summary>
+        private static readonly object writeLock = new object();
+
         /// <summary> Creates the folder (and its parents) when it is missing </summary>
         public static void CreateDirectoryIfNotExists(string FolderPath)
         {
@@ -142,12 +145,15 @@ namespace TelbeVex
                 if (AppendDateToFileName)
                 { FilePath = Path.Combine(Path.GetDirectoryName(FilePath), Path.GetFileNameWithoutExtension(FilePath) + "_" + DateTime.Now.ToString("yyyyMMdd") + Path.GetExtension(FilePath)); }
                 string stamp = AddTimeStamp ? DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss") + " " : string.Empty;
-                using (StreamWriter writer = new StreamWriter(FilePath, Append))
+                lock (writeLock)
                 {
-                    foreach (string line in Lines)
-                    { writer.WriteLine(stamp + line); }
-                    if (AddBlankLine)
-                    { writer.WriteLine(); }
+                    using (StreamWriter writer = new StreamWriter(FilePath, Append))
+                    {
+                        foreach (string line in Lines)
+                        { writer.WriteLine(stamp + line); }
+                        if (AddBlankLine)
+                        { writer.WriteLine(); }
+                    }
                 }
                 return Lines.Length;
             }

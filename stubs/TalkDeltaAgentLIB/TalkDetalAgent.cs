@@ -1,6 +1,9 @@
 // A small stand-in for the vendor's sign-in and licence agent (TalkDetalAgent), written from the
 // project's callers (002_AlgoDCopy/src: AppConfig, DropcopyMonitorForm). It is not the vendor's
-// code. It always refuses: it holds no licence key and has no way to pass a licence check.
+// code. It always refuses: it holds no licence key and has no way to pass a licence check. It has
+// no server either, so it never raises the server events by itself: RaiseServerDisconnect and
+// RaiseServerMessage are the plainest stand-in for its server side.
+using System;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -10,6 +13,24 @@ namespace TalkDeltaAgentLIB.LibClass
     {
         public TalkDetalAgent()
         {
+        }
+
+        /// <summary>The server dropped the link or asks the program to stop.</summary>
+        public event Action<ServerDisconnectionArgs> ServerDisconnected;
+
+        /// <summary>The server sent a message for the user.</summary>
+        public event Action<string> ServerMessageReceived;
+
+        /// <summary>Delivers a server disconnect to the program, as the server would.</summary>
+        public void RaiseServerDisconnect(ServerDisconnectionArgs args)
+        {
+            ServerDisconnected?.Invoke(args);
+        }
+
+        /// <summary>Delivers a server message to the program, as the server would.</summary>
+        public void RaiseServerMessage(string message)
+        {
+            ServerMessageReceived?.Invoke(message);
         }
 
         /// <summary>Shows the running program's title and version.</summary>

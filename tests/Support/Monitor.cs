@@ -126,13 +126,25 @@ internal sealed class MonitorRun : IDisposable
 
     internal void Handle(string handler) => CallHandler(Form, handler);
 
+    /// <summary>
+    /// The file's lines, read without blocking a writer: mono enforces file sharing within the
+    /// process, so a plain read while the writer opens the file would make that write fail.
+    /// </summary>
+    internal static string[] ReadLines(string file)
+    {
+        if (!File.Exists(file))
+            return new string[0];
+        using (StreamReader reader = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            return reader.ReadToEnd().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+    }
+
     /// <summary> Start with the typed stream number, waiting for the file to hold count lines. </summary>
     internal string[] StartStreams(int count)
     {
         ModalDialogs.Run(() => Handle("btnStart_Click"));
-        Pump(() => File.Exists(TradeFile) && File.ReadAllLines(TradeFile).Length >= count);
+        Pump(() => ReadLines(TradeFile).Length >= count);
         Pump(() => false, 300);
-        return File.Exists(TradeFile) ? File.ReadAllLines(TradeFile) : new string[0];
+        return ReadLines(TradeFile);
     }
 
     /// <summary>
