@@ -246,26 +246,39 @@ public class MonitorTests
             Assert.Equal("BRK01", drop.Name);
             Assert.False(drop.Connected);
 
+            // Reconnect is clicked as a user clicks it: a disabled button does nothing.
+            Guna2Button reconnect = run.Field<Guna2Button>("btnReconnect");
+            // The logon reply's message box comes from the session's thread.
+            Func<List<(string Caption, string Message)>> logOnAgain = () => ModalDialogs.Run(() =>
+            {
+                reconnect.PerformClick();
+                MonitorRun.Pump(() => Application.OpenForms.Cast<Form>().Any(f => f.Modal));
+                MonitorRun.Pump(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal));
+            });
+
             // A Reconnect while the exchange is still down fails, and leaves the next one able to log on.
-            Assert.Contains(Key(-1547553587), ModalDialogs.Run(() => run.Handle("btnReconnect_Click")).Select(d => d.Caption));
+            Assert.Contains(Key(-1547553587), ModalDialogs.Run(() => reconnect.PerformClick()).Select(d => d.Caption));
             using (Exchange again = new Exchange(run.Exchange.Port))
             {
-                // The logon reply's message box comes from the session's thread.
-                var seen = ModalDialogs.Run(() =>
-                {
-                    run.Handle("btnReconnect_Click");
-                    MonitorRun.Pump(() => Application.OpenForms.Cast<Form>().Any(f => f.Modal));
-                    MonitorRun.Pump(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal));
-                });
-                Assert.Contains(Key(-1547551701), seen.Select(d => d.Caption));
+                Assert.Contains(Key(-1547551701), logOnAgain().Select(d => d.Caption));
                 Assert.True(AppConfig.GetSessionState().CheckConnectionState());
                 Assert.Equal(Key(-1547551305), run.Field<Label>("lblDisconnectMessage").Text);
                 Assert.True(MonitorRun.Pump(() => run.Field<Guna2CircleButton>("btnConnectionStatus").FillColor == Color.Green));
+                // Enabled again, so a click while connected hides the banner.
+                reconnect.PerformClick();
+                Assert.False(run.Field<Panel>("pnlDisconnected").Visible);
 
                 // The link is watched again: a second drop turns the indicator red again.
                 again.Dispose();
                 Assert.True(MonitorRun.Pump(() => run.Field<Guna2CircleButton>("btnConnectionStatus").FillColor == Color.Red, 4000));
+                Assert.True(run.Field<Panel>("pnlDisconnected").Visible);
                 Assert.Equal(2, AppConfig.GetSessionState().GetConnectInfos().Count);
+            }
+            // And Reconnect logs on again once the exchange is back.
+            using (Exchange third = new Exchange(run.Exchange.Port))
+            {
+                Assert.Contains(Key(-1547551701), logOnAgain().Select(d => d.Caption));
+                Assert.True(AppConfig.GetSessionState().CheckConnectionState());
 
                 // Both the saved history and the current one are listed.
                 MonitorRun.Shutdown();

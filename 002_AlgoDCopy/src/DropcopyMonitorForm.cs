@@ -1078,6 +1078,7 @@ public sealed class DropcopyMonitorForm : Form, AgentState
                     string error = AppConfig.GetSessionState().Reconnect(AppConfig.GetSchedulerIntervalMinutes());
                     if (string.IsNullOrEmpty(error))
                     {
+                        btnReconnect.Enabled = true;
                         ExtendWin.SetTextSafe(lblDisconnectMessage, StringTable.Get(-1547551305));
                     }
                     else
