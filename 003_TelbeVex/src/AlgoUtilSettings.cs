@@ -4,6 +4,7 @@ using System.IO;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.OleDb;
+using System.Runtime.ExceptionServices;
 
 namespace TelbeVex
 {
@@ -200,7 +201,7 @@ namespace TelbeVex
             if (ThrowWrapperException)
             {
                 if (ExceptionHandlingMode == AlgoUtilClassExceptions.ThrowExceptionWithoutWrap)
-                { throw e; }
+                { ExceptionDispatchInfo.Capture(e).Throw(); }
                 else
                 { throw new Exception("Exception While Executing Query for given run, at " + FailedRunType, e); }
             }
@@ -247,6 +248,8 @@ namespace TelbeVex
                 }
             }
             catch { }
+            if (ThrowSqlWrapperException && ExceptionHandlingMode == AlgoUtilClassExceptions.ThrowExceptionWithoutWrap)
+            { ExceptionDispatchInfo.Capture(e).Throw(); }
             if (ThrowSqlWrapperException)
             { throw new SqlExceptionWrapper(FailedRunType, e); }
         }
@@ -292,6 +295,8 @@ namespace TelbeVex
                 }
             }
             catch { }
+            if (ThrowOleWrapperException && ExceptionHandlingMode == AlgoUtilClassExceptions.ThrowExceptionWithoutWrap)
+            { ExceptionDispatchInfo.Capture(e).Throw(); }
             if (ThrowOleWrapperException)
             { throw new OleDbExceptionWrapper(FailedRunType, e); }
         }
