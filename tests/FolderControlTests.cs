@@ -164,6 +164,15 @@ public class FolderControlTests : IDisposable
         Assert.Equal(12345, control.WriteCount);
         control.BulkTradeCount = "12,345";
         Assert.Equal(12345, control.WriteCount);
+        // Where the group separator is not a comma, the count still reads back.
+        var culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try
+        {
+            control.WriteCount = 12345;
+            Assert.Equal(12345, control.WriteCount);
+        }
+        finally { Thread.CurrentThread.CurrentCulture = culture; }
     }
 
     [Theory]

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Evvetia.TxtFile.Control
@@ -178,7 +179,8 @@ namespace Evvetia.TxtFile.Control
 
         /// <summary>
         /// The setter writes a grouped number, for example 12345 becomes "12,345". The getter
-        /// strips commas to parse it back, and yields 0 for empty or non-numeric text.
+        /// strips the culture's group separator to parse it back, and yields 0 for empty or
+        /// non-numeric text.
         /// </summary>
         public long WriteCount
         {
@@ -240,7 +242,7 @@ namespace Evvetia.TxtFile.Control
 
                 string tmpData = textBox.Text;
 
-                tmpData = tmpData.Replace(",", "");
+                tmpData = tmpData.Replace(NumberFormatInfo.CurrentInfo.NumberGroupSeparator, "");
 
                 if (string.IsNullOrEmpty(tmpData))
                     return 0;
@@ -292,6 +294,7 @@ namespace Evvetia.TxtFile.Control
             var dialog = new frmInfo();
             dialog.OwnerFolder = this;
             dialog.ShowDialog();
+            dialog.Dispose();
         }
 
         #region Common Code
