@@ -79,7 +79,11 @@ public class MonitorTests
     {
         using (MonitorRun run = new MonitorRun(Key(-1547562527), "0"))
         {
-            string[] lines = run.StartStreams(3);
+            // The request's result decides the box: here the success box.
+            Assert.Equal(new[] { Key(-1547554006) }, ModalDialogs.Run(() => run.Handle("btnStart_Click")).Select(d => d.Caption));
+            MonitorRun.Pump(() => MonitorRun.ReadLines(run.TradeFile).Length >= 3);
+            MonitorRun.Pump(() => false, 300);
+            string[] lines = MonitorRun.ReadLines(run.TradeFile);
             Assert.Equal(new[] { "1001", "1002", "1005" }, lines.Select(l => l.Split(',')[1]));
         }
     }
@@ -131,8 +135,10 @@ public class MonitorTests
             DropcopyStats stats = GenericFunctions.DeSerializeObjectFromXML<DropcopyStats>(Path.Combine(AppConfig.GetDataFilePath(), Key(-1547545023)));
             stats.TradesCount = 7;
             GenericFunctions.SerializeObjectToXml(stats, Path.Combine(AppConfig.GetDataFilePath(), Key(-1547545023)));
+            // An empty saved connect log leaves the rest of the load to run.
+            GenericFunctions.SerializeObjectToXml(new List<ConnectInfo>(), AppConfig.GetSessionState().BuildArchivePath());
             Assert.Equal(string.Empty, Program.Start());
-            run.Open();
+            Assert.Empty(ModalDialogs.Run(() => run.Open()));
             Assert.Equal("7", run.Field<Guna2TextBox>("txtTradesCount").Text);
             Assert.Equal(5, run.StartStreams(6).Length);
         }

@@ -100,18 +100,17 @@ public class ProtocolTests
     [InlineData("CM")]
     [InlineData("FO")]
     [InlineData("CD")]
-    public void ParsersRefuseShortBuffersAndWrapAFailedReadWithItsPosition(string kind)
+    public void ParsersRefuseShortBuffersAndReadACharFieldAsOneByte(string kind)
     {
         IRecordParser parser = Parser(kind);
         Assert.Throws<ArgumentOutOfRangeException>(() => parser.ParseRecord(new byte[100]));
         Assert.Throws<ArgumentOutOfRangeException>(() => parser.ParseFileHeader(new byte[39]));
         byte[] bytes = kind == "CM" ? WireBytes.CmRecord(1, 1) : WireBytes.FoRecord(1, 1);
-        // A four-byte UTF-8 sequence where the side char is read cannot be decoded into one char.
-        new byte[] { 0xF0, 0x9F, 0x98, 0x80 }.CopyTo(bytes, 53);
-        OperationCanceledException failure = Assert.Throws<OperationCanceledException>(() => parser.ParseRecord(bytes));
-        Assert.NotNull(failure.InnerException);
-        Assert.IsType<ArgumentException>(failure.InnerException);
-        Assert.Equal("53", failure.Message);
+        // A byte above 0x7F where the side char is read leaves every later field in place.
+        bytes[53] = 0xE9;
+        ReportRecord record = parser.ParseRecord(bytes);
+        Assert.Equal('\u00E9', record.Side);
+        Assert.Equal(kind == "CM" ? 75 : 50, record.Quantity);
     }
 
     [Fact]
@@ -120,7 +119,8 @@ public class ProtocolTests
         foreach (IRecordParser parser in new[] { "CM", "FO", "CD" }.Select(Parser))
         {
             Assert.Equal(300, parser.ReadLength(new byte[] { 0x01, 0x2C, 0 }));
-            Assert.Equal(0, parser.ReadLength(new byte[] { 0x01, 0x2C }));
+            Assert.Equal(300, parser.ReadLength(new byte[] { 0x01, 0x2C }));
+            Assert.Equal(0, parser.ReadLength(new byte[] { 0x01 }));
         }
         FileHeader header = new PacketParser().ParseFileHeader(WireBytes.Header(2301, 9, 3, 16053, 0).ToArray());
         Assert.Equal(2301, header.TransactionCode);
@@ -189,8 +189,7 @@ public class ProtocolTests
         BitFlags flags = new BitFlags { Bytes = new byte[] { 0x05, 0x81 } };
         Assert.True(flags.IsByte0Bit0() && flags.IsByte0Bit2() && flags.IsByte1Bit7());
         Assert.False(flags.IsByte0Bit1());
-        // Byte 1's bits 0 and 2 are left out of the text.
-        Assert.Equal("1,0,1,0,0,0,0,0,0,0,0,0,0,1", flags.FormatFlags(","));
+        Assert.Equal("1,0,1,0,0,0,0,0,1,0,0,0,0,0,0,1", flags.FormatFlags(","));
         Assert.Throws<ArgumentOutOfRangeException>(() => flags.GetBit(1, 8));
     }
 }

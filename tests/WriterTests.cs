@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using TelbeVex;
 using Xunit;
 
 public class WriterTests
@@ -61,6 +62,14 @@ public class WriterTests
         byte[] bytes = WireBytes.CmRecord(1, 1001);
         string[] lines = WriteOnce(-1547562963, bytes, RecordKind.CM);
         Assert.Equal(new[] { new PacketParser().ParseRecord(bytes).FormatRecord("|") }, lines);
+
+        // Duplicates handed over at once, each on its own task, are still written once.
+        string file = NewFile();
+        TradeLogWriter writer = Writer(file, StringTable.Get(-1547562963), RecordKind.CM);
+        for (int i = 0; i < 20; i++)
+            writer.EnqueueEntry(2222, new PacketParser().ParseRecord(bytes));
+        Thread.Sleep(500);
+        Assert.Single(MonitorRun.ReadLines(file));
     }
 
     [Theory]
@@ -86,6 +95,8 @@ public class WriterTests
         Assert.StartsWith(StringTable.Get(-1547567029) + "|", lines[0]);
         string[] fields = lines[1].Split('|');
         Assert.Equal("1", fields[0]);
+        // The channel digit's column: '5' (CM) gives 2, '3' (FO) gives 1.
+        Assert.Equal(kind == RecordKind.CM ? "2" : "1", fields[1]);
         Assert.Equal(kind == RecordKind.CM ? "150100" : "2010000", fields[2]);
         Assert.Equal("11", fields.Last());
     }
@@ -102,6 +113,34 @@ public class WriterTests
         writer.Stop();
         Assert.Equal(values.Select(v => v.ToString()), lines.Select(l => l.Split('|')[1]));
         Assert.True(writer.IsQueueEmpty());
+    }
+
+    [Fact]
+    public void AFailedWriteIsListedOnceAndTheRecordsAfterItAreWritten()
+    {
+        AlgoUtilClassExceptions mode = AlgoUtilSettings.ExceptionHandlingMode;
+        // In this mode a write to a file held open by another stream throws.
+        AlgoUtilSettings.ExceptionHandlingMode = AlgoUtilClassExceptions.ThrowException;
+        try
+        {
+            // Queued one at a time, queued in batches of two, and direct.
+            foreach (var (queue, batch) in new[] { (true, false), (true, true), (false, false) })
+            {
+                string file = NewFile();
+                TradeLogWriter writer = Writer(file, StringTable.Get(-1547562963), RecordKind.CM, deduplicate: false, queue: queue, batch: batch);
+                using (new FileStream(file, FileMode.Create, FileAccess.Write, FileShare.None))
+                {
+                    for (long value = 1001; value <= 1006; value++)
+                        writer.EnqueueEntry(2222, new PacketParser().ParseRecord(WireBytes.CmRecord(1, value)));
+                    Thread.Sleep(500);
+                }
+                Assert.Equal(6, writer.GetErrorLog().Count);
+                writer.EnqueueEntry(2222, new PacketParser().ParseRecord(WireBytes.CmRecord(1, 1007)));
+                Assert.Equal(new[] { "1007" }, WaitForLines(file, 1).Select(l => l.Split('|')[1]));
+                writer.Stop();
+            }
+        }
+        finally { AlgoUtilSettings.ExceptionHandlingMode = mode; }
     }
 
     [Fact]

@@ -84,9 +84,9 @@ ToBit(IsByte0Bit2()) + separator + ToBit(IsByte0Bit3()) + separator + ToBit(IsBy
 
 ToBit(IsByte0Bit5()) + separator + ToBit(IsByte0Bit6()) + separator +
 
-ToBit(IsByte0Bit7()) + separator + ToBit(IsByte1Bit1()) + separator +
+ToBit(IsByte0Bit7()) + separator + ToBit(IsByte1Bit0()) + separator + ToBit(IsByte1Bit1()) + separator +
 
-ToBit(IsByte1Bit3()) + separator + ToBit(IsByte1Bit4()) + separator +
+ToBit(IsByte1Bit2()) + separator + ToBit(IsByte1Bit3()) + separator + ToBit(IsByte1Bit4()) + separator +
 
 ToBit(IsByte1Bit5()) + separator + ToBit(IsByte1Bit6()) + separator + ToBit(IsByte1Bit7());
 

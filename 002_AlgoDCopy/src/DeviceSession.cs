@@ -215,7 +215,7 @@ internal sealed class DeviceSession
 
 	/// <summary>
 	/// Idle means no batch is being dispatched and nothing is waiting in the socket queue; both
-	/// must hold, because a batch is dequeued in full before processing is set.
+	/// must hold. processing is set before a batch is dequeued, so a drained batch counts.
 	/// </summary>
 	public bool IsIdle()
 	{
@@ -884,6 +884,7 @@ internal sealed class DeviceSession
 						ErrorLogger.aiq(StringTable.aht(-1547565215), StringTable.aht(-1547561285));
 					}
 					num = 4;
+					processing = true;
 					while (!socketClient.GetPacketQueue().IsEmpty)
 					{
 						num = 5;
@@ -894,7 +895,6 @@ internal sealed class DeviceSession
 						}
 						num = 6;
 					}
-					processing = true;
 					// Priority is raised once a backlog of 20 or more packets builds up and
 					// lowered again at 10 or fewer; between those counts it is left unchanged,
 					// which avoids flapping.

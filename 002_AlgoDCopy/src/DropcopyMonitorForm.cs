@@ -350,18 +350,18 @@ public sealed class DropcopyMonitorForm : Form, AgentState
                 }
                 else
                 {
-                    // In single-session mode the message text is never empty, so this branch
-                    // always shows the second message box with that text appended.
+                    // In single-session mode the request's result decides the message box, as in
+                    // the loop above.
                     string message;
                     message = StringTable.Get(-1547554659);
                     byte sessionId = Convert.ToByte(txtSessionNo.Text);
                     if (AppConfig.IsConnectionLimitless() && routeTable.GetRoutes().ContainsKey(sessionId))
                     {
-                        AppConfig.GetSessionState().SendCommand(sessionId, routeTable.GetRoutes()[sessionId].ToString()); ;
+                        message = AppConfig.GetSessionState().SendCommand(sessionId, routeTable.GetRoutes()[sessionId].ToString()); ;
                     }
                     else
                     {
-                        AppConfig.GetSessionState().SendCommand(sessionId, StringTable.Get(-1547562137));
+                        message = AppConfig.GetSessionState().SendCommand(sessionId, StringTable.Get(-1547562137));
                     }
                     if (message == string.Empty)
                     {
@@ -511,8 +511,8 @@ public sealed class DropcopyMonitorForm : Form, AgentState
 
             RefreshRunInfoSafe();
             // The last disconnect label shows the latest time in the saved connect log. It is
-            // skipped when there is no log file.
-            if (File.Exists(AppConfig.GetSessionState().BuildArchivePath()))
+            // skipped when there is no log file or the log is empty.
+            if (File.Exists(AppConfig.GetSessionState().BuildArchivePath()) && TelbeVex.GenericFunctions.DeSerializeObjectFromXML<List<AlgoDCopy.Classes.ConnectInfo>>(AppConfig.GetSessionState().BuildArchivePath()).Count > 0)
             {
                 DateTime lastConnect = TelbeVex.GenericFunctions.DeSerializeObjectFromXML<List<AlgoDCopy.Classes.ConnectInfo>>(AppConfig.GetSessionState().BuildArchivePath()).Max(delegate (AlgoDCopy.Classes.ConnectInfo info)
                 {
@@ -871,7 +871,7 @@ public sealed class DropcopyMonitorForm : Form, AgentState
                 else if ((DateTime.Now - lastHeartbeat).TotalSeconds >= AppConfig.GetMaxRetries())
                 {
                     stage = 3;
-                    AddHeartbeatLog(string.Format(StringTable.Get(-1547551158), AppConfig.GetPollIntervalMs()));
+                    AddHeartbeatLog(string.Format(StringTable.Get(-1547551158), AppConfig.GetMaxRetries()));
                     stage = 4;
                     if (!CheckConnection())
                     {

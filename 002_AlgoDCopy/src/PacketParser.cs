@@ -48,15 +48,14 @@ internal sealed class PacketParser : IRecordParser
             if (System.BitConverter.IsLittleEndian)
             {
                 using (MemoryStream input = new MemoryStream(data))
-                using (BinaryReader binaryReader = new BinaryReader(input))
+                using (BinaryReader binaryReader = new BinaryReader(input, System.Text.Encoding.GetEncoding(28591)))
                 {
                     try
                     {
                         result.Header = ReadFileHeader(binaryReader);
                         result.Sequence = NetworkByteOrder.ToNetworkOrderLong(binaryReader.ReadInt64());
                         result.Symbol = ReadString(binaryReader, 5);
-                        // BinaryReader.ReadChar decodes UTF-8, so a byte above 0x7F may consume
-                        // more than one byte and misalign the rest.
+                        // The reader decodes Latin-1, so each char takes exactly one byte.
                         result.Side = binaryReader.ReadChar();
                         result.Quantity = NetworkByteOrder.ToHostOrder(binaryReader.ReadInt32());
                         result.Account = ReadString(binaryReader, 10);
@@ -129,11 +128,11 @@ internal sealed class PacketParser : IRecordParser
 
     /// <summary>
     /// Reads a big-endian 16-bit length from the first two bytes, e.g. 0x01 0x2C gives 300. Inputs
-    /// of two bytes or fewer return 0.
+    /// shorter than two bytes return 0.
     /// </summary>
     public ushort ReadLength(byte[] data)
     {
-        if (data.Length > 2)
+        if (data.Length >= 2)
         {
             if (System.BitConverter.IsLittleEndian)
             {

@@ -13,7 +13,7 @@ internal sealed class RecordReader :
 
 
     public ushort ReadLength(byte[] data) {
-        if (data.Length > 2) {
+        if (data.Length >= 2) {
 
             if (BitConverter.IsLittleEndian) {
 
@@ -102,7 +102,7 @@ internal sealed class RecordReader :
                 using (MemoryStream ms = new
                     MemoryStream(data)) {
                     using (BinaryReader reader
-                        = new BinaryReader(ms)) {
+                        = new BinaryReader(ms, System.Text.Encoding.GetEncoding(28591))) {
                         try {
                             item.Header = ReadFileHeader(reader);
 
@@ -113,8 +113,7 @@ internal sealed class RecordReader :
 
                             item.Symbol
                           = ReadString(reader, 5);
-                            // ReadChar consumes one byte for an ASCII character; a non-ASCII byte
-                            // would consume more and shift later fields.
+                            // The reader decodes Latin-1, so ReadChar consumes exactly one byte.
                             item.Side = reader.ReadChar();
                             item.Quantity
 
@@ -264,9 +263,9 @@ internal sealed class RecordReader :
         IndexHeader item = new IndexHeader();
 
 
-        // Index headers need at least 122 bytes: the 40-byte header, the 28-byte category block,
+        // Index headers need at least 121 bytes: the 40-byte header, the 28-byte category block,
         // and the remaining fields.
-        if (data.Length >= 122) {
+        if (data.Length >= 121) {
 
 
             if (BitConverter.IsLittleEndian) {
@@ -274,7 +273,7 @@ internal sealed class RecordReader :
                 using (MemoryStream ms = new
                     MemoryStream(data)) {
                     using (BinaryReader reader
-                        = new BinaryReader(ms)) {
+                        = new BinaryReader(ms, System.Text.Encoding.GetEncoding(28591))) {
                         try {
 
                             item.Header

@@ -158,8 +158,12 @@ internal sealed class SocketClient
             return false;
         }
         ErrorLogger.aiq(StringTable.aht(-1547561459), StringTable.aht(-1547561285));
-        socket.Shutdown(SocketShutdown.Both);
-        socket.Disconnect(false);
+        // The socket was never connected here, so there is nothing to shut down.
+        if (socket.Connected)
+        {
+            socket.Shutdown(SocketShutdown.Both);
+            socket.Disconnect(false);
+        }
         socket.Close();
         socket.Dispose();
         socket = null;

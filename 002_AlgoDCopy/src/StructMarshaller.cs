@@ -23,9 +23,13 @@ internal sealed class StructMarshaller {
 	/// </summary>
 	internal object MarshalFromBytes(byte[] source, int startIndex, object target, int size) {
 		IntPtr buffer = Marshal.AllocHGlobal(size);
-		Marshal.Copy(source, startIndex, buffer, size);
-		target = Marshal.PtrToStructure(buffer, target.GetType());
-		Marshal.FreeHGlobal(buffer);
+		try {
+			Marshal.Copy(source, startIndex, buffer, size);
+			target = Marshal.PtrToStructure(buffer, target.GetType());
+		}
+		finally {
+			Marshal.FreeHGlobal(buffer);
+		}
 		return target;
 	}
 }

@@ -562,7 +562,10 @@ internal sealed class TradeLogWriter
 	{
 		try
 		{
-			GetErrorLog().Add(string.Format(StringTable.aht(-1547564001), ExtensionMethod.ToInvariantFormat(DateTime.Now, StringTable.aht(-1547563979)), message, exception, step));
+			lock (GetErrorLog())
+			{
+				GetErrorLog().Add(string.Format(StringTable.aht(-1547564001), ExtensionMethod.ToInvariantFormat(DateTime.Now, StringTable.aht(-1547563979)), message, exception, step));
+			}
 		}
 		catch (Exception ex)
 		{
@@ -801,9 +804,9 @@ internal sealed class TradeLogWriter
 						}
 						ReportRecord entry;
 						// This single-record path also runs in batch mode when the threshold is
-						// not met. The record is peeked rather than dequeued, so it stays queued
-						// if writing throws. The loop then meets the same record again, which can
-						// retry it without end.
+						// not met. The record is peeked, and dequeued after it is written; one
+						// whose write throws is listed as an error and dequeued too, so the
+						// records behind it still get written.
 						if (!result && queue.TryPeek(out entry))
 						{
 							int num2 = 0;
@@ -828,6 +831,7 @@ internal sealed class TradeLogWriter
 							catch (Exception ex2)
 							{
 								LogError(StringTable.aht(-1547564326), ex2, num2);
+								queue.TryDequeue(out entry);
 							}
 						}
 					}
@@ -854,11 +858,28 @@ internal sealed class TradeLogWriter
 		return buffer.Count >= GetFlushCount() || (DateTime.Now - GetLastFlushTime()).TotalSeconds >= (double)GetFlushSeconds();
 	}
 
+	/// <summary>
+	/// Each record is written and counted as on the single-record path; one whose write throws is
+	/// listed as an error and the rest of the batch is still written.
+	/// </summary>
 	private void WriteBatch(List<ReportRecord> records)
 	{
 		foreach (ReportRecord record in records)
 		{
-			WriteEntry(0, record);
+			try
+			{
+				if (record.Ask > 0)
+				{
+					WriteEntry(0, record);
+				}
+				lastOutput = string.Join(StringTable.aht(-1547565717), record.Header.TimeStamp1);
+				startDate = DateTime.Now;
+				writtenCount++;
+			}
+			catch (Exception ex)
+			{
+				LogError(StringTable.aht(-1547564377), ex, 7);
+			}
 		}
 	}
 
@@ -1007,12 +1028,10 @@ internal sealed class TradeLogWriter
 			if (record.GetDetail() == default(RecordKind))
 			{
 				string text16 = record.Source.InstrumentName.Trim();
-				int num = Convert.ToInt32(record.Channel);
+				int num = (int)char.GetNumericValue(record.Channel);
 				int num2 = 0;
-				// Maps the channel code to a column value: 1 to 4 give 1, 5 gives 2, 6 gives 3, 7
-				// gives 4, 11 gives 5, 12 gives 6, and anything else gives 0. Convert.ToInt32 on a
-				// char gives its character code, so the digit characters '1' to '9' fall outside
-				// these ranges and give 0.
+				// Maps the channel digit to a column value: 1 to 4 give 1, 5 gives 2, 6 gives 3, 7
+				// gives 4, 11 gives 5, 12 gives 6, and anything else gives 0.
 				num2 = ((num >= 1 && num <= 4) ? 1 : ((num != 5) ? ((num != 6) ? ((num != 7) ? ((num != 11) ? ((num != 12) ? 0 : 6) : 5) : 4) : 3) : 2));
 				string text17 = string.Empty;
 				string text18 = string.Empty;
@@ -1041,7 +1060,7 @@ internal sealed class TradeLogWriter
 			else
 			{
 				string text25 = record.Source.InstrumentName.Trim();
-				int num3 = Convert.ToInt32(record.Channel);
+				int num3 = (int)char.GetNumericValue(record.Channel);
 				int num4 = 0;
 				// Same mapping as above, but without codes 11 and 12.
 				num4 = ((num3 >= 1 && num3 <= 4) ? 1 : ((num3 != 5) ? ((num3 != 6) ? ((num3 == 7) ? 4 : 0) : 3) : 2));
@@ -1111,7 +1130,8 @@ internal sealed class TradeLogWriter
 
 	/// <summary>
 	/// With the queue enabled, the record is only enqueued. Without it, the write runs on a
-	/// thread-pool task, so writes from separate calls can interleave or finish out of order.
+	/// thread-pool task, one write at a time, so writes from separate calls can finish out of
+	/// order; a write that throws is listed as an error.
 	/// </summary>
 	internal void EnqueueEntry(short kind, ReportRecord record)
 	{
@@ -1125,7 +1145,17 @@ internal sealed class TradeLogWriter
 		startDate = DateTime.Now;
 		Task.Run(delegate
 		{
-			WriteEntry(kind, record);
+			try
+			{
+				lock (SentKeys)
+				{
+					WriteEntry(kind, record);
+				}
+			}
+			catch (Exception ex)
+			{
+				LogError(StringTable.aht(-1547564326), ex, 0);
+			}
 		});
 	}
 

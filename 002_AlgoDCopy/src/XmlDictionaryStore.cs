@@ -18,10 +18,11 @@ public static class XmlDictionaryStore {
 	}
 
 	public static void LoadFromXml(string filePath, IDictionary dictionary) {
-		// Clearing first means the loaded file fully replaces the contents. Duplicate keys in the
-		// file keep the last value.
+		// The file is read before clearing, so a failed load keeps the contents; a loaded file
+		// fully replaces them. Duplicate keys in the file keep the last value.
+		List<Entry> entries = GenericFunctions.DeSerializeObjectFromXML<List<Entry>>(filePath);
 		dictionary.Clear();
-		foreach (Entry entry in GenericFunctions.DeSerializeObjectFromXML<List<Entry>>(filePath)) {
+		foreach (Entry entry in entries) {
 			dictionary[entry.Key] = entry.Value;
 		}
 	}

@@ -55,7 +55,7 @@ namespace AlgoDCopy
 				throw new System.NotSupportedException(StringTable.Get(-1547566582));
 			}
 			using MemoryStream memoryStream = new MemoryStream(ought);
-			using BinaryReader binaryReader = new BinaryReader(memoryStream);
+			using BinaryReader binaryReader = new BinaryReader(memoryStream, System.Text.Encoding.GetEncoding(28591));
 			try
 			{
 				result.Header = this.ReadHeader(binaryReader);
@@ -121,8 +121,8 @@ namespace AlgoDCopy
 		public IndexHeader ParseIndexHeader(byte[] ought)
 		{
 			IndexHeader result = default(IndexHeader);
-			// 122 is the minimum buffer size for an index message, including its 40-byte header.
-			if (ought.Length < 122)
+			// 121 is the minimum buffer size for an index message, including its 40-byte header.
+			if (ought.Length < 121)
 			{
 				throw new System.ArgumentOutOfRangeException(StringTable.Get(-1547566189), StringTable.Get(-1547566522));
 			}
@@ -131,7 +131,7 @@ namespace AlgoDCopy
 				throw new System.NotSupportedException(StringTable.Get(-1547566582));
 			}
 			using MemoryStream memoryStream = new MemoryStream(ought);
-			using BinaryReader binaryReader = new BinaryReader(memoryStream);
+			using BinaryReader binaryReader = new BinaryReader(memoryStream, System.Text.Encoding.GetEncoding(28591));
 			try
 			{
 				result.Header = this.ReadHeader(binaryReader);
@@ -161,12 +161,12 @@ namespace AlgoDCopy
 		}
 
 		/// <summary>
-		/// Reads the first two bytes as a big-endian unsigned length. Buffers of two bytes or fewer
-		/// return 0, even a buffer of exactly two bytes.
+		/// Reads the first two bytes as a big-endian unsigned length. Buffers shorter than two bytes
+		/// return 0.
 		/// </summary>
 		public ushort ReadLength(byte[] ought)
 		{
-			if (ought.Length <= 2)
+			if (ought.Length < 2)
 			{
 				return 0;
 			}
