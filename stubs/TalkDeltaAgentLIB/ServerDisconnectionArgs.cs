@@ -1,5 +1,5 @@
 // A small stand-in for the vendor agent's ServerDisconnectionArgs, written from the project's
-// callers (002_AlgoDCopy/src/DropcopyMonitorForm.cs HandleServerDisconnect). It is not the
+// callers (AlgoDCopy/src/DropcopyMonitorForm.cs HandleServerDisconnect). It is not the
 // vendor's code: it carries only the three values that caller reads.
 namespace TalkDeltaAgentLIB.LibClass
 {

@@ -1,5 +1,5 @@
 // A small stand-in for the vendor's sign-in and licence agent (TalkDetalAgent), written from the
-// project's callers (002_AlgoDCopy/src: AppConfig, DropcopyMonitorForm). It is not the vendor's
+// project's callers (AlgoDCopy/src: AppConfig, DropcopyMonitorForm). It is not the vendor's
 // code. It always refuses: it holds no licence key and has no way to pass a licence check. It has
 // no server either, so it never raises the server events by itself: RaiseServerDisconnect and
 // RaiseServerMessage are the plainest stand-in for its server side.

@@ -1,5 +1,5 @@
 // A small stand-in for Telerik's RadGridView and its column and template types, written from the
-// project's callers (002_AlgoDCopy/src/ConnectionsForm.cs). It is not the vendor's code: it holds
+// project's callers (AlgoDCopy/src/ConnectionsForm.cs). It is not the vendor's code: it holds
 // only the members that file uses. The grid is a DataGridView; each template column is a
 // DataGridView text column whose DataPropertyName is the column's FieldName, so binding a list
 // through DataSource shows one row per item with each column reading that item's property.
