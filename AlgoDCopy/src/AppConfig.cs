@@ -41,11 +41,11 @@ internal static class AppConfig {
 	}
 
 	internal static string GetDataFilePath() {
-		return Path.Combine(GetBaseDirectory(), StringTable.aht(-1547562154));
+		return Path.Combine(GetBaseDirectory(), StringTable.Get(-1547562154));
 	}
 
 	internal static string GetSettingsFilePath() {
-		return Path.Combine(GetBaseDirectory(), StringTable.aht(-1547562151));
+		return Path.Combine(GetBaseDirectory(), StringTable.Get(-1547562151));
 	}
 
 	internal static int GetRetryCount() {
@@ -115,41 +115,41 @@ internal static class AppConfig {
 	internal static string GetServerAddress() {
 		// An empty setting falls back to the built-in default. A missing key gives null, which is
 		// not equal to string.Empty, so null is returned rather than the default.
-		if (!(ConfigurationManager.AppSettings[StringTable.aht(-1547562164)] == string.Empty)) {
-			return ConfigurationManager.AppSettings[StringTable.aht(-1547562164)];
+		if (!(ConfigurationManager.AppSettings[StringTable.Get(-1547562164)] == string.Empty)) {
+			return ConfigurationManager.AppSettings[StringTable.Get(-1547562164)];
 		}
-		return StringTable.aht(-1547562137);
+		return StringTable.Get(-1547562137);
 	}
 
 	internal static DateTime GetStartDate() {
 		// When the setting is empty the start date defaults to yesterday, formatted and then
 		// parsed back. A missing key passes null to Convert.ToDateTime, which yields
 		// DateTime.MinValue.
-		return Convert.ToDateTime((ConfigurationManager.AppSettings[StringTable.aht(-1547562129)] == string.Empty) ? ExtensionMethod.ToInvariantFormat(DateTime.Now.AddDays(-1.0), StringTable.aht(-1547562874)) : ConfigurationManager.AppSettings[StringTable.aht(-1547562129)]);
+		return Convert.ToDateTime((ConfigurationManager.AppSettings[StringTable.Get(-1547562129)] == string.Empty) ? ExtensionMethod.ToInvariantFormat(DateTime.Now.AddDays(-1.0), StringTable.Get(-1547562874)) : ConfigurationManager.AppSettings[StringTable.Get(-1547562129)]);
 	}
 
 	internal static string GetAccountId() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547562844)];
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547562844)];
 	}
 
 	internal static string GetUserName() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547562838)];
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547562838)];
 	}
 
 	internal static string GetPassword() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547562791)];
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547562791)];
 	}
 
 	internal static string GetHostName() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547562806)];
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547562806)];
 	}
 
 	internal static string GetPortSetting() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547562759)];
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547562759)];
 	}
 
 	internal static string GetDatabaseName() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547562776)];
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547562776)];
 	}
 
 	internal static string GetCurrentLabel() {
@@ -161,7 +161,7 @@ internal static class AppConfig {
 	}
 
 	internal static string GetEnvironmentName() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547562984)];
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547562984)];
 	}
 
 	/// <summary>
@@ -169,61 +169,61 @@ internal static class AppConfig {
 	/// other value, a difference in case, or a missing key means off.
 	/// </summary>
 	internal static bool IsDebugMode() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547562954)] == StringTable.aht(-1547562963);
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547562954)] == StringTable.Get(-1547562963);
 	}
 
 	internal static string GetLogLevel() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547562923)];
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547562923)];
 	}
 
 	internal static bool IsVerboseLogging() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547562940)] == StringTable.aht(-1547562963);
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547562940)] == StringTable.Get(-1547562963);
 	}
 
 	internal static bool IsAutoRetry() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547562935)] == StringTable.aht(-1547562963);
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547562935)] == StringTable.Get(-1547562963);
 	}
 
 	internal static bool IsTraceEnabled() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547562881)] == StringTable.aht(-1547562963);
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547562881)] == StringTable.Get(-1547562963);
 	}
 
 	internal static bool IsCompressionEnabled() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547562604)] == StringTable.aht(-1547562963);
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547562604)] == StringTable.Get(-1547562963);
 	}
 
 	internal static bool IsEncryptionEnabled() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547562593)] == StringTable.aht(-1547562963);
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547562593)] == StringTable.Get(-1547562963);
 	}
 
 	internal static int GetTimeoutSeconds() {
 		// Convert.ToInt32 returns 0 for a missing key and throws FormatException for text that is
 		// not a number. The same applies to every integer setting below.
-		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.aht(-1547562614)]);
+		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.Get(-1547562614)]);
 	}
 
 	internal static int GetBatchSize() {
-		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.aht(-1547562563)]);
+		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.Get(-1547562563)]);
 	}
 
 	internal static bool IsCacheEnabled() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547562592)] == StringTable.aht(-1547562963);
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547562592)] == StringTable.Get(-1547562963);
 	}
 
 	internal static int GetMaxRetries() {
-		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.aht(-1547562541)]);
+		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.Get(-1547562541)]);
 	}
 
 	internal static int GetPollIntervalMs() {
-		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.aht(-1547562559)]);
+		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.Get(-1547562559)]);
 	}
 
 	internal static int GetMaxConnections() {
-		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.aht(-1547562506)]);
+		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.Get(-1547562506)]);
 	}
 
 	internal static int GetThreadCount() {
-		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.aht(-1547562527)]);
+		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.Get(-1547562527)]);
 	}
 
 	internal static bool IsConnectionLimitless() {
@@ -232,11 +232,11 @@ internal static class AppConfig {
 	}
 
 	internal static bool IsHeartbeatEnabled() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547562723)] == StringTable.aht(-1547562963);
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547562723)] == StringTable.Get(-1547562963);
 	}
 
 	internal static bool IsNotificationEnabled() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547562743)] == StringTable.aht(-1547562963);
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547562743)] == StringTable.Get(-1547562963);
 	}
 
 	internal static List<string> GetSymbolList() {
@@ -248,31 +248,31 @@ internal static class AppConfig {
 	}
 
 	internal static bool IsFilterEnabled() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547562707)] == StringTable.aht(-1547562963);
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547562707)] == StringTable.Get(-1547562963);
 	}
 
 	internal static int GetRefreshSeconds() {
-		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.aht(-1547562663)]);
+		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.Get(-1547562663)]);
 	}
 
 	internal static int GetWindowSize() {
-		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.aht(-1547562634)]);
+		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.Get(-1547562634)]);
 	}
 
 	internal static bool IsSandboxMode() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547562654)] == StringTable.aht(-1547562963);
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547562654)] == StringTable.Get(-1547562963);
 	}
 
 	private static string GetLastRunSetting() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547559271)];
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547559271)];
 	}
 
 	internal static string GetSmtpServer() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547559247)];
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547559247)];
 	}
 
 	internal static string GetSmtpUser() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547559257)];
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547559257)];
 	}
 
 	/// <summary>
@@ -281,21 +281,21 @@ internal static class AppConfig {
 	/// </summary>
 	internal static string GetLastRunLabel() {
 		if (string.IsNullOrEmpty(GetLastRunSetting())) {
-			return StringTable.aht(-1547559216);
+			return StringTable.Get(-1547559216);
 		}
 		DateTime lastRun = Convert.ToDateTime(GetLastRunSetting());
 		if (lastRun.Date == DateTime.Now.Date) {
-			return ExtensionMethod.ToInvariantFormat(lastRun, StringTable.aht(-1547559220));
+			return ExtensionMethod.ToInvariantFormat(lastRun, StringTable.Get(-1547559220));
 		}
-		return StringTable.aht(-1547559216);
+		return StringTable.Get(-1547559216);
 	}
 
 	internal static int GetSchedulerIntervalMinutes() {
-		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.aht(-1547559170)]);
+		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.Get(-1547559170)]);
 	}
 
 	private static int GetTodayCountSetting() {
-		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.aht(-1547559189)]);
+		return Convert.ToInt32(ConfigurationManager.AppSettings[StringTable.Get(-1547559189)]);
 	}
 
 	/// <summary>
@@ -313,15 +313,15 @@ internal static class AppConfig {
 	}
 
 	internal static string GetExchangeName() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547559423)];
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547559423)];
 	}
 
 	internal static string GetQueueName() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547559374)];
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547559374)];
 	}
 
 	internal static string GetRoutingKey() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547559389)];
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547559389)];
 	}
 
 	internal static bool IsInitialized() {
@@ -333,7 +333,7 @@ internal static class AppConfig {
 	}
 
 	internal static string GetTalkServerUrl() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547559329)];
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547559329)];
 	}
 
 	internal static TalkDetalAgent GetTalkAgent() {
@@ -353,10 +353,10 @@ internal static class AppConfig {
 	}
 
 	internal static bool IsReconnectEnabled() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547559347)] == StringTable.aht(-1547562963);
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547559347)] == StringTable.Get(-1547562963);
 	}
 
 	internal static bool IsSyncEnabled() {
-		return ConfigurationManager.AppSettings[StringTable.aht(-1547559299)] == StringTable.aht(-1547562963);
+		return ConfigurationManager.AppSettings[StringTable.Get(-1547559299)] == StringTable.Get(-1547562963);
 	}
 }

@@ -12,7 +12,7 @@ public struct BitFlags  {
         // Only indices 0 to 7 are valid within one byte; anything else throws instead of silently
         // returning false.
         if (bitIndex < 0 || bitIndex > 7) {
-            throw new ArgumentOutOfRangeException(StringTable.aht(-1547561122), StringTable.aht(-1547561151));
+            throw new ArgumentOutOfRangeException(StringTable.Get(-1547561122), StringTable.Get(-1547561151));
         }
 
 

@@ -114,7 +114,7 @@ public sealed class ConnectionsForm : Form
         headerPanel.Controls.Add(titleLabel);
         headerPanel.Dock = DockStyle.Top;
         headerPanel.Location = new Point(0, 0);
-        headerPanel.Name = StringTable.aht(-1547564717);
+        headerPanel.Name = StringTable.Get(-1547564717);
         headerPanel.Size = new Size(662, 33);
         headerPanel.TabIndex = 14;
         // 
@@ -125,7 +125,7 @@ public sealed class ConnectionsForm : Form
         controlBox.HoverState.Parent = controlBox;
         controlBox.IconColor = Color.White;
         controlBox.Location = new Point(633, 5);
-        controlBox.Name = StringTable.aht(-1547564736);
+        controlBox.Name = StringTable.Get(-1547564736);
         controlBox.ShadowDecoration.Parent = controlBox;
         controlBox.Size = new Size(24, 22);
         controlBox.TabIndex = 2;
@@ -134,7 +134,7 @@ public sealed class ConnectionsForm : Form
         // 
         iconPictureBox.Image = (Image)ImageResources.GetBitmap21();
         iconPictureBox.Location = new Point(7, 7);
-        iconPictureBox.Name = StringTable.aht(-1547564673);
+        iconPictureBox.Name = StringTable.Get(-1547564673);
         iconPictureBox.Size = new Size(22, 20);
         iconPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
         iconPictureBox.TabIndex = 1;
@@ -143,13 +143,13 @@ public sealed class ConnectionsForm : Form
         // titleLabel
         // 
         titleLabel.AutoSize = true;
-        titleLabel.Font = new Font(StringTable.aht(-1547564689), 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        titleLabel.Font = new Font(StringTable.Get(-1547564689), 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
         titleLabel.ForeColor = Color.FromArgb(64, 64, 64);
         titleLabel.Location = new Point(32, 9);
-        titleLabel.Name = StringTable.aht(-1547553124);
+        titleLabel.Name = StringTable.Get(-1547553124);
         titleLabel.Size = new Size(131, 16);
         titleLabel.TabIndex = 0;
-        titleLabel.Text = StringTable.aht(-1547553149);
+        titleLabel.Text = StringTable.Get(-1547553149);
         // 
         // headerDragControl
         // 
@@ -164,7 +164,7 @@ public sealed class ConnectionsForm : Form
         connectionsGrid.BackColor = Color.Transparent;
         connectionsGrid.Cursor = Cursors.Default;
         connectionsGrid.Dock = DockStyle.Fill;
-        connectionsGrid.Font = new Font(StringTable.aht(-1547553116), 8.25f);
+        connectionsGrid.Font = new Font(StringTable.Get(-1547553116), 8.25f);
         connectionsGrid.ForeColor = SystemColors.ControlText;
         connectionsGrid.ImeMode = ImeMode.NoControl;
         connectionsGrid.Location = new Point(0, 33);
@@ -178,25 +178,25 @@ public sealed class ConnectionsForm : Form
         connectionsGrid.MasterTemplate.AllowDeleteRow = false;
         connectionsGrid.MasterTemplate.AllowRowResize = false;
         connectionsGrid.MasterTemplate.AutoGenerateColumns = false;
-        gridViewTextBoxColumn1.FieldName = StringTable.aht(-1547553109);
-        gridViewTextBoxColumn1.HeaderText = StringTable.aht(-1547553062);
-        gridViewTextBoxColumn1.Name = StringTable.aht(-1547553036);
+        gridViewTextBoxColumn1.FieldName = StringTable.Get(-1547553109);
+        gridViewTextBoxColumn1.HeaderText = StringTable.Get(-1547553062);
+        gridViewTextBoxColumn1.Name = StringTable.Get(-1547553036);
         gridViewTextBoxColumn1.Width = 100;
-        gridViewTextBoxColumn2.FieldName = StringTable.aht(-1547553030);
-        gridViewTextBoxColumn2.HeaderText = StringTable.aht(-1547553041);
-        gridViewTextBoxColumn2.Name = StringTable.aht(-1547553251);
+        gridViewTextBoxColumn2.FieldName = StringTable.Get(-1547553030);
+        gridViewTextBoxColumn2.HeaderText = StringTable.Get(-1547553041);
+        gridViewTextBoxColumn2.Name = StringTable.Get(-1547553251);
         gridViewTextBoxColumn2.Width = 100;
-        gridViewTextBoxColumn3.FieldName = StringTable.aht(-1547553277);
-        gridViewTextBoxColumn3.HeaderText = StringTable.aht(-1547553219);
-        gridViewTextBoxColumn3.Name = StringTable.aht(-1547553240);
+        gridViewTextBoxColumn3.FieldName = StringTable.Get(-1547553277);
+        gridViewTextBoxColumn3.HeaderText = StringTable.Get(-1547553219);
+        gridViewTextBoxColumn3.Name = StringTable.Get(-1547553240);
         gridViewTextBoxColumn3.Width = 150;
-        gridViewTextBoxColumn4.FieldName = StringTable.aht(-1547553186);
-        gridViewTextBoxColumn4.HeaderText = StringTable.aht(-1547553205);
-        gridViewTextBoxColumn4.Name = StringTable.aht(-1547553183);
+        gridViewTextBoxColumn4.FieldName = StringTable.Get(-1547553186);
+        gridViewTextBoxColumn4.HeaderText = StringTable.Get(-1547553205);
+        gridViewTextBoxColumn4.Name = StringTable.Get(-1547553183);
         gridViewTextBoxColumn4.Width = 150;
-        gridViewTextBoxColumn5.FieldName = StringTable.aht(-1547552873);
-        gridViewTextBoxColumn5.HeaderText = StringTable.aht(-1547552895);
-        gridViewTextBoxColumn5.Name = StringTable.aht(-1547552836);
+        gridViewTextBoxColumn5.FieldName = StringTable.Get(-1547552873);
+        gridViewTextBoxColumn5.HeaderText = StringTable.Get(-1547552895);
+        gridViewTextBoxColumn5.Name = StringTable.Get(-1547552836);
         gridViewTextBoxColumn5.Width = 100;
         connectionsGrid.MasterTemplate.Columns.AddRange(new GridViewDataColumn[5]
         {
@@ -211,14 +211,14 @@ public sealed class ConnectionsForm : Form
         connectionsGrid.MasterTemplate.ShowFilteringRow = false;
         connectionsGrid.MasterTemplate.ShowHeaderCellButtons = true;
         connectionsGrid.MasterTemplate.ViewDefinition = tableViewDefinition1;
-        connectionsGrid.Name = StringTable.aht(-1547552862);
+        connectionsGrid.Name = StringTable.Get(-1547552862);
         connectionsGrid.ReadOnly = true;
         connectionsGrid.RightToLeft = RightToLeft.No;
         connectionsGrid.ShowGroupPanel = false;
         connectionsGrid.ShowHeaderCellButtons = true;
         connectionsGrid.Size = new Size(662, 417);
         connectionsGrid.TabIndex = 15;
-        connectionsGrid.ThemeName = StringTable.aht(-1547552813);
+        connectionsGrid.ThemeName = StringTable.Get(-1547552813);
         // 
         // ConnectionsForm
         // 
@@ -227,12 +227,12 @@ public sealed class ConnectionsForm : Form
         ClientSize = new Size(662, 450);
         Controls.Add(connectionsGrid);
         Controls.Add(headerPanel);
-        Font = new Font(StringTable.aht(-1547564689), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+        Font = new Font(StringTable.Get(-1547564689), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
         FormBorderStyle = FormBorderStyle.None;
-        Icon = (Icon)resources.GetObject(StringTable.aht(-1547552824));
-        Name = StringTable.aht(-1547552775);
+        Icon = (Icon)resources.GetObject(StringTable.Get(-1547552824));
+        Name = StringTable.Get(-1547552775);
         StartPosition = FormStartPosition.CenterScreen;
-        Text = StringTable.aht(-1547553149);
+        Text = StringTable.Get(-1547553149);
         Load += ConnectionsForm_Load;
         headerPanel.ResumeLayout(false);
         headerPanel.PerformLayout();

@@ -91,8 +91,8 @@ internal sealed class DeviceSession
 		// Set before the thread starts so ReceiveLoop does not exit on its first check.
 		running = true;
 		connectionState = new ba();
-		SetSessionPath(Path.Combine(AppConfig.GetSettingsFilePath(), GetMode().ToString() + StringTable.aht(-1547559317) + DateTime.Now.ToString(StringTable.aht(-1547559014)) + StringTable.aht(-1547559030)));
-		SetLogPath(Path.Combine(AppConfig.GetSettingsFilePath(), GetMode().ToString() + StringTable.aht(-1547558979) + DateTime.Now.ToString(StringTable.aht(-1547559014)) + StringTable.aht(-1547559030)));
+		SetSessionPath(Path.Combine(AppConfig.GetSettingsFilePath(), GetMode().ToString() + StringTable.Get(-1547559317) + DateTime.Now.ToString(StringTable.Get(-1547559014)) + StringTable.Get(-1547559030)));
+		SetLogPath(Path.Combine(AppConfig.GetSettingsFilePath(), GetMode().ToString() + StringTable.Get(-1547558979) + DateTime.Now.ToString(StringTable.Get(-1547559014)) + StringTable.Get(-1547559030)));
 		SetConnectInfos(new List<ConnectInfo>());
 	}
 
@@ -300,7 +300,7 @@ internal sealed class DeviceSession
 	{
 		if (CurrentConnection == null)
 		{
-			return StringTable.aht(-1547558995);
+			return StringTable.Get(-1547558995);
 		}
 		return CurrentConnection.ts();
 	}
@@ -347,7 +347,7 @@ internal sealed class DeviceSession
 
 	internal string BuildArchivePath()
 	{
-		return Path.Combine(AppConfig.GetDataFilePath(), StringTable.aht(-1547558946) + DateTime.Now.ToString(StringTable.aht(-1547561936), CultureInfo.InvariantCulture) + StringTable.aht(-1547561951));
+		return Path.Combine(AppConfig.GetDataFilePath(), StringTable.Get(-1547558946) + DateTime.Now.ToString(StringTable.Get(-1547561936), CultureInfo.InvariantCulture) + StringTable.Get(-1547561951));
 	}
 
 	private void CreateHandlers()
@@ -384,7 +384,7 @@ internal sealed class DeviceSession
 					socketClient.Send(commandWriter.BuildHeartbeat());
 					if (IsDebugEnabled())
 					{
-						ErrorLogger.aiq(StringTable.aht(-1547558922), GetSessionPath());
+						ErrorLogger.aiq(StringTable.Get(-1547558922), GetSessionPath());
 					}
 					// Counts heartbeats sent. This is a plain read and write, so it is not atomic
 					// against other writers.
@@ -396,7 +396,7 @@ internal sealed class DeviceSession
 					StopHeartbeat();
 					if (IsDebugEnabled())
 					{
-						ErrorLogger.aiq(StringTable.aht(-1547558941), GetSessionPath());
+						ErrorLogger.aiq(StringTable.Get(-1547558941), GetSessionPath());
 					}
 				}
 			}
@@ -405,14 +405,14 @@ internal sealed class DeviceSession
 				StopHeartbeat();
 				if (IsDebugEnabled())
 				{
-					ErrorLogger.aiq(StringTable.aht(-1547559106) + GetMode().ToString(), GetSessionPath());
+					ErrorLogger.aiq(StringTable.Get(-1547559106) + GetMode().ToString(), GetSessionPath());
 				}
 			}
 		}
 		catch (Exception ex)
 		{
 			StopHeartbeat();
-			ErrorLogger.aiq(ex, StringTable.aht(-1547559093), StringTable.aht(-1547559069), -1, true);
+			ErrorLogger.aiq(ex, StringTable.Get(-1547559093), StringTable.Get(-1547559069), -1, true);
 		}
 	}
 
@@ -452,13 +452,13 @@ internal sealed class DeviceSession
 			// return, without an error log entry.
 			if (ex.ErrorCode != 10060)
 			{
-				ErrorLogger.aiq(ex, StringTable.aht(-1547559907), StringTable.aht(-1547559069), -1, true);
+				ErrorLogger.aiq(ex, StringTable.Get(-1547559907), StringTable.Get(-1547559069), -1, true);
 			}
 			return false;
 		}
 		catch (Exception ex2)
 		{
-			ErrorLogger.aiq(ex2, StringTable.aht(-1547559907), StringTable.aht(-1547559069), -1, true);
+			ErrorLogger.aiq(ex2, StringTable.Get(-1547559907), StringTable.Get(-1547559069), -1, true);
 			return false;
 		}
 	}
@@ -475,24 +475,24 @@ internal sealed class DeviceSession
 			{
 				if (IsDebugEnabled())
 				{
-					ErrorLogger.aiq(string.Format(CultureInfo.CurrentCulture, StringTable.aht(-1547559933), command, value), StringTable.aht(-1547561285));
+					ErrorLogger.aiq(string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547559933), command, value), StringTable.Get(-1547561285));
 				}
 				int num = socketClient.Send(commandWriter.BuildSendCommand(command, value));
 				if (IsDebugEnabled())
 				{
-					ErrorLogger.aiq(string.Format(CultureInfo.CurrentCulture, StringTable.aht(-1547559869), num), StringTable.aht(-1547561285));
+					ErrorLogger.aiq(string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547559869), num), StringTable.Get(-1547561285));
 				}
 				if (num == 0)
 				{
-					return StringTable.aht(-1547559530);
+					return StringTable.Get(-1547559530);
 				}
 				return string.Empty;
 			}
-			return StringTable.aht(-1547559516);
+			return StringTable.Get(-1547559516);
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.aiq(ex, StringTable.aht(-1547559438), StringTable.aht(-1547559069), -1, true);
+			ErrorLogger.aiq(ex, StringTable.Get(-1547559438), StringTable.Get(-1547559069), -1, true);
 			return ex.ToString();
 		}
 	}
@@ -523,14 +523,14 @@ internal sealed class DeviceSession
 			{
 				if (IsDebugEnabled())
 				{
-					ErrorLogger.aiq(StringTable.aht(-1547559660), StringTable.aht(-1547561285));
+					ErrorLogger.aiq(StringTable.Get(-1547559660), StringTable.Get(-1547561285));
 				}
 				receiveThread.Join();
 			}
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.aiq(ex, StringTable.aht(-1547559628), StringTable.aht(-1547559069), -1, true);
+			ErrorLogger.aiq(ex, StringTable.Get(-1547559628), StringTable.Get(-1547559069), -1, true);
 		}
 		try
 		{
@@ -538,7 +538,7 @@ internal sealed class DeviceSession
 		}
 		catch (Exception ex2)
 		{
-			ErrorLogger.aiq(ex2, StringTable.aht(-1547559628), StringTable.aht(-1547559069), -1, true);
+			ErrorLogger.aiq(ex2, StringTable.Get(-1547559628), StringTable.Get(-1547559069), -1, true);
 		}
 	}
 
@@ -568,7 +568,7 @@ internal sealed class DeviceSession
 				num = 2;
 				if (IsDebugEnabled())
 				{
-					ErrorLogger.aiq(StringTable.aht(-1547559648), StringTable.aht(-1547561285));
+					ErrorLogger.aiq(StringTable.Get(-1547559648), StringTable.Get(-1547561285));
 				}
 				num = 3;
 				if (!socketClient.IsSocketNull())
@@ -578,13 +578,13 @@ internal sealed class DeviceSession
 					num = 5;
 					if (IsDebugEnabled())
 					{
-						ErrorLogger.aiq(StringTable.aht(-1547559614), StringTable.aht(-1547561285));
+						ErrorLogger.aiq(StringTable.Get(-1547559614), StringTable.Get(-1547561285));
 					}
 					num = 6;
 				}
 				else if (IsDebugEnabled())
 				{
-					ErrorLogger.aiq(StringTable.aht(-1547559574), StringTable.aht(-1547561285));
+					ErrorLogger.aiq(StringTable.Get(-1547559574), StringTable.Get(-1547561285));
 				}
 				num = 7;
 				socketClient = null;
@@ -592,14 +592,14 @@ internal sealed class DeviceSession
 			}
 			else if (IsDebugEnabled())
 			{
-				ErrorLogger.aiq(StringTable.aht(-1547560235), StringTable.aht(-1547561285));
+				ErrorLogger.aiq(StringTable.Get(-1547560235), StringTable.Get(-1547561285));
 			}
 			num = 8;
 			CreateHandlers();
 			num = 9;
 			if (IsDebugEnabled())
 			{
-				ErrorLogger.aiq(StringTable.aht(-1547560201), StringTable.aht(-1547561285));
+				ErrorLogger.aiq(StringTable.Get(-1547560201), StringTable.Get(-1547561285));
 			}
 			num = 10;
 			packetAssembler.agc();
@@ -610,7 +610,7 @@ internal sealed class DeviceSession
 		}
 		catch (Exception ex)
 		{
-			return string.Format(CultureInfo.CurrentCulture, StringTable.aht(-1547560214), num, ex);
+			return string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547560214), num, ex);
 		}
 	}
 
@@ -621,7 +621,7 @@ internal sealed class DeviceSession
 	/// </summary>
 	internal string ConnectTo(string name, string address, string password, int slot)
 	{
-		string result = StringTable.aht(-1547560391);
+		string result = StringTable.Get(-1547560391);
 		try
 		{
 			if (!socketClient.HasPendingData())
@@ -634,11 +634,11 @@ internal sealed class DeviceSession
 					}
 					else if (IsDebugEnabled())
 					{
-						ErrorLogger.aiq(StringTable.aht(-1547560368) + receiveThread.ThreadState.ToString() + StringTable.aht(-1547560347), StringTable.aht(-1547561285));
+						ErrorLogger.aiq(StringTable.Get(-1547560368) + receiveThread.ThreadState.ToString() + StringTable.Get(-1547560347), StringTable.Get(-1547561285));
 					}
 					if (socketClient.Send(commandWriter.BuildConnectCommand(name, Convert.ToInt32(address, CultureInfo.InvariantCulture), password)) == 0)
 					{
-						result = StringTable.aht(-1547559530);
+						result = StringTable.Get(-1547559530);
 					}
 					else
 					{
@@ -650,14 +650,14 @@ internal sealed class DeviceSession
 				}
 				else
 				{
-					result = StringTable.aht(-1547560339) + Environment.NewLine + StringTable.aht(-1547560056) + Environment.NewLine + StringTable.aht(-1547559981);
+					result = StringTable.Get(-1547560339) + Environment.NewLine + StringTable.Get(-1547560056) + Environment.NewLine + StringTable.Get(-1547559981);
 				}
 			}
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.aiq(ex, StringTable.aht(-1547560166), StringTable.aht(-1547559069), -1, true);
-			result = StringTable.aht(-1547560178) + ex.Message;
+			ErrorLogger.aiq(ex, StringTable.Get(-1547560166), StringTable.Get(-1547559069), -1, true);
+			result = StringTable.Get(-1547560178) + ex.Message;
 		}
 		return result;
 	}
@@ -678,57 +678,57 @@ internal sealed class DeviceSession
 			switch (code)
 			{
 			case 1032:
-				return StringTable.aht(-1547560136);
+				return StringTable.Get(-1547560136);
 			case 15000:
-				return StringTable.aht(-1547560097);
+				return StringTable.Get(-1547560097);
 			case 16004:
-				return StringTable.aht(-1547560809);
+				return StringTable.Get(-1547560809);
 			case 16006:
-				return StringTable.aht(-1547560781);
+				return StringTable.Get(-1547560781);
 			case 16007:
-				return StringTable.aht(-1547560758);
+				return StringTable.Get(-1547560758);
 			case 16041:
-				return StringTable.aht(-1547560722);
+				return StringTable.Get(-1547560722);
 			case 16042:
-				return StringTable.aht(-1547560957);
+				return StringTable.Get(-1547560957);
 			case 16053:
-				return StringTable.aht(-1547560878);
+				return StringTable.Get(-1547560878);
 			case 16100:
-				return StringTable.aht(-1547560861);
+				return StringTable.Get(-1547560861);
 			case 16134:
-				return StringTable.aht(-1547560519);
+				return StringTable.Get(-1547560519);
 			case 16403:
-				return StringTable.aht(-1547560463);
+				return StringTable.Get(-1547560463);
 			case 16514:
-				return StringTable.aht(-1547560650);
+				return StringTable.Get(-1547560650);
 			case 16656:
-				return StringTable.aht(-1547560624);
+				return StringTable.Get(-1547560624);
 			case 16658:
-				return StringTable.aht(-1547560583);
+				return StringTable.Get(-1547560583);
 			case 17004:
-				return StringTable.aht(-1547565409);
+				return StringTable.Get(-1547565409);
 			case 17006:
-				return StringTable.aht(-1547565385);
+				return StringTable.Get(-1547565385);
 			case 17007:
-				return StringTable.aht(-1547565398);
+				return StringTable.Get(-1547565398);
 			case 17008:
-				return StringTable.aht(-1547565313);
+				return StringTable.Get(-1547565313);
 			case 19028:
-				return StringTable.aht(-1547565549);
+				return StringTable.Get(-1547565549);
 			case 19029:
-				return StringTable.aht(-1547565528);
+				return StringTable.Get(-1547565528);
 			case 17104:
-				return StringTable.aht(-1547565455);
+				return StringTable.Get(-1547565455);
 			case 16003:
-				return StringTable.aht(-1547565458);
+				return StringTable.Get(-1547565458);
 			case 16573:
-				return StringTable.aht(-1547565178);
+				return StringTable.Get(-1547565178);
 			case 17102:
-				return StringTable.aht(-1547565125);
+				return StringTable.Get(-1547565125);
 			case 17101:
-				return StringTable.aht(-1547565095);
+				return StringTable.Get(-1547565095);
 			case 17106:
-				return StringTable.aht(-1547565066);
+				return StringTable.Get(-1547565066);
 			}
 		}
 		else
@@ -738,55 +738,55 @@ internal sealed class DeviceSession
 				switch (code)
 				{
 				case 15000:
-					return StringTable.aht(-1547560097);
+					return StringTable.Get(-1547560097);
 				case 16004:
-					return StringTable.aht(-1547560809);
+					return StringTable.Get(-1547560809);
 				case 16006:
-					return StringTable.aht(-1547560781);
+					return StringTable.Get(-1547560781);
 				case 16007:
-					return StringTable.aht(-1547565296);
+					return StringTable.Get(-1547565296);
 				case 16041:
-					return StringTable.aht(-1547560722);
+					return StringTable.Get(-1547560722);
 				case 16042:
-					return StringTable.aht(-1547560957);
+					return StringTable.Get(-1547560957);
 				case 16053:
-					return StringTable.aht(-1547560878);
+					return StringTable.Get(-1547560878);
 				case 16056:
-					return StringTable.aht(-1547565271);
+					return StringTable.Get(-1547565271);
 				case 16100:
-					return StringTable.aht(-1547560861);
+					return StringTable.Get(-1547560861);
 				case 16134:
-					return StringTable.aht(-1547560519);
+					return StringTable.Get(-1547560519);
 				case 16403:
-					return StringTable.aht(-1547560463);
+					return StringTable.Get(-1547560463);
 				case 16656:
-					return StringTable.aht(-1547560624);
+					return StringTable.Get(-1547560624);
 				case 16658:
-					return StringTable.aht(-1547560583);
+					return StringTable.Get(-1547560583);
 				case 17004:
-					return StringTable.aht(-1547565409);
+					return StringTable.Get(-1547565409);
 				case 17006:
-					return StringTable.aht(-1547565385);
+					return StringTable.Get(-1547565385);
 				case 17007:
-					return StringTable.aht(-1547565398);
+					return StringTable.Get(-1547565398);
 				case 17008:
-					return StringTable.aht(-1547565313);
+					return StringTable.Get(-1547565313);
 				case 19028:
-					return StringTable.aht(-1547565549);
+					return StringTable.Get(-1547565549);
 				case 19029:
-					return StringTable.aht(-1547565528);
+					return StringTable.Get(-1547565528);
 				case 17104:
-					return StringTable.aht(-1547565455);
+					return StringTable.Get(-1547565455);
 				case 16003:
-					return StringTable.aht(-1547565458);
+					return StringTable.Get(-1547565458);
 				case 16573:
-					return StringTable.aht(-1547565178);
+					return StringTable.Get(-1547565178);
 				case 17102:
-					return StringTable.aht(-1547565125);
+					return StringTable.Get(-1547565125);
 				case 17101:
-					return StringTable.aht(-1547565095);
+					return StringTable.Get(-1547565095);
 				case 17106:
-					return StringTable.aht(-1547565248);
+					return StringTable.Get(-1547565248);
 				}
 				return string.Empty;
 			}
@@ -795,55 +795,55 @@ internal sealed class DeviceSession
 				switch (code)
 				{
 				case 15000:
-					return StringTable.aht(-1547560097);
+					return StringTable.Get(-1547560097);
 				case 16004:
-					return StringTable.aht(-1547560809);
+					return StringTable.Get(-1547560809);
 				case 16006:
-					return StringTable.aht(-1547560781);
+					return StringTable.Get(-1547560781);
 				case 16007:
-					return StringTable.aht(-1547565296);
+					return StringTable.Get(-1547565296);
 				case 16041:
-					return StringTable.aht(-1547560722);
+					return StringTable.Get(-1547560722);
 				case 16042:
-					return StringTable.aht(-1547560957);
+					return StringTable.Get(-1547560957);
 				case 16053:
-					return StringTable.aht(-1547560878);
+					return StringTable.Get(-1547560878);
 				case 16056:
-					return StringTable.aht(-1547565271);
+					return StringTable.Get(-1547565271);
 				case 16100:
-					return StringTable.aht(-1547560861);
+					return StringTable.Get(-1547560861);
 				case 16134:
-					return StringTable.aht(-1547560519);
+					return StringTable.Get(-1547560519);
 				case 16403:
-					return StringTable.aht(-1547560463);
+					return StringTable.Get(-1547560463);
 				case 16656:
-					return StringTable.aht(-1547560624);
+					return StringTable.Get(-1547560624);
 				case 16658:
-					return StringTable.aht(-1547560583);
+					return StringTable.Get(-1547560583);
 				case 17004:
-					return StringTable.aht(-1547565409);
+					return StringTable.Get(-1547565409);
 				case 17006:
-					return StringTable.aht(-1547565385);
+					return StringTable.Get(-1547565385);
 				case 17007:
-					return StringTable.aht(-1547565398);
+					return StringTable.Get(-1547565398);
 				case 17008:
-					return StringTable.aht(-1547565313);
+					return StringTable.Get(-1547565313);
 				case 19028:
-					return StringTable.aht(-1547565549);
+					return StringTable.Get(-1547565549);
 				case 19029:
-					return StringTable.aht(-1547565528);
+					return StringTable.Get(-1547565528);
 				case 17104:
-					return StringTable.aht(-1547565455);
+					return StringTable.Get(-1547565455);
 				case 16003:
-					return StringTable.aht(-1547565458);
+					return StringTable.Get(-1547565458);
 				case 16573:
-					return StringTable.aht(-1547565178);
+					return StringTable.Get(-1547565178);
 				case 17102:
-					return StringTable.aht(-1547565125);
+					return StringTable.Get(-1547565125);
 				case 17101:
-					return StringTable.aht(-1547565095);
+					return StringTable.Get(-1547565095);
 				case 17106:
-					return StringTable.aht(-1547565248);
+					return StringTable.Get(-1547565248);
 				}
 			}
 		}
@@ -881,7 +881,7 @@ internal sealed class DeviceSession
 					num = 3;
 					if (IsDebugEnabled())
 					{
-						ErrorLogger.aiq(StringTable.aht(-1547565215), StringTable.aht(-1547561285));
+						ErrorLogger.aiq(StringTable.Get(-1547565215), StringTable.Get(-1547561285));
 					}
 					num = 4;
 					processing = true;
@@ -915,12 +915,12 @@ internal sealed class DeviceSession
 							list2 = packetAssembler.agc(item);
 							if (IsDebugEnabled())
 							{
-								ErrorLogger.aiq(StringTable.aht(-1547565926), StringTable.aht(-1547561285));
+								ErrorLogger.aiq(StringTable.Get(-1547565926), StringTable.Get(-1547561285));
 							}
 						}
 						catch (Exception ex)
 						{
-							ErrorLogger.aiq(ex, StringTable.aht(-1547565889), StringTable.aht(-1547559069), -1, true);
+							ErrorLogger.aiq(ex, StringTable.Get(-1547565889), StringTable.Get(-1547559069), -1, true);
 							// An assembly failure drops the rest of this batch. processing stays
 							// true until a later batch completes.
 							break;
@@ -939,7 +939,7 @@ internal sealed class DeviceSession
 							num = 9;
 							if (IsDebugEnabled())
 							{
-								ErrorLogger.aiq(string.Format(CultureInfo.CurrentCulture, StringTable.aht(-1547565909), num2), StringTable.aht(-1547561285));
+								ErrorLogger.aiq(string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547565909), num2), StringTable.Get(-1547561285));
 							}
 							short num3 = (short)num2;
 							switch (num3)
@@ -966,7 +966,7 @@ internal sealed class DeviceSession
 										}
 										catch (Exception ex2)
 										{
-											errorRaised?.Invoke(StringTable.aht(-1547565873), StringTable.aht(-1547565843) + ex2.Message);
+											errorRaised?.Invoke(StringTable.Get(-1547565873), StringTable.Get(-1547565843) + ex2.Message);
 										}
 										connectionState.ty(DateTime.Now);
 										num = 14;
@@ -1014,7 +1014,7 @@ internal sealed class DeviceSession
 									break;
 								}
 							default:
-								errorRaised?.Invoke(StringTable.aht(-1547565889), string.Format(CultureInfo.CurrentCulture, StringTable.aht(-1547566075), num2));
+								errorRaised?.Invoke(StringTable.Get(-1547565889), string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547566075), num2));
 								break;
 							}
 						}
@@ -1027,18 +1027,18 @@ internal sealed class DeviceSession
 					// it is logged only if the loop was still meant to run.
 					if (running)
 					{
-						ErrorLogger.aiq(ex3, StringTable.aht(-1547565889), StringTable.aht(-1547559069), num, true);
+						ErrorLogger.aiq(ex3, StringTable.Get(-1547565889), StringTable.Get(-1547559069), num, true);
 					}
 				}
 				catch (Exception ex4)
 				{
-					ErrorLogger.aiq(ex4, StringTable.aht(-1547565889), StringTable.aht(-1547559069), num, true);
+					ErrorLogger.aiq(ex4, StringTable.Get(-1547565889), StringTable.Get(-1547559069), num, true);
 				}
 			}
 		}
 		catch (Exception ex5)
 		{
-			ErrorLogger.aiq(ex5, StringTable.aht(-1547565889), StringTable.aht(-1547559069), num, true);
+			ErrorLogger.aiq(ex5, StringTable.Get(-1547565889), StringTable.Get(-1547559069), num, true);
 		}
 	}
 }
@@ -1083,7 +1083,7 @@ internal sealed class CommandWriter : bq
 	public byte[] BuildSendCommand(byte command, string value)
 	{
 		ab message = new ab();
-		if (value == StringTable.aht(-1547562137))
+		if (value == StringTable.Get(-1547562137))
 		{
 			message.ob = new byte[8];
 		}
@@ -1107,7 +1107,7 @@ internal sealed class CommandWriter : bq
 		text = text.PadRight(length);
 		if (replacement != string.Empty)
 		{
-			text = text.Replace(StringTable.aht(-1547566385), replacement);
+			text = text.Replace(StringTable.Get(-1547566385), replacement);
 		}
 		// PadRight never shortens the text, so Substring is needed to cut longer input to the
 		// exact width.
@@ -1121,7 +1121,7 @@ internal sealed class CommandWriter : bq
 		text = text.PadRight(length);
 		if (replacement != string.Empty)
 		{
-			text = text.Replace(StringTable.aht(-1547566385), replacement);
+			text = text.Replace(StringTable.Get(-1547566385), replacement);
 		}
 		text = text.Substring(0, length);
 		return text.ToCharArray();

@@ -35,13 +35,13 @@ internal sealed class FrameBuilder {
 		// frames are capped at 32767 bytes.
 		int frameLength = 22 + bodySize;
 		if (frameLength > 32767) {
-			throw new IndexOutOfRangeException(string.Format(StringTable.aht(-1547566023), (short)32767));
+			throw new IndexOutOfRangeException(string.Format(StringTable.Get(-1547566023), (short)32767));
 		}
 		byte[] bodyBytes = marshaller.MarshalToBytes(body, bodySize);
 		byte[] checksum = md5.ComputeHash(bodyBytes);
 		// MD5 always produces 16 bytes, which fills the fixed hash slot in the header.
 		if (checksum.Length > 16) {
-			throw new CryptographicUnexpectedOperationException(StringTable.aht(-1547565976));
+			throw new CryptographicUnexpectedOperationException(StringTable.Get(-1547565976));
 		}
 		byte[] headerBytes;
 		PacketHeader header = default(PacketHeader);
@@ -56,7 +56,7 @@ internal sealed class FrameBuilder {
 		frame.AddRange(bodyBytes);
 		// Guards against the header layout marshalling to something other than 22 bytes.
 		if (frame.Count != frameLength) {
-			throw new InvalidOperationException(string.Format(StringTable.aht(-1547565644), frameLength, frame.Count));
+			throw new InvalidOperationException(string.Format(StringTable.Get(-1547565644), frameLength, frame.Count));
 		}
 		frameCount++;
 		return frame.ToArray();

@@ -13,7 +13,7 @@ internal sealed class PacketParser : IRecordParser
     /// </summary>
     public IndexHeader ParseIndexHeader(byte[] data)
     {
-        throw new InvalidOperationException(StringTable.aht(-1547566202));
+        throw new InvalidOperationException(StringTable.Get(-1547566202));
     }
 
     public FileHeader ParseFileHeader(byte[] data)
@@ -31,9 +31,9 @@ internal sealed class PacketParser : IRecordParser
                     return ReadFileHeader(binaryReader);
                 }
             }
-            throw new NotSupportedException(StringTable.aht(-1547566582));
+            throw new NotSupportedException(StringTable.Get(-1547566582));
         }
-        throw new ArgumentOutOfRangeException(StringTable.aht(-1547566161), string.Format(StringTable.aht(-1547566126), data.Length));
+        throw new ArgumentOutOfRangeException(StringTable.Get(-1547566161), string.Format(StringTable.Get(-1547566126), data.Length));
     }
 
     /// <summary>
@@ -117,13 +117,13 @@ internal sealed class PacketParser : IRecordParser
                     {
                         // Any read failure, including running past the end, is rethrown with the
                         // stream position where it happened.
-                        throw new OperationCanceledException(string.Format(StringTable.aht(-1547561889), input.Position), ex);
+                        throw new OperationCanceledException(string.Format(StringTable.Get(-1547561889), input.Position), ex);
                     }
                 }
             }
-            throw new NotSupportedException(StringTable.aht(-1547566582));
+            throw new NotSupportedException(StringTable.Get(-1547566582));
         }
-        throw new ArgumentOutOfRangeException(StringTable.aht(-1547566319), StringTable.aht(-1547566522));
+        throw new ArgumentOutOfRangeException(StringTable.Get(-1547566319), StringTable.Get(-1547566522));
     }
 
     /// <summary>

@@ -65,13 +65,13 @@ internal sealed class RecordReader :
             }
             else {
 
-                throw new NotSupportedException(StringTable.aht(-1547566582));
+                throw new NotSupportedException(StringTable.Get(-1547566582));
 
             }
         }
         else {
-            throw new ArgumentOutOfRangeException(StringTable.aht(-1547566332),
-                StringTable.aht(-1547566522));
+            throw new ArgumentOutOfRangeException(StringTable.Get(-1547566332),
+                StringTable.Get(-1547566522));
         }
 
 
@@ -235,7 +235,7 @@ internal sealed class RecordReader :
                             // bad field.
                             throw new
                           OperationCanceledException(string.Format(
-                              StringTable.aht(-1547561889),
+                              StringTable.Get(-1547561889),
                               ms.Position), ex);
 
                         }
@@ -245,11 +245,11 @@ internal sealed class RecordReader :
             }
 
 
-            else { throw new NotSupportedException(StringTable.aht(-1547566582)); }
+            else { throw new NotSupportedException(StringTable.Get(-1547566582)); }
         }
         else {
-            throw new ArgumentOutOfRangeException(StringTable.aht(-1547566321),
-                StringTable.aht(-1547566522));
+            throw new ArgumentOutOfRangeException(StringTable.Get(-1547566321),
+                StringTable.Get(-1547566522));
         }
 
 
@@ -345,7 +345,7 @@ internal sealed class RecordReader :
 
                             throw new
                           OperationCanceledException(string.Format(
-                              StringTable.aht(-1547561889),
+                              StringTable.Get(-1547561889),
                               ms.Position), ex);
 
                         }
@@ -355,11 +355,11 @@ internal sealed class RecordReader :
             }
 
 
-            else { throw new NotSupportedException(StringTable.aht(-1547566582)); }
+            else { throw new NotSupportedException(StringTable.Get(-1547566582)); }
         }
         else {
-            throw new ArgumentOutOfRangeException(StringTable.aht(-1547566286),
-                StringTable.aht(-1547566522));
+            throw new ArgumentOutOfRangeException(StringTable.Get(-1547566286),
+                StringTable.Get(-1547566522));
         }
 
 

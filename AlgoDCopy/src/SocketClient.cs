@@ -138,7 +138,7 @@ internal sealed class SocketClient
                 }
                 if (socket.Poll(-1, SelectMode.SelectError))
                 {
-                    ErrorLogger.aiq(StringTable.aht(-1547561328), StringTable.aht(-1547561285));
+                    ErrorLogger.aiq(StringTable.Get(-1547561328), StringTable.Get(-1547561285));
                     socket.Shutdown(SocketShutdown.Both);
                     socket.Disconnect(false);
                     socket.Close();
@@ -147,17 +147,17 @@ internal sealed class SocketClient
                     return false;
                 }
                 // Neither ready nor in error still starts receiving and reports success.
-                ErrorLogger.aiq(StringTable.aht(-1547561257), StringTable.aht(-1547561285));
+                ErrorLogger.aiq(StringTable.Get(-1547561257), StringTable.Get(-1547561285));
                 BeginReceive(socket);
                 return true;
             }
-            ErrorLogger.aiq(StringTable.aht(-1547561238), StringTable.aht(-1547561285));
+            ErrorLogger.aiq(StringTable.Get(-1547561238), StringTable.Get(-1547561285));
             socket.Close();
             socket.Dispose();
             socket = null;
             return false;
         }
-        ErrorLogger.aiq(StringTable.aht(-1547561459), StringTable.aht(-1547561285));
+        ErrorLogger.aiq(StringTable.Get(-1547561459), StringTable.Get(-1547561285));
         // The socket was never connected here, so there is nothing to shut down.
         if (socket.Connected)
         {
@@ -223,18 +223,18 @@ internal sealed class SocketClient
             {
                 socket = null;
             }
-            else if (ex.ToString().ToLower().Contains(StringTable.aht(-1547561430)))
+            else if (ex.ToString().ToLower().Contains(StringTable.Get(-1547561430)))
             {
                 socket = null;
             }
             else
             {
-                ErrorLogger.aiq(ex, StringTable.aht(-1547561353), StringTable.aht(-1547561371), 6, true);
+                ErrorLogger.aiq(ex, StringTable.Get(-1547561353), StringTable.Get(-1547561371), 6, true);
             }
         }
         catch (Exception exception)
         {
-            ErrorLogger.aiq(exception, StringTable.aht(-1547561353), StringTable.aht(-1547561371), -1, true);
+            ErrorLogger.aiq(exception, StringTable.Get(-1547561353), StringTable.Get(-1547561371), -1, true);
         }
     }
 
@@ -260,7 +260,7 @@ internal sealed class SocketClient
                 byte[] array = state.um.Take(count).ToArray();
                 if (logReceives)
                 {
-                    ErrorLogger.aiq(string.Format(StringTable.aht(-1547560978), array.Length), StringTable.aht(-1547561285));
+                    ErrorLogger.aiq(string.Format(StringTable.Get(-1547560978), array.Length), StringTable.Get(-1547561285));
                 }
                 GetPacketQueue().Enqueue(array);
                 BeginReceive(receiveSocket);
@@ -269,21 +269,21 @@ internal sealed class SocketClient
             {
                 if (receiveSocket != null)
                 {
-                    ErrorLogger.aiq(ex, StringTable.aht(-1547561166), StringTable.aht(-1547561371), -1, true);
+                    ErrorLogger.aiq(ex, StringTable.Get(-1547561166), StringTable.Get(-1547561371), -1, true);
                 }
             }
             catch (Exception ex2)
             {
                 if (receiveSocket == null)
                 {
-                    if (!ex2.Message.Contains(StringTable.aht(-1547561176)))
+                    if (!ex2.Message.Contains(StringTable.Get(-1547561176)))
                     {
-                        ErrorLogger.aiq(ex2, StringTable.aht(-1547561166), StringTable.aht(-1547561371), 4, true);
+                        ErrorLogger.aiq(ex2, StringTable.Get(-1547561166), StringTable.Get(-1547561371), 4, true);
                     }
                 }
                 else
                 {
-                    ErrorLogger.aiq(ex2, StringTable.aht(-1547561166), StringTable.aht(-1547561371), 5, true);
+                    ErrorLogger.aiq(ex2, StringTable.Get(-1547561166), StringTable.Get(-1547561371), 5, true);
                 }
             }
         }
@@ -296,18 +296,18 @@ internal sealed class SocketClient
             {
                 socket = null;
             }
-            else if (ex6.ToString().ToLower().Contains(StringTable.aht(-1547561430)))
+            else if (ex6.ToString().ToLower().Contains(StringTable.Get(-1547561430)))
             {
                 socket = null;
             }
             else
             {
-                ErrorLogger.aiq(ex6, StringTable.aht(-1547561166), StringTable.aht(-1547561371), 6, true);
+                ErrorLogger.aiq(ex6, StringTable.Get(-1547561166), StringTable.Get(-1547561371), 6, true);
             }
         }
         catch (Exception exception)
         {
-            ErrorLogger.aiq(exception, StringTable.aht(-1547561166), StringTable.aht(-1547561371), 7, true);
+            ErrorLogger.aiq(exception, StringTable.Get(-1547561166), StringTable.Get(-1547561371), 7, true);
         }
     }
 

@@ -36,8 +36,8 @@ internal static class SocketExtensions {
         catch (SocketException e) {
             // Only SocketException is caught; the user is shown a message and false is returned.
             // Other exceptions propagate.
-            MessageBox.Show(string.Format(StringTable.aht(-1547566299), e.ErrorCode, e), StringTable.aht(-1547566259));
-            Console.WriteLine(StringTable.aht(-1547566299), e.ErrorCode, e);
+            MessageBox.Show(string.Format(StringTable.Get(-1547566299), e.ErrorCode, e), StringTable.Get(-1547566259));
+            Console.WriteLine(StringTable.Get(-1547566299), e.ErrorCode, e);
             return false;
         }
         return true;

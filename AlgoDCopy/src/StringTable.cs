@@ -4,8 +4,7 @@ using System.Globalization;
 /// <summary>
 /// Stand-in for the program's string table; it decodes nothing. Get returns an opaque token made
 /// from the id alone (the id in invariant digits). Only the ids whose call sites cannot run on a
-/// token hold a functional value, the plainest one, commented by its role. aht is Get under its
-/// other name.
+/// token hold a functional value, the plainest one, commented by its role.
 /// </summary>
 internal static class StringTable {
 	private static readonly Dictionary<int, string> functional = new Dictionary<int, string> {
@@ -56,8 +55,6 @@ internal static class StringTable {
 		string value;
 		return functional.TryGetValue(id, out value) ? value : id.ToString(CultureInfo.InvariantCulture);
 	}
-
-	internal static string aht(int id) => Get(id);
 
 	// SettingsForm's values and config keys: the token of the id with the same role (AppConfig
 	// getter that loads the control in frmSettings_Load; cmdOk_Click saves it under the key).

@@ -116,7 +116,7 @@ internal sealed class TradeLogWriter
 		SetLastFlushTime(DateTime.Now);
 		SetMinuteWindowStart(DateTime.Now);
 		// An empty or null separator falls back to a default from the string table.
-		this.separator = ((!string.IsNullOrEmpty(separator)) ? separator : StringTable.aht(-1547566906));
+		this.separator = ((!string.IsNullOrEmpty(separator)) ? separator : StringTable.Get(-1547566906));
 		this.includeWeight = includeWeight;
 		this.includeLimit = includeLimit;
 		worker = new BackgroundWorker();
@@ -139,29 +139,29 @@ internal sealed class TradeLogWriter
 		// is not carried over.
 		if (this.startDate.Date != DateTime.Now.Date)
 		{
-			this.lastOutput = StringTable.aht(-1547562137);
+			this.lastOutput = StringTable.Get(-1547562137);
 		}
 		this.formatName = formatName;
 		if (string.IsNullOrEmpty(GetFormatName()))
 		{
-			this.formatName = StringTable.aht(-1547562963);
+			this.formatName = StringTable.Get(-1547562963);
 		}
 		// Only this format gets a header row. The two record kinds share one column list, and the
 		// default kind uses a different one that never has the limit column. The header must keep
 		// the same columns as the matching branch in WriteEntry.
-		if (GetFormatName() == StringTable.aht(-1547567037))
+		if (GetFormatName() == StringTable.Get(-1547567037))
 		{
 			string text = this.separator;
 			switch (kind)
 			{
 			case RecordKind.FO:
-				header = StringTable.aht(-1547567029) + text + StringTable.aht(-1547566977) + text + StringTable.aht(-1547567007) + text + StringTable.aht(-1547566699) + text + StringTable.aht(-1547566695) + text + StringTable.aht(-1547566717) + text + StringTable.aht(-1547566672) + text + StringTable.aht(-1547566683) + text + StringTable.aht(-1547566679) + text + StringTable.aht(-1547566627) + text + StringTable.aht(-1547566655) + text + StringTable.aht(-1547566603) + text + StringTable.aht(-1547566599) + text + StringTable.aht(-1547566616) + text + StringTable.aht(-1547566829) + text + StringTable.aht(-1547566847) + text + StringTable.aht(-1547566794) + text + StringTable.aht(-1547566792) + text + StringTable.aht(-1547566804) + text + StringTable.aht(-1547566765) + text + StringTable.aht(-1547566783) + text + StringTable.aht(-1547566730) + text + StringTable.aht(-1547566725) + text + StringTable.aht(-1547566738) + text + StringTable.aht(-1547563376) + text + StringTable.aht(-1547563366) + text + StringTable.aht(-1547563379) + text + StringTable.aht(-1547563343) + text + StringTable.aht(-1547563354) + text + StringTable.aht(-1547563308) + text + StringTable.aht(-1547563304) + text + StringTable.aht(-1547563316) + text + StringTable.aht(-1547563280) + text + StringTable.aht(-1547563292) + text + StringTable.aht(-1547563288) + text + StringTable.aht(-1547563492) + text + StringTable.aht(-1547563520) + ((!this.includeWeight) ? string.Empty : (text + StringTable.aht(-1547563468))) + ((!this.includeLimit) ? string.Empty : (text + StringTable.aht(-1547563463)));
+				header = StringTable.Get(-1547567029) + text + StringTable.Get(-1547566977) + text + StringTable.Get(-1547567007) + text + StringTable.Get(-1547566699) + text + StringTable.Get(-1547566695) + text + StringTable.Get(-1547566717) + text + StringTable.Get(-1547566672) + text + StringTable.Get(-1547566683) + text + StringTable.Get(-1547566679) + text + StringTable.Get(-1547566627) + text + StringTable.Get(-1547566655) + text + StringTable.Get(-1547566603) + text + StringTable.Get(-1547566599) + text + StringTable.Get(-1547566616) + text + StringTable.Get(-1547566829) + text + StringTable.Get(-1547566847) + text + StringTable.Get(-1547566794) + text + StringTable.Get(-1547566792) + text + StringTable.Get(-1547566804) + text + StringTable.Get(-1547566765) + text + StringTable.Get(-1547566783) + text + StringTable.Get(-1547566730) + text + StringTable.Get(-1547566725) + text + StringTable.Get(-1547566738) + text + StringTable.Get(-1547563376) + text + StringTable.Get(-1547563366) + text + StringTable.Get(-1547563379) + text + StringTable.Get(-1547563343) + text + StringTable.Get(-1547563354) + text + StringTable.Get(-1547563308) + text + StringTable.Get(-1547563304) + text + StringTable.Get(-1547563316) + text + StringTable.Get(-1547563280) + text + StringTable.Get(-1547563292) + text + StringTable.Get(-1547563288) + text + StringTable.Get(-1547563492) + text + StringTable.Get(-1547563520) + ((!this.includeWeight) ? string.Empty : (text + StringTable.Get(-1547563468))) + ((!this.includeLimit) ? string.Empty : (text + StringTable.Get(-1547563463)));
 				break;
 			case RecordKind.CD:
-				header = StringTable.aht(-1547567029) + text + StringTable.aht(-1547566977) + text + StringTable.aht(-1547567007) + text + StringTable.aht(-1547566699) + text + StringTable.aht(-1547566695) + text + StringTable.aht(-1547566717) + text + StringTable.aht(-1547566672) + text + StringTable.aht(-1547566683) + text + StringTable.aht(-1547566679) + text + StringTable.aht(-1547566627) + text + StringTable.aht(-1547566655) + text + StringTable.aht(-1547566603) + text + StringTable.aht(-1547566599) + text + StringTable.aht(-1547566616) + text + StringTable.aht(-1547566829) + text + StringTable.aht(-1547566847) + text + StringTable.aht(-1547566794) + text + StringTable.aht(-1547566792) + text + StringTable.aht(-1547566804) + text + StringTable.aht(-1547566765) + text + StringTable.aht(-1547566783) + text + StringTable.aht(-1547566730) + text + StringTable.aht(-1547566725) + text + StringTable.aht(-1547566738) + text + StringTable.aht(-1547563376) + text + StringTable.aht(-1547563366) + text + StringTable.aht(-1547563379) + text + StringTable.aht(-1547563343) + text + StringTable.aht(-1547563354) + text + StringTable.aht(-1547563308) + text + StringTable.aht(-1547563304) + text + StringTable.aht(-1547563316) + text + StringTable.aht(-1547563280) + text + StringTable.aht(-1547563292) + text + StringTable.aht(-1547563288) + text + StringTable.aht(-1547563492) + text + StringTable.aht(-1547563520) + ((!this.includeWeight) ? string.Empty : (text + StringTable.aht(-1547563468))) + ((!this.includeLimit) ? string.Empty : (text + StringTable.aht(-1547563463)));
+				header = StringTable.Get(-1547567029) + text + StringTable.Get(-1547566977) + text + StringTable.Get(-1547567007) + text + StringTable.Get(-1547566699) + text + StringTable.Get(-1547566695) + text + StringTable.Get(-1547566717) + text + StringTable.Get(-1547566672) + text + StringTable.Get(-1547566683) + text + StringTable.Get(-1547566679) + text + StringTable.Get(-1547566627) + text + StringTable.Get(-1547566655) + text + StringTable.Get(-1547566603) + text + StringTable.Get(-1547566599) + text + StringTable.Get(-1547566616) + text + StringTable.Get(-1547566829) + text + StringTable.Get(-1547566847) + text + StringTable.Get(-1547566794) + text + StringTable.Get(-1547566792) + text + StringTable.Get(-1547566804) + text + StringTable.Get(-1547566765) + text + StringTable.Get(-1547566783) + text + StringTable.Get(-1547566730) + text + StringTable.Get(-1547566725) + text + StringTable.Get(-1547566738) + text + StringTable.Get(-1547563376) + text + StringTable.Get(-1547563366) + text + StringTable.Get(-1547563379) + text + StringTable.Get(-1547563343) + text + StringTable.Get(-1547563354) + text + StringTable.Get(-1547563308) + text + StringTable.Get(-1547563304) + text + StringTable.Get(-1547563316) + text + StringTable.Get(-1547563280) + text + StringTable.Get(-1547563292) + text + StringTable.Get(-1547563288) + text + StringTable.Get(-1547563492) + text + StringTable.Get(-1547563520) + ((!this.includeWeight) ? string.Empty : (text + StringTable.Get(-1547563468))) + ((!this.includeLimit) ? string.Empty : (text + StringTable.Get(-1547563463)));
 				break;
 			default:
-				header = StringTable.aht(-1547567029) + text + StringTable.aht(-1547566977) + text + StringTable.aht(-1547567007) + text + StringTable.aht(-1547566699) + text + StringTable.aht(-1547566695) + text + StringTable.aht(-1547566717) + text + StringTable.aht(-1547566672) + text + StringTable.aht(-1547566683) + text + StringTable.aht(-1547566679) + text + StringTable.aht(-1547566627) + text + StringTable.aht(-1547566655) + text + StringTable.aht(-1547566603) + text + StringTable.aht(-1547566599) + text + StringTable.aht(-1547566616) + text + StringTable.aht(-1547566829) + text + StringTable.aht(-1547566847) + text + StringTable.aht(-1547566794) + text + StringTable.aht(-1547566792) + text + StringTable.aht(-1547563474) + text + StringTable.aht(-1547563437) + text + StringTable.aht(-1547563449) + text + StringTable.aht(-1547563404) + text + StringTable.aht(-1547563418) + text + StringTable.aht(-1547566783) + text + StringTable.aht(-1547563113) + text + StringTable.aht(-1547563131) + text + StringTable.aht(-1547566738) + text + StringTable.aht(-1547563376) + text + StringTable.aht(-1547563087) + text + StringTable.aht(-1547563366) + text + StringTable.aht(-1547563097) + text + StringTable.aht(-1547563308) + text + StringTable.aht(-1547563304) + text + StringTable.aht(-1547563316) + text + StringTable.aht(-1547563280) + text + StringTable.aht(-1547563292) + text + StringTable.aht(-1547563288) + text + StringTable.aht(-1547563492) + text + StringTable.aht(-1547563520) + ((!this.includeWeight) ? string.Empty : (text + StringTable.aht(-1547563468)));
+				header = StringTable.Get(-1547567029) + text + StringTable.Get(-1547566977) + text + StringTable.Get(-1547567007) + text + StringTable.Get(-1547566699) + text + StringTable.Get(-1547566695) + text + StringTable.Get(-1547566717) + text + StringTable.Get(-1547566672) + text + StringTable.Get(-1547566683) + text + StringTable.Get(-1547566679) + text + StringTable.Get(-1547566627) + text + StringTable.Get(-1547566655) + text + StringTable.Get(-1547566603) + text + StringTable.Get(-1547566599) + text + StringTable.Get(-1547566616) + text + StringTable.Get(-1547566829) + text + StringTable.Get(-1547566847) + text + StringTable.Get(-1547566794) + text + StringTable.Get(-1547566792) + text + StringTable.Get(-1547563474) + text + StringTable.Get(-1547563437) + text + StringTable.Get(-1547563449) + text + StringTable.Get(-1547563404) + text + StringTable.Get(-1547563418) + text + StringTable.Get(-1547566783) + text + StringTable.Get(-1547563113) + text + StringTable.Get(-1547563131) + text + StringTable.Get(-1547566738) + text + StringTable.Get(-1547563376) + text + StringTable.Get(-1547563087) + text + StringTable.Get(-1547563366) + text + StringTable.Get(-1547563097) + text + StringTable.Get(-1547563308) + text + StringTable.Get(-1547563304) + text + StringTable.Get(-1547563316) + text + StringTable.Get(-1547563280) + text + StringTable.Get(-1547563292) + text + StringTable.Get(-1547563288) + text + StringTable.Get(-1547563492) + text + StringTable.Get(-1547563520) + ((!this.includeWeight) ? string.Empty : (text + StringTable.Get(-1547563468)));
 				break;
 			}
 		}
@@ -183,7 +183,7 @@ internal sealed class TradeLogWriter
 					// time, then the original extension. File.Copy refuses to overwrite, so two
 					// copies made with the same timestamp make the second one fail, and that
 					// failure is logged.
-					directoryName = Path.Combine(directoryName, Path.GetFileNameWithoutExtension(this.filePath) + StringTable.aht(-1547561976) + ExtensionMethod.ToInvariantFormat(DateTime.Now, StringTable.aht(-1547563052)) + Path.GetExtension(this.filePath));
+					directoryName = Path.Combine(directoryName, Path.GetFileNameWithoutExtension(this.filePath) + StringTable.Get(-1547561976) + ExtensionMethod.ToInvariantFormat(DateTime.Now, StringTable.Get(-1547563052)) + Path.GetExtension(this.filePath));
 					num = 3;
 					File.Copy(this.filePath, directoryName);
 					num = 4;
@@ -200,7 +200,7 @@ internal sealed class TradeLogWriter
 		}
 		catch (Exception ex)
 		{
-			LogError(StringTable.aht(-1547563058), ex, num);
+			LogError(StringTable.Get(-1547563058), ex, num);
 		}
 		deduplicated = deduplicate;
 		SentKeys = new HashSet<string>();
@@ -507,7 +507,7 @@ internal sealed class TradeLogWriter
 			}
 			catch (Exception item)
 			{
-				list.Add(new Tuple<string, Exception, int>(string.Format(StringTable.aht(-1547563236), ExtensionMethod.ToInvariantFormat(DateTime.Now, StringTable.aht(-1547559220)), num, num2), item, 1));
+				list.Add(new Tuple<string, Exception, int>(string.Format(StringTable.Get(-1547563236), ExtensionMethod.ToInvariantFormat(DateTime.Now, StringTable.Get(-1547559220)), num, num2), item, 1));
 				num++;
 				Thread.Sleep(15);
 			}
@@ -519,7 +519,7 @@ internal sealed class TradeLogWriter
 			{
 				LogError(item2.Item1, item2.Item2, item2.Item3);
 			}
-			MessageBox.Show(StringTable.aht(-1547563222) + Environment.NewLine + Environment.NewLine + StringTable.aht(-1547563878), StringTable.aht(-1547563837), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(StringTable.Get(-1547563222) + Environment.NewLine + Environment.NewLine + StringTable.Get(-1547563878), StringTable.Get(-1547563837), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 	}
 
@@ -549,7 +549,7 @@ internal sealed class TradeLogWriter
 		}
 		catch (Exception ex)
 		{
-			LogError(StringTable.aht(-1547563778), ex, num);
+			LogError(StringTable.Get(-1547563778), ex, num);
 			return false;
 		}
 	}
@@ -564,12 +564,12 @@ internal sealed class TradeLogWriter
 		{
 			lock (GetErrorLog())
 			{
-				GetErrorLog().Add(string.Format(StringTable.aht(-1547564001), ExtensionMethod.ToInvariantFormat(DateTime.Now, StringTable.aht(-1547563979)), message, exception, step));
+				GetErrorLog().Add(string.Format(StringTable.Get(-1547564001), ExtensionMethod.ToInvariantFormat(DateTime.Now, StringTable.Get(-1547563979)), message, exception, step));
 			}
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.aiq(ex, StringTable.aht(-1547563990), StringTable.aht(-1547563963), -1, false);
+			ErrorLogger.aiq(ex, StringTable.Get(-1547563990), StringTable.Get(-1547563963), -1, false);
 		}
 	}
 
@@ -614,7 +614,7 @@ internal sealed class TradeLogWriter
 		}
 		catch (Exception ex)
 		{
-			LogError(StringTable.aht(-1547563570), ex, step);
+			LogError(StringTable.Get(-1547563570), ex, step);
 		}
 	}
 
@@ -648,7 +648,7 @@ internal sealed class TradeLogWriter
 		}
 		catch (Exception ex)
 		{
-			LogError(StringTable.aht(-1547563538), ex, step);
+			LogError(StringTable.Get(-1547563538), ex, step);
 		}
 	}
 
@@ -689,9 +689,9 @@ internal sealed class TradeLogWriter
 				{
 					if (!string.IsNullOrEmpty(header) && !File.Exists(filePath))
 					{
-						GenericFunctions.WriteText(header, filePath, true, false, false, false, false, StringTable.aht(-1547561630));
+						GenericFunctions.WriteText(header, filePath, true, false, false, false, false, StringTable.Get(-1547561630));
 					}
-					e.Result = GenericFunctions.WriteText(filePath, true, false, false, false, false, StringTable.aht(-1547561630), list.ToArray());
+					e.Result = GenericFunctions.WriteText(filePath, true, false, false, false, false, StringTable.Get(-1547561630), list.ToArray());
 					step = 2;
 					step = 3;
 					int num = GetBatchesWritten();
@@ -704,9 +704,9 @@ internal sealed class TradeLogWriter
 			string text = ex.ToString();
 			// Errors whose text contains both marker strings are not logged. Other errors are
 			// logged.
-			if (!text.Contains(StringTable.aht(-1547563764)) || !text.Contains(StringTable.aht(-1547563691)))
+			if (!text.Contains(StringTable.Get(-1547563764)) || !text.Contains(StringTable.Get(-1547563691)))
 			{
-				LogError(StringTable.aht(-1547563673), ex, step);
+				LogError(StringTable.Get(-1547563673), ex, step);
 			}
 			// step 1 means the buffer was taken but the write failed, so the taken lines are put
 			// back to be retried on the next flush. At any other step there is nothing to restore.
@@ -733,7 +733,7 @@ internal sealed class TradeLogWriter
 			}
 			catch (Exception ex2)
 			{
-				LogError(StringTable.aht(-1547564410), ex2, 0);
+				LogError(StringTable.Get(-1547564410), ex2, 0);
 			}
 		}
 	}
@@ -799,7 +799,7 @@ internal sealed class TradeLogWriter
 							}
 							catch (Exception ex)
 							{
-								LogError(StringTable.aht(-1547564377), ex, num);
+								LogError(StringTable.Get(-1547564377), ex, num);
 							}
 						}
 						ReportRecord entry;
@@ -820,7 +820,7 @@ internal sealed class TradeLogWriter
 									WriteEntry(0, entry);
 								}
 								num2 = 2;
-								lastOutput = string.Join(StringTable.aht(-1547565717), entry.Header.TimeStamp1);
+								lastOutput = string.Join(StringTable.Get(-1547565717), entry.Header.TimeStamp1);
 								startDate = DateTime.Now;
 								num2 = 3;
 								queue.TryDequeue(out entry);
@@ -830,7 +830,7 @@ internal sealed class TradeLogWriter
 							}
 							catch (Exception ex2)
 							{
-								LogError(StringTable.aht(-1547564326), ex2, num2);
+								LogError(StringTable.Get(-1547564326), ex2, num2);
 								queue.TryDequeue(out entry);
 							}
 						}
@@ -838,14 +838,14 @@ internal sealed class TradeLogWriter
 				}
 				catch (Exception ex4)
 				{
-					LogError(StringTable.aht(-1547564292), ex4, 0);
+					LogError(StringTable.Get(-1547564292), ex4, 0);
 				}
 			}
 			while (IsRunning());
 		}
 		catch (Exception ex3)
 		{
-			ErrorLogger.aiq(ex3, StringTable.aht(-1547564319), StringTable.aht(-1547563963), -1, true);
+			ErrorLogger.aiq(ex3, StringTable.Get(-1547564319), StringTable.Get(-1547563963), -1, true);
 		}
 	}
 
@@ -872,13 +872,13 @@ internal sealed class TradeLogWriter
 				{
 					WriteEntry(0, record);
 				}
-				lastOutput = string.Join(StringTable.aht(-1547565717), record.Header.TimeStamp1);
+				lastOutput = string.Join(StringTable.Get(-1547565717), record.Header.TimeStamp1);
 				startDate = DateTime.Now;
 				writtenCount++;
 			}
 			catch (Exception ex)
 			{
-				LogError(StringTable.aht(-1547564377), ex, 7);
+				LogError(StringTable.Get(-1547564377), ex, 7);
 			}
 		}
 	}
@@ -895,78 +895,78 @@ internal sealed class TradeLogWriter
 		string text2 = string.Empty;
 		if (IsDeduplicated())
 		{
-			text2 = string.Format(StringTable.aht(-1547564538), record.Batch, record.Ask, record.Category, record.Account, record.Ratio);
+			text2 = string.Format(StringTable.Get(-1547564538), record.Batch, record.Ask, record.Category, record.Account, record.Ratio);
 			if (SentKeys.Contains(text2))
 			{
 				return;
 			}
 		}
-		if (GetFormatName() == StringTable.aht(-1547564488))
+		if (GetFormatName() == StringTable.Get(-1547564488))
 		{
 			DateTime date = ErrorLogger.aiq(record.Source.ExpiryDate);
-			string text3 = ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Batch), StringTable.aht(-1547564512)).ToUpper();
+			string text3 = ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Batch), StringTable.Get(-1547564512)).ToUpper();
 			string text4 = record.Source.InstrumentName.Trim();
-			string text5 = StringTable.aht(-1547562137);
+			string text5 = StringTable.Get(-1547562137);
 			// The extra field is filled only when the trimmed source text is longer than 3
 			// characters and its first three letters, in upper case, match the marker string.
-			if (text4.Length > 3 && text4.Substring(0, 3).ToUpper() == StringTable.aht(-1547564453))
+			if (text4.Length > 3 && text4.Substring(0, 3).ToUpper() == StringTable.Get(-1547564453))
 			{
 				text5 = ErrorLogger.aiq(record.Source.StrikePrice, false, true);
 			}
 			string text6 = string.Empty;
 			if (record.Channel == '1')
 			{
-				text6 = StringTable.aht(-1547564467);
+				text6 = StringTable.Get(-1547564467);
 			}
 			else if (record.Channel == '2')
 			{
-				text6 = StringTable.aht(-1547564426);
+				text6 = StringTable.Get(-1547564426);
 			}
 			else if (record.Channel == '3')
 			{
-				text6 = StringTable.aht(-1547564417);
+				text6 = StringTable.Get(-1547564417);
 			}
 			else if (record.Channel == '4')
 			{
-				text6 = StringTable.aht(-1547564448);
+				text6 = StringTable.Get(-1547564448);
 			}
 			else if (record.Channel == '5')
 			{
-				text6 = StringTable.aht(-1547564439);
+				text6 = StringTable.Get(-1547564439);
 			}
 			else if (record.Channel == '6')
 			{
-				text6 = StringTable.aht(-1547564142);
+				text6 = StringTable.Get(-1547564142);
 			}
 			else if (record.Channel == '7')
 			{
-				text6 = StringTable.aht(-1547564133);
+				text6 = StringTable.Get(-1547564133);
 			}
 			else if (record.Channel == '8')
 			{
-				text6 = StringTable.aht(-1547564148);
+				text6 = StringTable.Get(-1547564148);
 			}
 			else if (record.Channel == '9')
 			{
-				text6 = StringTable.aht(-1547564107);
+				text6 = StringTable.Get(-1547564107);
 			}
-			text = string.Format(StringTable.aht(-1547564098), record.Ask, tFR, tFR, text4, tFR) + record.Source.Symbol.Trim() + tFR + ExtensionMethod.ToInvariantFormat(date, StringTable.aht(-1547559014)).ToUpper() + tFR + text5 + tFR + record.Source.OptionType.Trim() + tFR + record.Source.Symbol.Trim() + ExtensionMethod.ToInvariantFormat(date, StringTable.aht(-1547564074)).ToUpper() + text5 + record.Source.OptionType.Trim() + tFR + StringTable.aht(-1547562963) + tFR + string.Format(StringTable.aht(-1547564070), text6, tFR, tFR, record.Account, tFR, tFR, record.Flags, tFR, record.BidSize, tFR, ErrorLogger.aiq(record.AskSize, false, true), tFR) + string.Format(StringTable.aht(-1547564055), tFR, record.Symbol, tFR, record.Quantity, tFR, (record.Mode != 'O') ? StringTable.aht(-1547564274) : StringTable.aht(-1547564238), tFR) + string.Format(StringTable.aht(-1547564251), tFR, text3, tFR, text3, tFR, record.Sequence, tFR) + StringTable.aht(-1547564220) + tFR + text3 + tFR + string.Format(StringTable.aht(-1547561889), Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
+			text = string.Format(StringTable.Get(-1547564098), record.Ask, tFR, tFR, text4, tFR) + record.Source.Symbol.Trim() + tFR + ExtensionMethod.ToInvariantFormat(date, StringTable.Get(-1547559014)).ToUpper() + tFR + text5 + tFR + record.Source.OptionType.Trim() + tFR + record.Source.Symbol.Trim() + ExtensionMethod.ToInvariantFormat(date, StringTable.Get(-1547564074)).ToUpper() + text5 + record.Source.OptionType.Trim() + tFR + StringTable.Get(-1547562963) + tFR + string.Format(StringTable.Get(-1547564070), text6, tFR, tFR, record.Account, tFR, tFR, record.Flags, tFR, record.BidSize, tFR, ErrorLogger.aiq(record.AskSize, false, true), tFR) + string.Format(StringTable.Get(-1547564055), tFR, record.Symbol, tFR, record.Quantity, tFR, (record.Mode != 'O') ? StringTable.Get(-1547564274) : StringTable.Get(-1547564238), tFR) + string.Format(StringTable.Get(-1547564251), tFR, text3, tFR, text3, tFR, record.Sequence, tFR) + StringTable.Get(-1547564220) + tFR + text3 + tFR + string.Format(StringTable.Get(-1547561889), Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
 				.ToString() + ((!includeLimit) ? string.Empty : (tFR + record.Limit));
 		}
-		else if (GetFormatName() == StringTable.aht(-1547564210))
+		else if (GetFormatName() == StringTable.Get(-1547564210))
 		{
 			DateTime date2 = ErrorLogger.aiq(record.Source.ExpiryDate);
-			string text7 = ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Batch), StringTable.aht(-1547564512)).ToUpper();
+			string text7 = ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Batch), StringTable.Get(-1547564512)).ToUpper();
 			string text8 = record.Source.InstrumentName.Trim();
 			string text9 = record.Source.OptionType.Trim();
 			string text10 = text9;
-			string text11 = StringTable.aht(-1547562137);
-			string text12 = StringTable.aht(-1547562137);
+			string text11 = StringTable.Get(-1547562137);
+			string text12 = StringTable.Get(-1547562137);
 			// Source text of 3 characters or fewer keeps the defaults. Longer text without the
 			// marker clears these fields and uses a substitute value in the combined field.
 			if (text8.Length > 3)
 			{
-				if (text8.Substring(0, 3).ToUpper() == StringTable.aht(-1547564453))
+				if (text8.Substring(0, 3).ToUpper() == StringTable.Get(-1547564453))
 				{
 					text11 = ErrorLogger.aiq(record.Source.StrikePrice, false, true);
 					text12 = ErrorLogger.aiq(record.Source.StrikePrice, false, false);
@@ -976,55 +976,55 @@ internal sealed class TradeLogWriter
 					text11 = string.Empty;
 					text12 = string.Empty;
 					text9 = string.Empty;
-					text10 = StringTable.aht(-1547564170);
+					text10 = StringTable.Get(-1547564170);
 				}
 			}
 			string text13 = string.Empty;
 			if (record.Channel == '1')
 			{
-				text13 = StringTable.aht(-1547564467);
+				text13 = StringTable.Get(-1547564467);
 			}
 			else if (record.Channel == '2')
 			{
-				text13 = StringTable.aht(-1547564426);
+				text13 = StringTable.Get(-1547564426);
 			}
 			else if (record.Channel == '3')
 			{
-				text13 = StringTable.aht(-1547564417);
+				text13 = StringTable.Get(-1547564417);
 			}
 			else if (record.Channel == '4')
 			{
-				text13 = StringTable.aht(-1547564448);
+				text13 = StringTable.Get(-1547564448);
 			}
 			else if (record.Channel == '5')
 			{
-				text13 = StringTable.aht(-1547564439);
+				text13 = StringTable.Get(-1547564439);
 			}
 			else if (record.Channel == '6')
 			{
-				text13 = StringTable.aht(-1547564142);
+				text13 = StringTable.Get(-1547564142);
 			}
 			else if (record.Channel == '7')
 			{
-				text13 = StringTable.aht(-1547564133);
+				text13 = StringTable.Get(-1547564133);
 			}
 			else if (record.Channel == '8')
 			{
-				text13 = StringTable.aht(-1547564148);
+				text13 = StringTable.Get(-1547564148);
 			}
 			else if (record.Channel == '9')
 			{
-				text13 = StringTable.aht(-1547564107);
+				text13 = StringTable.Get(-1547564107);
 			}
-			text = string.Format(StringTable.aht(-1547564098), record.Ask, tFR, tFR, text8.Trim(), tFR) + record.Source.Symbol.Trim() + tFR + ExtensionMethod.ToInvariantFormat(date2, StringTable.aht(-1547559014)).ToUpper() + tFR + text11 + tFR + text9 + tFR + record.Source.Symbol.Trim() + ExtensionMethod.ToInvariantFormat(date2, StringTable.aht(-1547564074)).ToUpper() + text12 + text10 + tFR + StringTable.aht(-1547562963) + tFR + string.Format(StringTable.aht(-1547564070), text13, tFR, tFR, record.Quantity, tFR, tFR, record.Flags, tFR, record.BidSize, tFR, ErrorLogger.aiq(record.AskSize, false, true), tFR) + StringTable.aht(-1547562963) + tFR + record.Account.Trim() + tFR + record.Label.Trim() + tFR + StringTable.aht(-1547564238) + tFR + string.Format(StringTable.aht(-1547564168), tFR, text7, tFR, text7, tFR, record.Sequence, tFR) + record.Symbol.Trim() + tFR + text7 + tFR + string.Format(StringTable.aht(-1547561889), Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
+			text = string.Format(StringTable.Get(-1547564098), record.Ask, tFR, tFR, text8.Trim(), tFR) + record.Source.Symbol.Trim() + tFR + ExtensionMethod.ToInvariantFormat(date2, StringTable.Get(-1547559014)).ToUpper() + tFR + text11 + tFR + text9 + tFR + record.Source.Symbol.Trim() + ExtensionMethod.ToInvariantFormat(date2, StringTable.Get(-1547564074)).ToUpper() + text12 + text10 + tFR + StringTable.Get(-1547562963) + tFR + string.Format(StringTable.Get(-1547564070), text13, tFR, tFR, record.Quantity, tFR, tFR, record.Flags, tFR, record.BidSize, tFR, ErrorLogger.aiq(record.AskSize, false, true), tFR) + StringTable.Get(-1547562963) + tFR + record.Account.Trim() + tFR + record.Label.Trim() + tFR + StringTable.Get(-1547564238) + tFR + string.Format(StringTable.Get(-1547564168), tFR, text7, tFR, text7, tFR, record.Sequence, tFR) + record.Symbol.Trim() + tFR + text7 + tFR + string.Format(StringTable.Get(-1547561889), Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
 				.ToString() + ((!includeLimit) ? string.Empty : (tFR + record.Limit));
 		}
-		else if (GetFormatName() == StringTable.aht(-1547567037))
+		else if (GetFormatName() == StringTable.Get(-1547567037))
 		{
 			// The value 2222 is written as a fixed string, and every other value is written as its
 			// number.
-			string text14 = (record.Header.TransactionCode == 2222) ? StringTable.aht(-1547564901) : record.Header.TransactionCode.ToString();
-			string text15 = ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Batch), StringTable.aht(-1547564914));
+			string text14 = (record.Header.TransactionCode == 2222) ? StringTable.Get(-1547564901) : record.Header.TransactionCode.ToString();
+			string text15 = ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Batch), StringTable.Get(-1547564914));
 			if (record.GetDetail() == default(RecordKind))
 			{
 				string text16 = record.Source.InstrumentName.Trim();
@@ -1036,16 +1036,16 @@ internal sealed class TradeLogWriter
 				string text17 = string.Empty;
 				string text18 = string.Empty;
 				string text19 = string.Empty;
-				string text20 = StringTable.aht(-1547564896);
-				string text21 = StringTable.aht(-1547562137);
-				string text22 = StringTable.aht(-1547562137);
-				string text23 = StringTable.aht(-1547562137);
+				string text20 = StringTable.Get(-1547564896);
+				string text21 = StringTable.Get(-1547562137);
+				string text22 = StringTable.Get(-1547562137);
+				string text23 = StringTable.Get(-1547562137);
 				string text24 = string.Empty;
 				// The line number starts at 1 and goes up only in this format. It is not
 				// thread-safe, so concurrent Task.Run writes can repeat numbers.
 				long currentLine = GetLineNumber();
 				SetLineNumber(currentLine + 1);
-				text = string.Concat(string.Format(StringTable.aht(-1547566919), currentLine, tFR, num2, tFR, record.Ask, tFR, text15, tFR, record.Category, tFR), string.Format(StringTable.aht(-1547564888), record.BidSize, tFR, record.AskSize, tFR, record.Flags, tFR, record.Sequence, tFR, tFR), string.Format(StringTable.aht(-1547566867), record.Quantity, tFR, record.Retries, tFR, record.Account, tFR, record.Label, tFR, text17, tFR, text18, tFR), string.Format(StringTable.aht(-1547561851), text14, tFR, text19, tFR, num, tFR), text21, tFR, text24, tFR, string.Format(StringTable.aht(-1547566898), record.Comment, tFR, text22, tFR, Convert.ToInt64(record.Ratio), tFR, text23, tFR), text20, tFR, record.Source.Symbol.Trim(), tFR, text16, tFR, record.Source.Symbol.Trim(), tFR, text16, tFR, record.Symbol, tFR);
+				text = string.Concat(string.Format(StringTable.Get(-1547566919), currentLine, tFR, num2, tFR, record.Ask, tFR, text15, tFR, record.Category, tFR), string.Format(StringTable.Get(-1547564888), record.BidSize, tFR, record.AskSize, tFR, record.Flags, tFR, record.Sequence, tFR, tFR), string.Format(StringTable.Get(-1547566867), record.Quantity, tFR, record.Retries, tFR, record.Account, tFR, record.Label, tFR, text17, tFR, text18, tFR), string.Format(StringTable.Get(-1547561851), text14, tFR, text19, tFR, num, tFR), text21, tFR, text24, tFR, string.Format(StringTable.Get(-1547566898), record.Comment, tFR, text22, tFR, Convert.ToInt64(record.Ratio), tFR, text23, tFR), text20, tFR, record.Source.Symbol.Trim(), tFR, text16, tFR, record.Source.Symbol.Trim(), tFR, text16, tFR, record.Symbol, tFR);
 				// Seven empty trailing columns keep the row aligned with the header's column
 				// count.
 				for (int i = 0; i < 7; i++)
@@ -1071,7 +1071,7 @@ internal sealed class TradeLogWriter
 				string text30 = string.Empty;
 				long currentLine = GetLineNumber();
 				SetLineNumber(currentLine + 1);
-				text = string.Format(StringTable.aht(-1547566919), currentLine, tFR, num4, tFR, record.Ask, tFR, text15, tFR, record.Category, tFR) + string.Format(StringTable.aht(-1547564888), record.BidSize, tFR, record.AskSize, tFR, record.Flags, tFR, record.Sequence, tFR, tFR) + string.Format(StringTable.aht(-1547566867), record.Quantity, tFR, record.Rank, tFR, record.Account, tFR, record.Label, tFR, text26, tFR, text27, tFR) + string.Format(StringTable.aht(-1547561851), text14, tFR, text28, tFR, num3, tFR) + string.Format(StringTable.aht(-1547561851), record.Comment, tFR, Convert.ToInt64(record.Ratio), tFR, text29, tFR) + record.Symbol + tFR + record.Source.Symbol.Trim() + tFR + text30 + tFR + text25.Trim() + tFR + ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Source.ExpiryDate), StringTable.aht(-1547564853)) + tFR + string.Format(StringTable.aht(-1547561110), record.Source.StrikePrice, tFR, record.Source.OptionType, tFR);
+				text = string.Format(StringTable.Get(-1547566919), currentLine, tFR, num4, tFR, record.Ask, tFR, text15, tFR, record.Category, tFR) + string.Format(StringTable.Get(-1547564888), record.BidSize, tFR, record.AskSize, tFR, record.Flags, tFR, record.Sequence, tFR, tFR) + string.Format(StringTable.Get(-1547566867), record.Quantity, tFR, record.Rank, tFR, record.Account, tFR, record.Label, tFR, text26, tFR, text27, tFR) + string.Format(StringTable.Get(-1547561851), text14, tFR, text28, tFR, num3, tFR) + string.Format(StringTable.Get(-1547561851), record.Comment, tFR, Convert.ToInt64(record.Ratio), tFR, text29, tFR) + record.Symbol + tFR + record.Source.Symbol.Trim() + tFR + text30 + tFR + text25.Trim() + tFR + ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Source.ExpiryDate), StringTable.Get(-1547564853)) + tFR + string.Format(StringTable.Get(-1547561110), record.Source.StrikePrice, tFR, record.Source.OptionType, tFR);
 				for (int i = 0; i < 7; i++)
 				{
 					text += tFR;
@@ -1079,22 +1079,22 @@ internal sealed class TradeLogWriter
 				text = text + ((!includeWeight) ? string.Empty : (tFR + record.Weight)) + ((!includeLimit) ? string.Empty : (tFR + record.Limit));
 			}
 		}
-		else if (GetFormatName() == StringTable.aht(-1547564828))
+		else if (GetFormatName() == StringTable.Get(-1547564828))
 		{
-			string text31 = ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Batch), StringTable.aht(-1547564512)).ToUpper();
+			string text31 = ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Batch), StringTable.Get(-1547564512)).ToUpper();
 			string text32 = record.Source.InstrumentName.Trim();
-			string text33 = string.Format(StringTable.aht(-1547561889), record.Channel);
-			string text34 = StringTable.aht(-1547562137);
-			string text35 = StringTable.aht(-1547562137);
-			string text36 = StringTable.aht(-1547562137);
-			string text37 = StringTable.aht(-1547564896);
-			string text38 = StringTable.aht(-1547562137);
-			string text39 = StringTable.aht(-1547562137);
+			string text33 = string.Format(StringTable.Get(-1547561889), record.Channel);
+			string text34 = StringTable.Get(-1547562137);
+			string text35 = StringTable.Get(-1547562137);
+			string text36 = StringTable.Get(-1547562137);
+			string text37 = StringTable.Get(-1547564896);
+			string text38 = StringTable.Get(-1547562137);
+			string text39 = StringTable.Get(-1547562137);
 			string text40 = string.Empty;
 			string text41 = string.Empty;
-			string text42 = StringTable.aht(-1547564820);
-			string text43 = StringTable.aht(-1547562137);
-			text = string.Format(StringTable.aht(-1547564098), record.Ask, tFR, tFR, record.Source.Symbol.Trim(), tFR) + text32 + tFR + record.Source.Symbol.Trim() + tFR + text43 + tFR + text33 + tFR + text36 + tFR + string.Format(StringTable.aht(-1547561851), record.Quantity, tFR, text34, tFR, record.Flags, tFR) + string.Format(StringTable.aht(-1547561110), record.BidSize, tFR, ErrorLogger.aiq(record.AskSize, false, true), tFR) + string.Format(StringTable.aht(-1547566919), record.Retries, tFR, record.Account, tFR, text35, tFR, text37, tFR, text38, tFR) + string.Format(StringTable.aht(-1547566919), text39, tFR, text31, tFR, text40, tFR, record.Sequence, tFR, text42, tFR) + string.Format(StringTable.aht(-1547561964), text41, tFR, Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
+			string text42 = StringTable.Get(-1547564820);
+			string text43 = StringTable.Get(-1547562137);
+			text = string.Format(StringTable.Get(-1547564098), record.Ask, tFR, tFR, record.Source.Symbol.Trim(), tFR) + text32 + tFR + record.Source.Symbol.Trim() + tFR + text43 + tFR + text33 + tFR + text36 + tFR + string.Format(StringTable.Get(-1547561851), record.Quantity, tFR, text34, tFR, record.Flags, tFR) + string.Format(StringTable.Get(-1547561110), record.BidSize, tFR, ErrorLogger.aiq(record.AskSize, false, true), tFR) + string.Format(StringTable.Get(-1547566919), record.Retries, tFR, record.Account, tFR, text35, tFR, text37, tFR, text38, tFR) + string.Format(StringTable.Get(-1547566919), text39, tFR, text31, tFR, text40, tFR, record.Sequence, tFR, text42, tFR) + string.Format(StringTable.Get(-1547561964), text41, tFR, Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
 				.ToString() + ((!includeLimit) ? string.Empty : (tFR + record.Limit));
 		}
 		if (IsFlushTimerEnabled())
@@ -1108,7 +1108,7 @@ internal sealed class TradeLogWriter
 			}
 			catch (Exception ex)
 			{
-				LogError(StringTable.aht(-1547565040) + text + StringTable.aht(-1547560347), ex, 0);
+				LogError(StringTable.Get(-1547565040) + text + StringTable.Get(-1547560347), ex, 0);
 			}
 		}
 		else
@@ -1117,9 +1117,9 @@ internal sealed class TradeLogWriter
 			// when the file is missing.
 			if (!string.IsNullOrEmpty(header) && !File.Exists(filePath))
 			{
-				GenericFunctions.WriteText(header, filePath, true, false, false, false, false, StringTable.aht(-1547561630));
+				GenericFunctions.WriteText(header, filePath, true, false, false, false, false, StringTable.Get(-1547561630));
 			}
-			GenericFunctions.WriteText(text, filePath, true, false, false, false, false, StringTable.aht(-1547561630));
+			GenericFunctions.WriteText(text, filePath, true, false, false, false, false, StringTable.Get(-1547561630));
 			SetLastWrittenTime(DateTime.Now);
 		}
 		if (!string.IsNullOrEmpty(text2) && IsDeduplicated())
@@ -1141,7 +1141,7 @@ internal sealed class TradeLogWriter
 			queueSignal.Set();
 			return;
 		}
-		lastOutput = string.Join(StringTable.aht(-1547565717), record.Header.TimeStamp1);
+		lastOutput = string.Join(StringTable.Get(-1547565717), record.Header.TimeStamp1);
 		startDate = DateTime.Now;
 		Task.Run(delegate
 		{
@@ -1154,7 +1154,7 @@ internal sealed class TradeLogWriter
 			}
 			catch (Exception ex)
 			{
-				LogError(StringTable.aht(-1547564326), ex, 0);
+				LogError(StringTable.Get(-1547564326), ex, 0);
 			}
 		});
 	}
@@ -1167,11 +1167,11 @@ internal sealed class TradeLogWriter
 	{
 		if (!string.IsNullOrEmpty(directory))
 		{
-			string text = (!string.IsNullOrEmpty(dateFormat)) ? dateFormat : StringTable.aht(-1547559014);
+			string text = (!string.IsNullOrEmpty(dateFormat)) ? dateFormat : StringTable.Get(-1547559014);
 			string text2 = addDate ? DateTime.Now.ToString(text) : string.Empty;
-			extension = ExtensionMethod.Coalesce(extension, StringTable.aht(-1547559030));
-			extension = (extension.StartsWith(StringTable.aht(-1547565046)) ? extension : (StringTable.aht(-1547565046) + extension));
-			return Path.Combine(directory, string.Format(StringTable.aht(-1547561110), ExtensionMethod.Coalesce(prefix, string.Empty), text2, ExtensionMethod.Coalesce(suffix, string.Empty), ExtensionMethod.Coalesce(extension, string.Empty)));
+			extension = ExtensionMethod.Coalesce(extension, StringTable.Get(-1547559030));
+			extension = (extension.StartsWith(StringTable.Get(-1547565046)) ? extension : (StringTable.Get(-1547565046) + extension));
+			return Path.Combine(directory, string.Format(StringTable.Get(-1547561110), ExtensionMethod.Coalesce(prefix, string.Empty), text2, ExtensionMethod.Coalesce(suffix, string.Empty), ExtensionMethod.Coalesce(extension, string.Empty)));
 		}
 		return string.Empty;
 	}
