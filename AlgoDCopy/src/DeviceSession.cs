@@ -384,7 +384,7 @@ internal sealed class DeviceSession
 					socketClient.Send(commandWriter.BuildHeartbeat());
 					if (IsDebugEnabled())
 					{
-						ErrorLogger.aiq(StringTable.Get(-1547558922), GetSessionPath());
+						ErrorLogger.Log(StringTable.Get(-1547558922), GetSessionPath());
 					}
 					// Counts heartbeats sent. This is a plain read and write, so it is not atomic
 					// against other writers.
@@ -396,7 +396,7 @@ internal sealed class DeviceSession
 					StopHeartbeat();
 					if (IsDebugEnabled())
 					{
-						ErrorLogger.aiq(StringTable.Get(-1547558941), GetSessionPath());
+						ErrorLogger.Log(StringTable.Get(-1547558941), GetSessionPath());
 					}
 				}
 			}
@@ -405,14 +405,14 @@ internal sealed class DeviceSession
 				StopHeartbeat();
 				if (IsDebugEnabled())
 				{
-					ErrorLogger.aiq(StringTable.Get(-1547559106) + GetMode().ToString(), GetSessionPath());
+					ErrorLogger.Log(StringTable.Get(-1547559106) + GetMode().ToString(), GetSessionPath());
 				}
 			}
 		}
 		catch (Exception ex)
 		{
 			StopHeartbeat();
-			ErrorLogger.aiq(ex, StringTable.Get(-1547559093), StringTable.Get(-1547559069), -1, true);
+			ErrorLogger.Log(ex, StringTable.Get(-1547559093), StringTable.Get(-1547559069), -1, true);
 		}
 	}
 
@@ -452,13 +452,13 @@ internal sealed class DeviceSession
 			// return, without an error log entry.
 			if (ex.ErrorCode != 10060)
 			{
-				ErrorLogger.aiq(ex, StringTable.Get(-1547559907), StringTable.Get(-1547559069), -1, true);
+				ErrorLogger.Log(ex, StringTable.Get(-1547559907), StringTable.Get(-1547559069), -1, true);
 			}
 			return false;
 		}
 		catch (Exception ex2)
 		{
-			ErrorLogger.aiq(ex2, StringTable.Get(-1547559907), StringTable.Get(-1547559069), -1, true);
+			ErrorLogger.Log(ex2, StringTable.Get(-1547559907), StringTable.Get(-1547559069), -1, true);
 			return false;
 		}
 	}
@@ -475,12 +475,12 @@ internal sealed class DeviceSession
 			{
 				if (IsDebugEnabled())
 				{
-					ErrorLogger.aiq(string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547559933), command, value), StringTable.Get(-1547561285));
+					ErrorLogger.Log(string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547559933), command, value), StringTable.Get(-1547561285));
 				}
 				int num = socketClient.Send(commandWriter.BuildSendCommand(command, value));
 				if (IsDebugEnabled())
 				{
-					ErrorLogger.aiq(string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547559869), num), StringTable.Get(-1547561285));
+					ErrorLogger.Log(string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547559869), num), StringTable.Get(-1547561285));
 				}
 				if (num == 0)
 				{
@@ -492,7 +492,7 @@ internal sealed class DeviceSession
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.aiq(ex, StringTable.Get(-1547559438), StringTable.Get(-1547559069), -1, true);
+			ErrorLogger.Log(ex, StringTable.Get(-1547559438), StringTable.Get(-1547559069), -1, true);
 			return ex.ToString();
 		}
 	}
@@ -523,14 +523,14 @@ internal sealed class DeviceSession
 			{
 				if (IsDebugEnabled())
 				{
-					ErrorLogger.aiq(StringTable.Get(-1547559660), StringTable.Get(-1547561285));
+					ErrorLogger.Log(StringTable.Get(-1547559660), StringTable.Get(-1547561285));
 				}
 				receiveThread.Join();
 			}
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.aiq(ex, StringTable.Get(-1547559628), StringTable.Get(-1547559069), -1, true);
+			ErrorLogger.Log(ex, StringTable.Get(-1547559628), StringTable.Get(-1547559069), -1, true);
 		}
 		try
 		{
@@ -538,7 +538,7 @@ internal sealed class DeviceSession
 		}
 		catch (Exception ex2)
 		{
-			ErrorLogger.aiq(ex2, StringTable.Get(-1547559628), StringTable.Get(-1547559069), -1, true);
+			ErrorLogger.Log(ex2, StringTable.Get(-1547559628), StringTable.Get(-1547559069), -1, true);
 		}
 	}
 
@@ -568,7 +568,7 @@ internal sealed class DeviceSession
 				num = 2;
 				if (IsDebugEnabled())
 				{
-					ErrorLogger.aiq(StringTable.Get(-1547559648), StringTable.Get(-1547561285));
+					ErrorLogger.Log(StringTable.Get(-1547559648), StringTable.Get(-1547561285));
 				}
 				num = 3;
 				if (!socketClient.IsSocketNull())
@@ -578,13 +578,13 @@ internal sealed class DeviceSession
 					num = 5;
 					if (IsDebugEnabled())
 					{
-						ErrorLogger.aiq(StringTable.Get(-1547559614), StringTable.Get(-1547561285));
+						ErrorLogger.Log(StringTable.Get(-1547559614), StringTable.Get(-1547561285));
 					}
 					num = 6;
 				}
 				else if (IsDebugEnabled())
 				{
-					ErrorLogger.aiq(StringTable.Get(-1547559574), StringTable.Get(-1547561285));
+					ErrorLogger.Log(StringTable.Get(-1547559574), StringTable.Get(-1547561285));
 				}
 				num = 7;
 				socketClient = null;
@@ -592,14 +592,14 @@ internal sealed class DeviceSession
 			}
 			else if (IsDebugEnabled())
 			{
-				ErrorLogger.aiq(StringTable.Get(-1547560235), StringTable.Get(-1547561285));
+				ErrorLogger.Log(StringTable.Get(-1547560235), StringTable.Get(-1547561285));
 			}
 			num = 8;
 			CreateHandlers();
 			num = 9;
 			if (IsDebugEnabled())
 			{
-				ErrorLogger.aiq(StringTable.Get(-1547560201), StringTable.Get(-1547561285));
+				ErrorLogger.Log(StringTable.Get(-1547560201), StringTable.Get(-1547561285));
 			}
 			num = 10;
 			packetAssembler.agc();
@@ -634,7 +634,7 @@ internal sealed class DeviceSession
 					}
 					else if (IsDebugEnabled())
 					{
-						ErrorLogger.aiq(StringTable.Get(-1547560368) + receiveThread.ThreadState.ToString() + StringTable.Get(-1547560347), StringTable.Get(-1547561285));
+						ErrorLogger.Log(StringTable.Get(-1547560368) + receiveThread.ThreadState.ToString() + StringTable.Get(-1547560347), StringTable.Get(-1547561285));
 					}
 					if (socketClient.Send(commandWriter.BuildConnectCommand(name, Convert.ToInt32(address, CultureInfo.InvariantCulture), password)) == 0)
 					{
@@ -656,7 +656,7 @@ internal sealed class DeviceSession
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.aiq(ex, StringTable.Get(-1547560166), StringTable.Get(-1547559069), -1, true);
+			ErrorLogger.Log(ex, StringTable.Get(-1547560166), StringTable.Get(-1547559069), -1, true);
 			result = StringTable.Get(-1547560178) + ex.Message;
 		}
 		return result;
@@ -881,7 +881,7 @@ internal sealed class DeviceSession
 					num = 3;
 					if (IsDebugEnabled())
 					{
-						ErrorLogger.aiq(StringTable.Get(-1547565215), StringTable.Get(-1547561285));
+						ErrorLogger.Log(StringTable.Get(-1547565215), StringTable.Get(-1547561285));
 					}
 					num = 4;
 					processing = true;
@@ -915,12 +915,12 @@ internal sealed class DeviceSession
 							list2 = packetAssembler.agc(item);
 							if (IsDebugEnabled())
 							{
-								ErrorLogger.aiq(StringTable.Get(-1547565926), StringTable.Get(-1547561285));
+								ErrorLogger.Log(StringTable.Get(-1547565926), StringTable.Get(-1547561285));
 							}
 						}
 						catch (Exception ex)
 						{
-							ErrorLogger.aiq(ex, StringTable.Get(-1547565889), StringTable.Get(-1547559069), -1, true);
+							ErrorLogger.Log(ex, StringTable.Get(-1547565889), StringTable.Get(-1547559069), -1, true);
 							// An assembly failure drops the rest of this batch. processing stays
 							// true until a later batch completes.
 							break;
@@ -939,7 +939,7 @@ internal sealed class DeviceSession
 							num = 9;
 							if (IsDebugEnabled())
 							{
-								ErrorLogger.aiq(string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547565909), num2), StringTable.Get(-1547561285));
+								ErrorLogger.Log(string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547565909), num2), StringTable.Get(-1547561285));
 							}
 							short num3 = (short)num2;
 							switch (num3)
@@ -1027,18 +1027,18 @@ internal sealed class DeviceSession
 					// it is logged only if the loop was still meant to run.
 					if (running)
 					{
-						ErrorLogger.aiq(ex3, StringTable.Get(-1547565889), StringTable.Get(-1547559069), num, true);
+						ErrorLogger.Log(ex3, StringTable.Get(-1547565889), StringTable.Get(-1547559069), num, true);
 					}
 				}
 				catch (Exception ex4)
 				{
-					ErrorLogger.aiq(ex4, StringTable.Get(-1547565889), StringTable.Get(-1547559069), num, true);
+					ErrorLogger.Log(ex4, StringTable.Get(-1547565889), StringTable.Get(-1547559069), num, true);
 				}
 			}
 		}
 		catch (Exception ex5)
 		{
-			ErrorLogger.aiq(ex5, StringTable.Get(-1547565889), StringTable.Get(-1547559069), num, true);
+			ErrorLogger.Log(ex5, StringTable.Get(-1547565889), StringTable.Get(-1547559069), num, true);
 		}
 	}
 }

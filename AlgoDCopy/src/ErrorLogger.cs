@@ -17,7 +17,7 @@ internal static class ErrorLogger {
 	/// <summary>
 	/// Buffers the message for the log file; a bare file name goes into the settings folder.
 	/// </summary>
-	internal static void aiq(string message, string file) {
+	internal static void Log(string message, string file) {
 		lock (buffer) {
 			buffer.Add(new KeyValuePair<string, string>(Path.Combine(AppConfig.GetSettingsFilePath(), file), message));
 		}
@@ -28,7 +28,7 @@ internal static class ErrorLogger {
 	/// Records the exception with the place and step it happened at; with showMessage the user sees
 	/// the text with the caption.
 	/// </summary>
-	internal static void aiq(Exception exception, string text, string caption, int step, bool showMessage) {
+	internal static void Log(Exception exception, string text, string caption, int step, bool showMessage) {
 		lock (buffer) {
 			AddErrorRow(exception, text, caption, step);
 		}
@@ -56,9 +56,7 @@ internal static class ErrorLogger {
 		}
 	}
 
-	internal static void Log(Exception exception, string text, string caption, int step, bool showMessage) => aiq(exception, text, caption, step, showMessage);
-
-	internal static void ShowMessage(Exception exception, string text, string caption, int step, bool showMessage) => aiq(exception, text, caption, step, showMessage);
+	internal static void ShowMessage(Exception exception, string text, string caption, int step, bool showMessage) => Log(exception, text, caption, step, showMessage);
 
 	private static void AddErrorRow(Exception exception, string text, string caption, int step) {
 		if (AlgoUtilSettings.ErrorLogs != null) {
@@ -86,14 +84,14 @@ internal static class ErrorLogger {
 	/// <summary>
 	/// Exchange time: seconds since 1980-01-01.
 	/// </summary>
-	internal static DateTime aiq(int seconds) {
+	internal static DateTime FromExchangeSeconds(int seconds) {
 		return new DateTime(1980, 1, 1).AddSeconds(seconds);
 	}
 
 	/// <summary>
 	/// An amount in paise as rupees, optionally with thousands separators and always two decimals.
 	/// </summary>
-	internal static string aiq(int amount, bool grouped, bool decimals) {
+	internal static string FormatAmount(int amount, bool grouped, bool decimals) {
 		return (amount / 100m).ToString((grouped ? "#,0" : "0") + (decimals ? ".00" : ".##"), CultureInfo.InvariantCulture);
 	}
 }

@@ -138,7 +138,7 @@ internal sealed class SocketClient
                 }
                 if (socket.Poll(-1, SelectMode.SelectError))
                 {
-                    ErrorLogger.aiq(StringTable.Get(-1547561328), StringTable.Get(-1547561285));
+                    ErrorLogger.Log(StringTable.Get(-1547561328), StringTable.Get(-1547561285));
                     socket.Shutdown(SocketShutdown.Both);
                     socket.Disconnect(false);
                     socket.Close();
@@ -147,17 +147,17 @@ internal sealed class SocketClient
                     return false;
                 }
                 // Neither ready nor in error still starts receiving and reports success.
-                ErrorLogger.aiq(StringTable.Get(-1547561257), StringTable.Get(-1547561285));
+                ErrorLogger.Log(StringTable.Get(-1547561257), StringTable.Get(-1547561285));
                 BeginReceive(socket);
                 return true;
             }
-            ErrorLogger.aiq(StringTable.Get(-1547561238), StringTable.Get(-1547561285));
+            ErrorLogger.Log(StringTable.Get(-1547561238), StringTable.Get(-1547561285));
             socket.Close();
             socket.Dispose();
             socket = null;
             return false;
         }
-        ErrorLogger.aiq(StringTable.Get(-1547561459), StringTable.Get(-1547561285));
+        ErrorLogger.Log(StringTable.Get(-1547561459), StringTable.Get(-1547561285));
         // The socket was never connected here, so there is nothing to shut down.
         if (socket.Connected)
         {
@@ -229,12 +229,12 @@ internal sealed class SocketClient
             }
             else
             {
-                ErrorLogger.aiq(ex, StringTable.Get(-1547561353), StringTable.Get(-1547561371), 6, true);
+                ErrorLogger.Log(ex, StringTable.Get(-1547561353), StringTable.Get(-1547561371), 6, true);
             }
         }
         catch (Exception exception)
         {
-            ErrorLogger.aiq(exception, StringTable.Get(-1547561353), StringTable.Get(-1547561371), -1, true);
+            ErrorLogger.Log(exception, StringTable.Get(-1547561353), StringTable.Get(-1547561371), -1, true);
         }
     }
 
@@ -260,7 +260,7 @@ internal sealed class SocketClient
                 byte[] array = state.um.Take(count).ToArray();
                 if (logReceives)
                 {
-                    ErrorLogger.aiq(string.Format(StringTable.Get(-1547560978), array.Length), StringTable.Get(-1547561285));
+                    ErrorLogger.Log(string.Format(StringTable.Get(-1547560978), array.Length), StringTable.Get(-1547561285));
                 }
                 GetPacketQueue().Enqueue(array);
                 BeginReceive(receiveSocket);
@@ -269,7 +269,7 @@ internal sealed class SocketClient
             {
                 if (receiveSocket != null)
                 {
-                    ErrorLogger.aiq(ex, StringTable.Get(-1547561166), StringTable.Get(-1547561371), -1, true);
+                    ErrorLogger.Log(ex, StringTable.Get(-1547561166), StringTable.Get(-1547561371), -1, true);
                 }
             }
             catch (Exception ex2)
@@ -278,12 +278,12 @@ internal sealed class SocketClient
                 {
                     if (!ex2.Message.Contains(StringTable.Get(-1547561176)))
                     {
-                        ErrorLogger.aiq(ex2, StringTable.Get(-1547561166), StringTable.Get(-1547561371), 4, true);
+                        ErrorLogger.Log(ex2, StringTable.Get(-1547561166), StringTable.Get(-1547561371), 4, true);
                     }
                 }
                 else
                 {
-                    ErrorLogger.aiq(ex2, StringTable.Get(-1547561166), StringTable.Get(-1547561371), 5, true);
+                    ErrorLogger.Log(ex2, StringTable.Get(-1547561166), StringTable.Get(-1547561371), 5, true);
                 }
             }
         }
@@ -302,12 +302,12 @@ internal sealed class SocketClient
             }
             else
             {
-                ErrorLogger.aiq(ex6, StringTable.Get(-1547561166), StringTable.Get(-1547561371), 6, true);
+                ErrorLogger.Log(ex6, StringTable.Get(-1547561166), StringTable.Get(-1547561371), 6, true);
             }
         }
         catch (Exception exception)
         {
-            ErrorLogger.aiq(exception, StringTable.Get(-1547561166), StringTable.Get(-1547561371), 7, true);
+            ErrorLogger.Log(exception, StringTable.Get(-1547561166), StringTable.Get(-1547561371), 7, true);
         }
     }
 

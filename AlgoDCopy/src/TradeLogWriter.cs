@@ -569,7 +569,7 @@ internal sealed class TradeLogWriter
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.aiq(ex, StringTable.Get(-1547563990), StringTable.Get(-1547563963), -1, false);
+			ErrorLogger.Log(ex, StringTable.Get(-1547563990), StringTable.Get(-1547563963), -1, false);
 		}
 	}
 
@@ -845,7 +845,7 @@ internal sealed class TradeLogWriter
 		}
 		catch (Exception ex3)
 		{
-			ErrorLogger.aiq(ex3, StringTable.Get(-1547564319), StringTable.Get(-1547563963), -1, true);
+			ErrorLogger.Log(ex3, StringTable.Get(-1547564319), StringTable.Get(-1547563963), -1, true);
 		}
 	}
 
@@ -903,15 +903,15 @@ internal sealed class TradeLogWriter
 		}
 		if (GetFormatName() == StringTable.Get(-1547564488))
 		{
-			DateTime date = ErrorLogger.aiq(record.Source.ExpiryDate);
-			string text3 = ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Batch), StringTable.Get(-1547564512)).ToUpper();
+			DateTime date = ErrorLogger.FromExchangeSeconds(record.Source.ExpiryDate);
+			string text3 = ExtensionMethod.ToInvariantFormat(ErrorLogger.FromExchangeSeconds(record.Batch), StringTable.Get(-1547564512)).ToUpper();
 			string text4 = record.Source.InstrumentName.Trim();
 			string text5 = StringTable.Get(-1547562137);
 			// The extra field is filled only when the trimmed source text is longer than 3
 			// characters and its first three letters, in upper case, match the marker string.
 			if (text4.Length > 3 && text4.Substring(0, 3).ToUpper() == StringTable.Get(-1547564453))
 			{
-				text5 = ErrorLogger.aiq(record.Source.StrikePrice, false, true);
+				text5 = ErrorLogger.FormatAmount(record.Source.StrikePrice, false, true);
 			}
 			string text6 = string.Empty;
 			if (record.Channel == '1')
@@ -950,13 +950,13 @@ internal sealed class TradeLogWriter
 			{
 				text6 = StringTable.Get(-1547564107);
 			}
-			text = string.Format(StringTable.Get(-1547564098), record.Ask, tFR, tFR, text4, tFR) + record.Source.Symbol.Trim() + tFR + ExtensionMethod.ToInvariantFormat(date, StringTable.Get(-1547559014)).ToUpper() + tFR + text5 + tFR + record.Source.OptionType.Trim() + tFR + record.Source.Symbol.Trim() + ExtensionMethod.ToInvariantFormat(date, StringTable.Get(-1547564074)).ToUpper() + text5 + record.Source.OptionType.Trim() + tFR + StringTable.Get(-1547562963) + tFR + string.Format(StringTable.Get(-1547564070), text6, tFR, tFR, record.Account, tFR, tFR, record.Flags, tFR, record.BidSize, tFR, ErrorLogger.aiq(record.AskSize, false, true), tFR) + string.Format(StringTable.Get(-1547564055), tFR, record.Symbol, tFR, record.Quantity, tFR, (record.Mode != 'O') ? StringTable.Get(-1547564274) : StringTable.Get(-1547564238), tFR) + string.Format(StringTable.Get(-1547564251), tFR, text3, tFR, text3, tFR, record.Sequence, tFR) + StringTable.Get(-1547564220) + tFR + text3 + tFR + string.Format(StringTable.Get(-1547561889), Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
+			text = string.Format(StringTable.Get(-1547564098), record.Ask, tFR, tFR, text4, tFR) + record.Source.Symbol.Trim() + tFR + ExtensionMethod.ToInvariantFormat(date, StringTable.Get(-1547559014)).ToUpper() + tFR + text5 + tFR + record.Source.OptionType.Trim() + tFR + record.Source.Symbol.Trim() + ExtensionMethod.ToInvariantFormat(date, StringTable.Get(-1547564074)).ToUpper() + text5 + record.Source.OptionType.Trim() + tFR + StringTable.Get(-1547562963) + tFR + string.Format(StringTable.Get(-1547564070), text6, tFR, tFR, record.Account, tFR, tFR, record.Flags, tFR, record.BidSize, tFR, ErrorLogger.FormatAmount(record.AskSize, false, true), tFR) + string.Format(StringTable.Get(-1547564055), tFR, record.Symbol, tFR, record.Quantity, tFR, (record.Mode != 'O') ? StringTable.Get(-1547564274) : StringTable.Get(-1547564238), tFR) + string.Format(StringTable.Get(-1547564251), tFR, text3, tFR, text3, tFR, record.Sequence, tFR) + StringTable.Get(-1547564220) + tFR + text3 + tFR + string.Format(StringTable.Get(-1547561889), Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
 				.ToString() + ((!includeLimit) ? string.Empty : (tFR + record.Limit));
 		}
 		else if (GetFormatName() == StringTable.Get(-1547564210))
 		{
-			DateTime date2 = ErrorLogger.aiq(record.Source.ExpiryDate);
-			string text7 = ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Batch), StringTable.Get(-1547564512)).ToUpper();
+			DateTime date2 = ErrorLogger.FromExchangeSeconds(record.Source.ExpiryDate);
+			string text7 = ExtensionMethod.ToInvariantFormat(ErrorLogger.FromExchangeSeconds(record.Batch), StringTable.Get(-1547564512)).ToUpper();
 			string text8 = record.Source.InstrumentName.Trim();
 			string text9 = record.Source.OptionType.Trim();
 			string text10 = text9;
@@ -968,8 +968,8 @@ internal sealed class TradeLogWriter
 			{
 				if (text8.Substring(0, 3).ToUpper() == StringTable.Get(-1547564453))
 				{
-					text11 = ErrorLogger.aiq(record.Source.StrikePrice, false, true);
-					text12 = ErrorLogger.aiq(record.Source.StrikePrice, false, false);
+					text11 = ErrorLogger.FormatAmount(record.Source.StrikePrice, false, true);
+					text12 = ErrorLogger.FormatAmount(record.Source.StrikePrice, false, false);
 				}
 				else
 				{
@@ -1016,7 +1016,7 @@ internal sealed class TradeLogWriter
 			{
 				text13 = StringTable.Get(-1547564107);
 			}
-			text = string.Format(StringTable.Get(-1547564098), record.Ask, tFR, tFR, text8.Trim(), tFR) + record.Source.Symbol.Trim() + tFR + ExtensionMethod.ToInvariantFormat(date2, StringTable.Get(-1547559014)).ToUpper() + tFR + text11 + tFR + text9 + tFR + record.Source.Symbol.Trim() + ExtensionMethod.ToInvariantFormat(date2, StringTable.Get(-1547564074)).ToUpper() + text12 + text10 + tFR + StringTable.Get(-1547562963) + tFR + string.Format(StringTable.Get(-1547564070), text13, tFR, tFR, record.Quantity, tFR, tFR, record.Flags, tFR, record.BidSize, tFR, ErrorLogger.aiq(record.AskSize, false, true), tFR) + StringTable.Get(-1547562963) + tFR + record.Account.Trim() + tFR + record.Label.Trim() + tFR + StringTable.Get(-1547564238) + tFR + string.Format(StringTable.Get(-1547564168), tFR, text7, tFR, text7, tFR, record.Sequence, tFR) + record.Symbol.Trim() + tFR + text7 + tFR + string.Format(StringTable.Get(-1547561889), Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
+			text = string.Format(StringTable.Get(-1547564098), record.Ask, tFR, tFR, text8.Trim(), tFR) + record.Source.Symbol.Trim() + tFR + ExtensionMethod.ToInvariantFormat(date2, StringTable.Get(-1547559014)).ToUpper() + tFR + text11 + tFR + text9 + tFR + record.Source.Symbol.Trim() + ExtensionMethod.ToInvariantFormat(date2, StringTable.Get(-1547564074)).ToUpper() + text12 + text10 + tFR + StringTable.Get(-1547562963) + tFR + string.Format(StringTable.Get(-1547564070), text13, tFR, tFR, record.Quantity, tFR, tFR, record.Flags, tFR, record.BidSize, tFR, ErrorLogger.FormatAmount(record.AskSize, false, true), tFR) + StringTable.Get(-1547562963) + tFR + record.Account.Trim() + tFR + record.Label.Trim() + tFR + StringTable.Get(-1547564238) + tFR + string.Format(StringTable.Get(-1547564168), tFR, text7, tFR, text7, tFR, record.Sequence, tFR) + record.Symbol.Trim() + tFR + text7 + tFR + string.Format(StringTable.Get(-1547561889), Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
 				.ToString() + ((!includeLimit) ? string.Empty : (tFR + record.Limit));
 		}
 		else if (GetFormatName() == StringTable.Get(-1547567037))
@@ -1024,7 +1024,7 @@ internal sealed class TradeLogWriter
 			// The value 2222 is written as a fixed string, and every other value is written as its
 			// number.
 			string text14 = (record.Header.TransactionCode == 2222) ? StringTable.Get(-1547564901) : record.Header.TransactionCode.ToString();
-			string text15 = ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Batch), StringTable.Get(-1547564914));
+			string text15 = ExtensionMethod.ToInvariantFormat(ErrorLogger.FromExchangeSeconds(record.Batch), StringTable.Get(-1547564914));
 			if (record.GetDetail() == default(RecordKind))
 			{
 				string text16 = record.Source.InstrumentName.Trim();
@@ -1071,7 +1071,7 @@ internal sealed class TradeLogWriter
 				string text30 = string.Empty;
 				long currentLine = GetLineNumber();
 				SetLineNumber(currentLine + 1);
-				text = string.Format(StringTable.Get(-1547566919), currentLine, tFR, num4, tFR, record.Ask, tFR, text15, tFR, record.Category, tFR) + string.Format(StringTable.Get(-1547564888), record.BidSize, tFR, record.AskSize, tFR, record.Flags, tFR, record.Sequence, tFR, tFR) + string.Format(StringTable.Get(-1547566867), record.Quantity, tFR, record.Rank, tFR, record.Account, tFR, record.Label, tFR, text26, tFR, text27, tFR) + string.Format(StringTable.Get(-1547561851), text14, tFR, text28, tFR, num3, tFR) + string.Format(StringTable.Get(-1547561851), record.Comment, tFR, Convert.ToInt64(record.Ratio), tFR, text29, tFR) + record.Symbol + tFR + record.Source.Symbol.Trim() + tFR + text30 + tFR + text25.Trim() + tFR + ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Source.ExpiryDate), StringTable.Get(-1547564853)) + tFR + string.Format(StringTable.Get(-1547561110), record.Source.StrikePrice, tFR, record.Source.OptionType, tFR);
+				text = string.Format(StringTable.Get(-1547566919), currentLine, tFR, num4, tFR, record.Ask, tFR, text15, tFR, record.Category, tFR) + string.Format(StringTable.Get(-1547564888), record.BidSize, tFR, record.AskSize, tFR, record.Flags, tFR, record.Sequence, tFR, tFR) + string.Format(StringTable.Get(-1547566867), record.Quantity, tFR, record.Rank, tFR, record.Account, tFR, record.Label, tFR, text26, tFR, text27, tFR) + string.Format(StringTable.Get(-1547561851), text14, tFR, text28, tFR, num3, tFR) + string.Format(StringTable.Get(-1547561851), record.Comment, tFR, Convert.ToInt64(record.Ratio), tFR, text29, tFR) + record.Symbol + tFR + record.Source.Symbol.Trim() + tFR + text30 + tFR + text25.Trim() + tFR + ExtensionMethod.ToInvariantFormat(ErrorLogger.FromExchangeSeconds(record.Source.ExpiryDate), StringTable.Get(-1547564853)) + tFR + string.Format(StringTable.Get(-1547561110), record.Source.StrikePrice, tFR, record.Source.OptionType, tFR);
 				for (int i = 0; i < 7; i++)
 				{
 					text += tFR;
@@ -1081,7 +1081,7 @@ internal sealed class TradeLogWriter
 		}
 		else if (GetFormatName() == StringTable.Get(-1547564828))
 		{
-			string text31 = ExtensionMethod.ToInvariantFormat(ErrorLogger.aiq(record.Batch), StringTable.Get(-1547564512)).ToUpper();
+			string text31 = ExtensionMethod.ToInvariantFormat(ErrorLogger.FromExchangeSeconds(record.Batch), StringTable.Get(-1547564512)).ToUpper();
 			string text32 = record.Source.InstrumentName.Trim();
 			string text33 = string.Format(StringTable.Get(-1547561889), record.Channel);
 			string text34 = StringTable.Get(-1547562137);
@@ -1094,7 +1094,7 @@ internal sealed class TradeLogWriter
 			string text41 = string.Empty;
 			string text42 = StringTable.Get(-1547564820);
 			string text43 = StringTable.Get(-1547562137);
-			text = string.Format(StringTable.Get(-1547564098), record.Ask, tFR, tFR, record.Source.Symbol.Trim(), tFR) + text32 + tFR + record.Source.Symbol.Trim() + tFR + text43 + tFR + text33 + tFR + text36 + tFR + string.Format(StringTable.Get(-1547561851), record.Quantity, tFR, text34, tFR, record.Flags, tFR) + string.Format(StringTable.Get(-1547561110), record.BidSize, tFR, ErrorLogger.aiq(record.AskSize, false, true), tFR) + string.Format(StringTable.Get(-1547566919), record.Retries, tFR, record.Account, tFR, text35, tFR, text37, tFR, text38, tFR) + string.Format(StringTable.Get(-1547566919), text39, tFR, text31, tFR, text40, tFR, record.Sequence, tFR, text42, tFR) + string.Format(StringTable.Get(-1547561964), text41, tFR, Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
+			text = string.Format(StringTable.Get(-1547564098), record.Ask, tFR, tFR, record.Source.Symbol.Trim(), tFR) + text32 + tFR + record.Source.Symbol.Trim() + tFR + text43 + tFR + text33 + tFR + text36 + tFR + string.Format(StringTable.Get(-1547561851), record.Quantity, tFR, text34, tFR, record.Flags, tFR) + string.Format(StringTable.Get(-1547561110), record.BidSize, tFR, ErrorLogger.FormatAmount(record.AskSize, false, true), tFR) + string.Format(StringTable.Get(-1547566919), record.Retries, tFR, record.Account, tFR, text35, tFR, text37, tFR, text38, tFR) + string.Format(StringTable.Get(-1547566919), text39, tFR, text31, tFR, text40, tFR, record.Sequence, tFR, text42, tFR) + string.Format(StringTable.Get(-1547561964), text41, tFR, Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
 				.ToString() + ((!includeLimit) ? string.Empty : (tFR + record.Limit));
 		}
 		if (IsFlushTimerEnabled())
