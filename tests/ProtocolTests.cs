@@ -151,14 +151,14 @@ public class ProtocolTests
         FrameBuilder builder = new FrameBuilder();
         byte[] one = builder.BuildFrame(builder.CreateNetworkValue(1, 40, 0), 40), two = builder.BuildFrame(builder.CreateNetworkValue(2, 40, 0), 40);
         byte[] all = one.Concat(two).ToArray();
-        ch assembler = new ch();
-        Assert.Empty(assembler.agc(all.Take(1).ToArray()));
-        Assert.Empty(assembler.agc(all.Skip(1).Take(50).ToArray()));
-        var frames = assembler.agc(all.Skip(51).ToArray());
+        FrameAssembler assembler = new FrameAssembler();
+        Assert.Empty(assembler.Add(all.Take(1).ToArray()));
+        Assert.Empty(assembler.Add(all.Skip(1).Take(50).ToArray()));
+        var frames = assembler.Add(all.Skip(51).ToArray());
         Assert.Equal(new[] { one, two }, frames);
-        assembler.agc(all.Take(30).ToArray());
-        assembler.agc();
-        Assert.Equal(new[] { two }, assembler.agc(two));
+        assembler.Add(all.Take(30).ToArray());
+        assembler.Clear();
+        Assert.Equal(new[] { two }, assembler.Add(two));
     }
 
     [Fact]

@@ -25,7 +25,7 @@ internal sealed class DeviceSession
 
 	private int connectOption;
 
-	private ch packetAssembler;
+	private FrameAssembler packetAssembler;
 
 	private Thread receiveThread;
 
@@ -33,23 +33,23 @@ internal sealed class DeviceSession
 
 	private bool processing;
 
-	private ba connectionState;
+	private LogonState connectionState;
 
 	private ConnectionNotifier connectionChanged;
 
-	private bn errorRaised;
+	private ErrorRaisedHandler errorRaised;
 
 	private ChangeHandler messageReceived;
 
-	private bo responseReceived;
+	private ResponseHandler responseReceived;
 
-	internal ax CurrentConnection;
+	internal Connection CurrentConnection;
 
 	private List<ConnectInfo> connectInfos;
 
 	private IRecordParser recordParser;
 
-	private bq commandWriter;
+	private ICommandWriter commandWriter;
 
 	private System.Threading.Timer heartbeatTimer;
 
@@ -73,7 +73,7 @@ internal sealed class DeviceSession
 		serverAddress = address;
 		serverPort = port;
 		connectOption = option;
-		packetAssembler = new ch();
+		packetAssembler = new FrameAssembler();
 		SetCounter(0L);
 		// The receive thread is created once and can only be started once; Reconnect replaces the
 		// socket but reuses this thread, so ConnectTo starts it only while it is still Unstarted.
@@ -90,7 +90,7 @@ internal sealed class DeviceSession
 		CreateHandlers();
 		// Set before the thread starts so ReceiveLoop does not exit on its first check.
 		running = true;
-		connectionState = new ba();
+		connectionState = new LogonState();
 		SetSessionPath(Path.Combine(AppConfig.GetSettingsFilePath(), GetMode().ToString() + StringTable.Get(-1547559317) + DateTime.Now.ToString(StringTable.Get(-1547559014)) + StringTable.Get(-1547559030)));
 		SetLogPath(Path.Combine(AppConfig.GetSettingsFilePath(), GetMode().ToString() + StringTable.Get(-1547558979) + DateTime.Now.ToString(StringTable.Get(-1547559014)) + StringTable.Get(-1547559030)));
 		SetConnectInfos(new List<ConnectInfo>());
@@ -125,27 +125,27 @@ internal sealed class DeviceSession
 		while ((object)obj != previous);
 	}
 
-	internal void AddErrorRaised(bn handler)
+	internal void AddErrorRaised(ErrorRaisedHandler handler)
 	{
-		bn obj = errorRaised;
-		bn previous;
+		ErrorRaisedHandler obj = errorRaised;
+		ErrorRaisedHandler previous;
 		do
 		{
 			previous = obj;
-			bn value = (bn)Delegate.Combine(previous, handler);
+			ErrorRaisedHandler value = (ErrorRaisedHandler)Delegate.Combine(previous, handler);
 			obj = Interlocked.CompareExchange(ref errorRaised, value, previous);
 		}
 		while ((object)obj != previous);
 	}
 
-	internal void RemoveErrorRaised(bn handler)
+	internal void RemoveErrorRaised(ErrorRaisedHandler handler)
 	{
-		bn obj = errorRaised;
-		bn previous;
+		ErrorRaisedHandler obj = errorRaised;
+		ErrorRaisedHandler previous;
 		do
 		{
 			previous = obj;
-			bn value = (bn)Delegate.Remove(previous, handler);
+			ErrorRaisedHandler value = (ErrorRaisedHandler)Delegate.Remove(previous, handler);
 			obj = Interlocked.CompareExchange(ref errorRaised, value, previous);
 		}
 		while ((object)obj != previous);
@@ -177,27 +177,27 @@ internal sealed class DeviceSession
 		while ((object)obj != previous);
 	}
 
-	internal void AddResponseReceived(bo handler)
+	internal void AddResponseReceived(ResponseHandler handler)
 	{
-		bo obj = responseReceived;
-		bo previous;
+		ResponseHandler obj = responseReceived;
+		ResponseHandler previous;
 		do
 		{
 			previous = obj;
-			bo value = (bo)Delegate.Combine(previous, handler);
+			ResponseHandler value = (ResponseHandler)Delegate.Combine(previous, handler);
 			obj = Interlocked.CompareExchange(ref responseReceived, value, previous);
 		}
 		while ((object)obj != previous);
 	}
 
-	internal void RemoveResponseReceived(bo handler)
+	internal void RemoveResponseReceived(ResponseHandler handler)
 	{
-		bo obj = responseReceived;
-		bo previous;
+		ResponseHandler obj = responseReceived;
+		ResponseHandler previous;
 		do
 		{
 			previous = obj;
-			bo value = (bo)Delegate.Remove(previous, handler);
+			ResponseHandler value = (ResponseHandler)Delegate.Remove(previous, handler);
 			obj = Interlocked.CompareExchange(ref responseReceived, value, previous);
 		}
 		while ((object)obj != previous);
@@ -272,18 +272,18 @@ internal sealed class DeviceSession
 	/// </summary>
 	internal bool CheckConnectionState()
 	{
-		if (connectionState.ty())
+		if (connectionState.IsLoggedOn())
 		{
 			if (socketClient.HasPendingData())
 			{
 				return true;
 			}
-			connectionState.ty(false);
-			connectionState.ty(bp.ail);
-			connectionState.tz(DateTime.Now);
+			connectionState.SetLoggedOn(false);
+			connectionState.SetStatus(LogonStatus.Dropped);
+			connectionState.SetDropTime(DateTime.Now);
 			if (CurrentConnection != null)
 			{
-				CurrentConnection.tp(false);
+				CurrentConnection.SetConnected(false);
 				if (GetConnectInfos() != null)
 				{
 					// A copy is stored so later changes to CurrentConnection do not alter the
@@ -302,7 +302,7 @@ internal sealed class DeviceSession
 		{
 			return StringTable.Get(-1547558995);
 		}
-		return CurrentConnection.ts();
+		return CurrentConnection.GetDescription();
 	}
 
 	internal RecordKind GetMode()
@@ -377,7 +377,7 @@ internal sealed class DeviceSession
 	{
 		try
 		{
-			if (connectionState.ty())
+			if (connectionState.IsLoggedOn())
 			{
 				if (socketClient.HasPendingData())
 				{
@@ -471,7 +471,7 @@ internal sealed class DeviceSession
 	{
 		try
 		{
-			if (connectionState.ty())
+			if (connectionState.IsLoggedOn())
 			{
 				if (IsDebugEnabled())
 				{
@@ -602,11 +602,11 @@ internal sealed class DeviceSession
 				ErrorLogger.Log(StringTable.Get(-1547560201), StringTable.Get(-1547561285));
 			}
 			num = 10;
-			packetAssembler.agc();
+			packetAssembler.Clear();
 			num = 11;
 			// Throws into the catch when there is no CurrentConnection, for example after a
 			// rejected logon cleared it.
-			return ConnectTo(CurrentConnection.apf(), CurrentConnection.tq(), CurrentConnection.tr(), slot);
+			return ConnectTo(CurrentConnection.GetName(), CurrentConnection.GetAddress(), CurrentConnection.GetPassword(), slot);
 		}
 		catch (Exception ex)
 		{
@@ -644,7 +644,7 @@ internal sealed class DeviceSession
 					{
 						// The connection counts as logged on only once a 2301 reply arrives in
 						// ReceiveLoop; here it is only recorded.
-						CurrentConnection = new ax(name, address, password);
+						CurrentConnection = new Connection(name, address, password);
 						result = string.Empty;
 					}
 				}
@@ -912,7 +912,7 @@ internal sealed class DeviceSession
 						try
 						{
 							num = 7;
-							list2 = packetAssembler.agc(item);
+							list2 = packetAssembler.Add(item);
 							if (IsDebugEnabled())
 							{
 								ErrorLogger.Log(StringTable.Get(-1547565926), StringTable.Get(-1547561285));
@@ -952,12 +952,12 @@ internal sealed class DeviceSession
 									num = 10;
 									FileHeader header = recordParser.ParseFileHeader(array);
 									num = 11;
-									short aft = header.ErrorCode;
+									short errorCode = header.ErrorCode;
 									// A zero status in the logon reply means success. Any other
 									// value is the rejection code passed to GetErrorText.
-									connectionState.ty(aft == 0);
+									connectionState.SetLoggedOn(errorCode == 0);
 									num = 12;
-									if (connectionState.ty())
+									if (connectionState.IsLoggedOn())
 									{
 										num = 13;
 										try
@@ -968,12 +968,12 @@ internal sealed class DeviceSession
 										{
 											errorRaised?.Invoke(StringTable.Get(-1547565873), StringTable.Get(-1547565843) + ex2.Message);
 										}
-										connectionState.ty(DateTime.Now);
+										connectionState.SetLogonTime(DateTime.Now);
 										num = 14;
 										StartHeartbeat();
 										if (CurrentConnection != null)
 										{
-											CurrentConnection.tp(true);
+											CurrentConnection.SetConnected(true);
 										}
 										connectionChanged?.Invoke(true, 0, string.Empty);
 									}
@@ -981,15 +981,15 @@ internal sealed class DeviceSession
 									{
 										num = 15;
 										SetLastErrorCode((short)0);
-										connectionState.ty(bp.aik);
-										connectionState.ty(aft);
+										connectionState.SetStatus(LogonStatus.Rejected);
+										connectionState.SetErrorCode(errorCode);
 										num = 16;
-										connectionState.tz(DateTime.Now);
+										connectionState.SetDropTime(DateTime.Now);
 										StopHeartbeat();
 										// A rejected logon clears CurrentConnection, so Reconnect
 										// cannot run again until ConnectTo succeeds.
 										CurrentConnection = null;
-										connectionChanged?.Invoke(false, aft, GetErrorText(aft));
+										connectionChanged?.Invoke(false, errorCode, GetErrorText(errorCode));
 										num = 17;
 									}
 									break;
@@ -1046,7 +1046,7 @@ internal sealed class DeviceSession
 /// Builds the outgoing frames for the FO segment. All numeric header fields are converted to
 /// network byte order.
 /// </summary>
-internal sealed class CommandWriter : bq
+internal sealed class CommandWriter : ICommandWriter
 {
 	private FrameBuilder frameBuilder;
 
@@ -1067,13 +1067,13 @@ internal sealed class CommandWriter : bq
 
 	public byte[] BuildConnectCommand(string name, int id, string password)
 	{
-		cv request = new cv();
+		LogonRequest request = new LogonRequest();
 		// Name and password are space-padded or cut to fixed widths of 5 and 12 characters. For
 		// example "AB" becomes "AB   ".
-		request.akn = PadToChars(name, 5, string.Empty);
-		request.aki = NetworkByteOrder.ToNetworkOrder(id);
-		request.akk = PadToChars(password, 12, string.Empty);
-		request.akh = CreateHeader(2300, 278, id);
+		request.BrokerId = PadToChars(name, 5, string.Empty);
+		request.DealerId = NetworkByteOrder.ToNetworkOrder(id);
+		request.Password = PadToChars(password, 12, string.Empty);
+		request.Header = CreateHeader(2300, 278, id);
 		byte[] result = frameBuilder.BuildFrame(request, 278);
 		// Stored after the frame is built, so later heartbeats and commands carry this id.
 		connectId = id;
@@ -1082,10 +1082,10 @@ internal sealed class CommandWriter : bq
 
 	public byte[] BuildSendCommand(byte command, string value)
 	{
-		ab message = new ab();
+		StreamRequest message = new StreamRequest();
 		if (value == StringTable.Get(-1547562137))
 		{
-			message.ob = new byte[8];
+			message.Value = new byte[8];
 		}
 		else
 		{
@@ -1093,12 +1093,12 @@ internal sealed class CommandWriter : bq
 			// little-endian bytes on x86, and the reverse flips them. For example 1 becomes 00 00
 			// 00 00 00 00 00 01. Text that is not a number throws.
 			byte[] bytes = BitConverter.GetBytes(Convert.ToInt64(value)).Reverse().ToArray();
-			message.ob = bytes;
+			message.Value = bytes;
 		}
-		message.oa = CreateHeader(8000, 48);
+		message.Header = CreateHeader(8000, 48);
 		// The command byte goes in the first byte of a fresh 2-byte field in the header.
-		message.oa.AlphaChar = new byte[2];
-		message.oa.AlphaChar[0] = command;
+		message.Header.AlphaChar = new byte[2];
+		message.Header.AlphaChar[0] = command;
 		return frameBuilder.BuildFrame(message, 48);
 	}
 

@@ -45,11 +45,11 @@ internal sealed class FrameBuilder {
 		}
 		byte[] headerBytes;
 		PacketHeader header = default(PacketHeader);
-		header.agd = NetworkByteOrder.ToNetworkOrder((short)frameLength);
+		header.Length = NetworkByteOrder.ToNetworkOrder((short)frameLength);
 		// The first frame carries 1. The counter advances only after a frame is fully built, so a
 		// failed build does not use up a number.
-		header.age = NetworkByteOrder.ToNetworkOrder(frameCount + 1);
-		header.agf = checksum;
+		header.Sequence = NetworkByteOrder.ToNetworkOrder(frameCount + 1);
+		header.Checksum = checksum;
 		headerBytes = marshaller.MarshalToBytes(header, 22);
 		List<byte> frame = new List<byte>();
 		frame.AddRange(headerBytes);

@@ -16,17 +16,17 @@ internal delegate void ConnectionNotifier(bool success, short code, string messa
 /// <summary>
 /// Raised for a receive error: where and what.
 /// </summary>
-internal delegate void bn(string place, string message);
+internal delegate void ErrorRaisedHandler(string place, string message);
 
 /// <summary>
 /// Raised for an index message: its code and the message.
 /// </summary>
-internal delegate void bo(short code, IndexHeader header);
+internal delegate void ResponseHandler(short code, IndexHeader header);
 
 /// <summary>
 /// Builds the outgoing frames of a session.
 /// </summary>
-internal interface bq {
+internal interface ICommandWriter {
 	byte[] BuildHeartbeat();
 
 	byte[] BuildConnectCommand(string name, int id, string password);
@@ -38,23 +38,23 @@ internal interface bq {
 /// One pending receive: the socket and its buffer.
 /// </summary>
 internal sealed class ReceiveState {
-	internal Socket ul;
+	internal Socket Socket;
 
-	internal byte[] um = new byte[65535];
+	internal byte[] Buffer = new byte[65535];
 }
 
 /// <summary>
 /// Frame assembler: receive chunks may split or join frames, so bytes are kept until the
 /// big-endian length in a frame's first two bytes has arrived.
 /// </summary>
-internal sealed class ch {
+internal sealed class FrameAssembler {
 	private List<byte> pending = new List<byte>();
 
 	/// <summary>
 	/// Adds the chunk and returns every complete frame, prefix included; the rest waits for the
 	/// next call.
 	/// </summary>
-	internal List<byte[]> agc(byte[] chunk) {
+	internal List<byte[]> Add(byte[] chunk) {
 		pending.AddRange(chunk);
 		List<byte[]> frames = new List<byte[]>();
 		while (pending.Count >= 2) {
@@ -71,7 +71,7 @@ internal sealed class ch {
 	/// <summary>
 	/// Forgets a partial frame.
 	/// </summary>
-	internal void agc() {
+	internal void Clear() {
 		pending.Clear();
 	}
 }
@@ -79,18 +79,18 @@ internal sealed class ch {
 /// <summary>
 /// Logon status of a session.
 /// </summary>
-internal enum bp {
-	aik,
-	ail
+internal enum LogonStatus {
+	Rejected,
+	Dropped
 }
 
 /// <summary>
 /// Logon state: logged on, status, rejection code, logon and drop times.
 /// </summary>
-internal sealed class ba {
+internal sealed class LogonState {
 	private bool loggedOn;
 
-	private bp status;
+	private LogonStatus status;
 
 	private short errorCode;
 
@@ -98,27 +98,27 @@ internal sealed class ba {
 
 	private DateTime dropTime;
 
-	internal bool ty() {
+	internal bool IsLoggedOn() {
 		return loggedOn;
 	}
 
-	internal void ty(bool value) {
+	internal void SetLoggedOn(bool value) {
 		loggedOn = value;
 	}
 
-	internal void ty(bp value) {
+	internal void SetStatus(LogonStatus value) {
 		status = value;
 	}
 
-	internal void ty(short value) {
+	internal void SetErrorCode(short value) {
 		errorCode = value;
 	}
 
-	internal void ty(DateTime value) {
+	internal void SetLogonTime(DateTime value) {
 		logonTime = value;
 	}
 
-	internal void tz(DateTime value) {
+	internal void SetDropTime(DateTime value) {
 		dropTime = value;
 	}
 }
@@ -126,7 +126,7 @@ internal sealed class ba {
 /// <summary>
 /// The current connection: broker name, dealer address, password and whether it is logged on.
 /// </summary>
-internal sealed class ax {
+internal sealed class Connection {
 	private readonly string name;
 
 	private readonly string address;
@@ -137,41 +137,41 @@ internal sealed class ax {
 
 	private DateTime changed = DateTime.Now;
 
-	internal ax(string name, string address, string password) {
+	internal Connection(string name, string address, string password) {
 		this.name = name;
 		this.address = address;
 		this.password = password;
 	}
 
-	internal string apf() {
+	internal string GetName() {
 		return name;
 	}
 
-	internal string tq() {
+	internal string GetAddress() {
 		return address;
 	}
 
-	internal string tr() {
+	internal string GetPassword() {
 		return password;
 	}
 
-	internal bool tp() {
+	internal bool IsConnected() {
 		return connected;
 	}
 
-	internal void tp(bool value) {
+	internal void SetConnected(bool value) {
 		connected = value;
 		changed = DateTime.Now;
 	}
 
-	internal DateTime tt() {
+	internal DateTime GetTime() {
 		return changed;
 	}
 
 	/// <summary>
 	/// Name, address and the time of the last logon or drop.
 	/// </summary>
-	internal string ts() {
+	internal string GetDescription() {
 		return string.Format("{0} {1} {2:HH:mm:ss}", name, address, changed);
 	}
 }

@@ -209,8 +209,8 @@ internal sealed class SocketClient
         try
         {
             ReceiveState state = new ReceiveState();
-            state.ul = target;
-            target.BeginReceive(state.um, 0, 65535, SocketFlags.None, ReceiveCallback, state);
+            state.Socket = target;
+            target.BeginReceive(state.Buffer, 0, 65535, SocketFlags.None, ReceiveCallback, state);
         }
         catch (ObjectDisposedException)
         {
@@ -247,7 +247,7 @@ internal sealed class SocketClient
         try
         {
             ReceiveState state = (ReceiveState)asyncResult.AsyncState;
-            Socket receiveSocket = state.ul;
+            Socket receiveSocket = state.Socket;
             int count = receiveSocket.EndReceive(asyncResult);
             if (count <= 0)
             {
@@ -257,7 +257,7 @@ internal sealed class SocketClient
             {
                 // Copies only the filled bytes, because a new state buffer is allocated per
                 // receive anyway.
-                byte[] array = state.um.Take(count).ToArray();
+                byte[] array = state.Buffer.Take(count).ToArray();
                 if (logReceives)
                 {
                     ErrorLogger.Log(string.Format(StringTable.Get(-1547560978), array.Length), StringTable.Get(-1547561285));

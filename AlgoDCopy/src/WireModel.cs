@@ -34,12 +34,12 @@ public struct FileHeader {
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 internal struct PacketHeader {
-	public short agd;
+	public short Length;
 
-	public int age;
+	public int Sequence;
 
 	[MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
-	public byte[] agf;
+	public byte[] Checksum;
 }
 
 /// <summary>
@@ -70,7 +70,7 @@ public struct CategoryInfo {
 	/// <summary>
 	/// The fields in declaration order, joined by the separator.
 	/// </summary>
-	internal string aer(string separator) {
+	internal string Format(string separator) {
 		return string.Join(separator, InstrumentName, Symbol, ExpiryDate, StrikePrice, OptionType, Revision);
 	}
 }
@@ -78,7 +78,7 @@ public struct CategoryInfo {
 public struct GroupInfo {
 	public byte Value;
 
-	internal string aeu(string separator) {
+	internal string Format(string separator) {
 		return Value.ToString();
 	}
 }
@@ -94,7 +94,7 @@ public struct ArraySizes {
 	/// <summary>
 	/// The venue bytes joined by the separator.
 	/// </summary>
-	internal string aic(string separator) {
+	internal string Format(string separator) {
 		return string.Join(separator, Data);
 	}
 }
@@ -144,25 +144,25 @@ public struct IndexHeader {
 /// Logon body, 278 bytes: header, dealer id, password (12), broker id (5), zero padding.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 278, CharSet = CharSet.Ansi)]
-internal struct cv {
-	public FileHeader akh;
+internal struct LogonRequest {
+	public FileHeader Header;
 
-	public int aki;
+	public int DealerId;
 
 	[MarshalAs(UnmanagedType.ByValArray, SizeConst = 12)]
-	public char[] akk;
+	public char[] Password;
 
 	[MarshalAs(UnmanagedType.ByValArray, SizeConst = 5)]
-	public char[] akn;
+	public char[] BrokerId;
 }
 
 /// <summary>
 /// Command body, 48 bytes: header (AlphaChar[0] is the stream) and an 8-byte big-endian value.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
-internal struct ab {
-	public FileHeader oa;
+internal struct StreamRequest {
+	public FileHeader Header;
 
 	[MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
-	public byte[] ob;
+	public byte[] Value;
 }

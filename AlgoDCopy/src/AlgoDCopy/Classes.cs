@@ -12,13 +12,13 @@ namespace AlgoDCopy.Classes
 		{
 		}
 
-		internal ConnectInfo(ax connection)
+		internal ConnectInfo(Connection connection)
 		{
-			Name = connection.apf();
-			Address = connection.tq();
-			Connected = connection.tp();
-			Time = connection.tt();
-			Description = connection.ts();
+			Name = connection.GetName();
+			Address = connection.GetAddress();
+			Connected = connection.IsConnected();
+			Time = connection.GetTime();
+			Description = connection.GetDescription();
 		}
 
 		public string Name { get; set; }
