@@ -388,8 +388,8 @@ internal sealed class DeviceSession
 					}
 					// Counts heartbeats sent. This is a plain read and write, so it is not atomic
 					// against other writers.
-					long num = GetCounter();
-					SetCounter(num + 1);
+					long counter = GetCounter();
+					SetCounter(counter + 1);
 				}
 				else
 				{
@@ -477,12 +477,12 @@ internal sealed class DeviceSession
 				{
 					ErrorLogger.Log(string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547559933), command, value), StringTable.Get(-1547561285));
 				}
-				int num = socketClient.Send(commandWriter.BuildSendCommand(command, value));
+				int sent = socketClient.Send(commandWriter.BuildSendCommand(command, value));
 				if (IsDebugEnabled())
 				{
-					ErrorLogger.Log(string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547559869), num), StringTable.Get(-1547561285));
+					ErrorLogger.Log(string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547559869), sent), StringTable.Get(-1547561285));
 				}
-				if (num == 0)
+				if (sent == 0)
 				{
 					return StringTable.Get(-1547559530);
 				}
@@ -553,40 +553,40 @@ internal sealed class DeviceSession
 	}
 
 	/// <summary>
-	/// num records the last step reached, so the returned message shows where a failure happened. A
+	/// step records how far the reconnect got, so the returned message shows where a failure happened. A
 	/// fresh SocketClient is made because a disconnected one is not reused, and the handlers and
 	/// packet assembler are reset so no partial frame or old sequence state carries over.
 	/// </summary>
 	internal string Reconnect(int slot)
 	{
-		int num = 0;
+		int step = 0;
 		try
 		{
-			num = 1;
+			step = 1;
 			if (socketClient != null)
 			{
-				num = 2;
+				step = 2;
 				if (IsDebugEnabled())
 				{
 					ErrorLogger.Log(StringTable.Get(-1547559648), StringTable.Get(-1547561285));
 				}
-				num = 3;
+				step = 3;
 				if (!socketClient.IsSocketNull())
 				{
-					num = 4;
+					step = 4;
 					socketClient.Disconnect();
-					num = 5;
+					step = 5;
 					if (IsDebugEnabled())
 					{
 						ErrorLogger.Log(StringTable.Get(-1547559614), StringTable.Get(-1547561285));
 					}
-					num = 6;
+					step = 6;
 				}
 				else if (IsDebugEnabled())
 				{
 					ErrorLogger.Log(StringTable.Get(-1547559574), StringTable.Get(-1547561285));
 				}
-				num = 7;
+				step = 7;
 				socketClient = null;
 				socketClient = new SocketClient(IsDebugEnabled());
 			}
@@ -594,23 +594,23 @@ internal sealed class DeviceSession
 			{
 				ErrorLogger.Log(StringTable.Get(-1547560235), StringTable.Get(-1547561285));
 			}
-			num = 8;
+			step = 8;
 			CreateHandlers();
-			num = 9;
+			step = 9;
 			if (IsDebugEnabled())
 			{
 				ErrorLogger.Log(StringTable.Get(-1547560201), StringTable.Get(-1547561285));
 			}
-			num = 10;
+			step = 10;
 			packetAssembler.Clear();
-			num = 11;
+			step = 11;
 			// Throws into the catch when there is no CurrentConnection, for example after a
 			// rejected logon cleared it.
 			return ConnectTo(CurrentConnection.GetName(), CurrentConnection.GetAddress(), CurrentConnection.GetPassword(), slot);
 		}
 		catch (Exception ex)
 		{
-			return string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547560214), num, ex);
+			return string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547560214), step, ex);
 		}
 	}
 
@@ -857,43 +857,43 @@ internal sealed class DeviceSession
 	/// </summary>
 	private void ReceiveLoop()
 	{
-		int num = -1;
+		int step = -1;
 		try
 		{
 			while (running)
 			{
 				try
 				{
-					num = 0;
+					step = 0;
 					bool flag = true;
 					if (socketClient != null && !socketClient.GetPacketQueue().IsEmpty)
 					{
 						flag = false;
 					}
-					num = 1;
+					step = 1;
 					if (flag)
 					{
 						Thread.Sleep(250);
-						num = 2;
+						step = 2;
 						continue;
 					}
 					List<byte[]> list = new List<byte[]>();
-					num = 3;
+					step = 3;
 					if (IsDebugEnabled())
 					{
 						ErrorLogger.Log(StringTable.Get(-1547565215), StringTable.Get(-1547561285));
 					}
-					num = 4;
+					step = 4;
 					processing = true;
 					while (!socketClient.GetPacketQueue().IsEmpty)
 					{
-						num = 5;
+						step = 5;
 						byte[] result = null;
 						if (socketClient.GetPacketQueue().TryDequeue(out result))
 						{
 							list.Add(result);
 						}
-						num = 6;
+						step = 6;
 					}
 					// Priority is raised once a backlog of 20 or more packets builds up and
 					// lowered again at 10 or fewer; between those counts it is left unchanged,
@@ -908,11 +908,11 @@ internal sealed class DeviceSession
 					}
 					foreach (byte[] item in list)
 					{
-						List<byte[]> list2 = null;
+						List<byte[]> frames = null;
 						try
 						{
-							num = 7;
-							list2 = packetAssembler.Add(item);
+							step = 7;
+							frames = packetAssembler.Add(item);
 							if (IsDebugEnabled())
 							{
 								ErrorLogger.Log(StringTable.Get(-1547565926), StringTable.Get(-1547561285));
@@ -925,7 +925,7 @@ internal sealed class DeviceSession
 							// true until a later batch completes.
 							break;
 						}
-						foreach (byte[] item2 in list2)
+						foreach (byte[] item2 in frames)
 						{
 							// Frames shorter than 24 bytes cannot hold the 22-byte prefix that is
 							// stripped below plus a message code, so they are skipped.
@@ -934,32 +934,31 @@ internal sealed class DeviceSession
 								continue;
 							}
 							byte[] array = item2.Skip(22).ToArray();
-							num = 8;
-							ushort num2 = recordParser.ReadLength(array);
-							num = 9;
+							step = 8;
+							ushort code = recordParser.ReadLength(array);
+							step = 9;
 							if (IsDebugEnabled())
 							{
-								ErrorLogger.Log(string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547565909), num2), StringTable.Get(-1547561285));
+								ErrorLogger.Log(string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547565909), code), StringTable.Get(-1547561285));
 							}
-							short num3 = (short)num2;
-							switch (num3)
+							switch ((short)code)
 							{
 							// Code 2300 is the logon request's own code; it is ignored here.
 							case 2300:
 								break;
 							case 2301:
 								{
-									num = 10;
+									step = 10;
 									FileHeader header = recordParser.ParseFileHeader(array);
-									num = 11;
+									step = 11;
 									short errorCode = header.ErrorCode;
 									// A zero status in the logon reply means success. Any other
 									// value is the rejection code passed to GetErrorText.
 									connectionState.SetLoggedOn(errorCode == 0);
-									num = 12;
+									step = 12;
 									if (connectionState.IsLoggedOn())
 									{
-										num = 13;
+										step = 13;
 										try
 										{
 											SetLastErrorCode((short)header.AlphaChar[0]);
@@ -969,7 +968,7 @@ internal sealed class DeviceSession
 											errorRaised?.Invoke(StringTable.Get(-1547565873), StringTable.Get(-1547565843) + ex2.Message);
 										}
 										connectionState.SetLogonTime(DateTime.Now);
-										num = 14;
+										step = 14;
 										StartHeartbeat();
 										if (CurrentConnection != null)
 										{
@@ -979,18 +978,18 @@ internal sealed class DeviceSession
 									}
 									else
 									{
-										num = 15;
+										step = 15;
 										SetLastErrorCode((short)0);
 										connectionState.SetStatus(LogonStatus.Rejected);
 										connectionState.SetErrorCode(errorCode);
-										num = 16;
+										step = 16;
 										connectionState.SetDropTime(DateTime.Now);
 										StopHeartbeat();
 										// A rejected logon clears CurrentConnection, so Reconnect
 										// cannot run again until ConnectTo succeeds.
 										CurrentConnection = null;
 										connectionChanged?.Invoke(false, errorCode, GetErrorText(errorCode));
-										num = 17;
+										step = 17;
 									}
 									break;
 								}
@@ -1000,21 +999,21 @@ internal sealed class DeviceSession
 							case 2287:
 							case 2288:
 								{
-									num = 18;
-									ReportRecord arg = recordParser.ParseRecord(array);
-									num = 19;
-									messageReceived?.Invoke(arg.Header.AlphaChar[0], arg);
+									step = 18;
+									ReportRecord record = recordParser.ParseRecord(array);
+									step = 19;
+									messageReceived?.Invoke(record.Header.AlphaChar[0], record);
 									break;
 								}
 							case 4506:
 							case 4507:
 								{
-									IndexHeader arg2 = recordParser.ParseIndexHeader(array);
-									responseReceived?.Invoke((short)num2, arg2);
+									IndexHeader index = recordParser.ParseIndexHeader(array);
+									responseReceived?.Invoke((short)code, index);
 									break;
 								}
 							default:
-								errorRaised?.Invoke(StringTable.Get(-1547565889), string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547566075), num2));
+								errorRaised?.Invoke(StringTable.Get(-1547565889), string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547566075), code));
 								break;
 							}
 						}
@@ -1027,18 +1026,18 @@ internal sealed class DeviceSession
 					// it is logged only if the loop was still meant to run.
 					if (running)
 					{
-						ErrorLogger.Log(ex3, StringTable.Get(-1547565889), StringTable.Get(-1547559069), num, true);
+						ErrorLogger.Log(ex3, StringTable.Get(-1547565889), StringTable.Get(-1547559069), step, true);
 					}
 				}
 				catch (Exception ex4)
 				{
-					ErrorLogger.Log(ex4, StringTable.Get(-1547565889), StringTable.Get(-1547559069), num, true);
+					ErrorLogger.Log(ex4, StringTable.Get(-1547565889), StringTable.Get(-1547559069), step, true);
 				}
 			}
 		}
 		catch (Exception ex5)
 		{
-			ErrorLogger.Log(ex5, StringTable.Get(-1547565889), StringTable.Get(-1547559069), num, true);
+			ErrorLogger.Log(ex5, StringTable.Get(-1547565889), StringTable.Get(-1547559069), step, true);
 		}
 	}
 }

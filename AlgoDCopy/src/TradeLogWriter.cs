@@ -166,41 +166,41 @@ internal sealed class TradeLogWriter
 			}
 		}
 		this.backupOnStart = backupOnStart;
-		// num marks how far the file handling got before an exception, so the logged error shows
+		// step marks how far the file handling got before an exception, so the logged error shows
 		// which step failed.
-		int num = 0;
+		int step = 0;
 		SetLineNumber(1L);
 		try
 		{
 			if (File.Exists(this.filePath))
 			{
-				num = 1;
+				step = 1;
 				if (copyExistingFile)
 				{
 					string directoryName = Path.GetDirectoryName(this.filePath);
-					num = 2;
+					step = 2;
 					// The copy is named from the original file name, a suffix and the current
 					// time, then the original extension. File.Copy refuses to overwrite, so two
 					// copies made with the same timestamp make the second one fail, and that
 					// failure is logged.
 					directoryName = Path.Combine(directoryName, Path.GetFileNameWithoutExtension(this.filePath) + StringTable.Get(-1547561976) + ExtensionMethod.ToInvariantFormat(DateTime.Now, StringTable.Get(-1547563052)) + Path.GetExtension(this.filePath));
-					num = 3;
+					step = 3;
 					File.Copy(this.filePath, directoryName);
-					num = 4;
+					step = 4;
 				}
-				num = 5;
+				step = 5;
 				// The backupOnStart flag actually controls deleting the existing file. Deleting
 				// happens after any copy, so the copy reads the old contents first.
 				if (IsBackupOnStart())
 				{
 					DeleteFile(this.filePath);
 				}
-				num = 6;
+				step = 6;
 			}
 		}
 		catch (Exception ex)
 		{
-			LogError(StringTable.Get(-1547563058), ex, num);
+			LogError(StringTable.Get(-1547563058), ex, step);
 		}
 		deduplicated = deduplicate;
 		SentKeys = new HashSet<string>();
@@ -485,15 +485,15 @@ internal sealed class TradeLogWriter
 	}
 
 	/// <summary>
-	/// Tries to delete up to 15 times, 15 ms apart. num doubles as the attempt counter and as a
+	/// Tries to delete up to 15 times, 15 ms apart. attempt counts the tries and doubles as a
 	/// success marker: 25 lies above the limit, so it ends the loop and means the delete worked. If
 	/// every attempt fails, truncating is tried next. Only when truncating also fails are the
 	/// collected errors logged and the user shown a blocking message box.
 	/// </summary>
 	private void DeleteFile(string path)
 	{
-		int num = 1;
-		int num2 = 15;
+		int attempt = 1;
+		int attempts = 15;
 		List<Tuple<string, Exception, int>> list = new List<Tuple<string, Exception, int>>();
 		do
 		{
@@ -503,17 +503,17 @@ internal sealed class TradeLogWriter
 				{
 					File.Delete(path);
 				}
-				num = 25;
+				attempt = 25;
 			}
 			catch (Exception item)
 			{
-				list.Add(new Tuple<string, Exception, int>(string.Format(StringTable.Get(-1547563236), ExtensionMethod.ToInvariantFormat(DateTime.Now, StringTable.Get(-1547559220)), num, num2), item, 1));
-				num++;
+				list.Add(new Tuple<string, Exception, int>(string.Format(StringTable.Get(-1547563236), ExtensionMethod.ToInvariantFormat(DateTime.Now, StringTable.Get(-1547559220)), attempt, attempts), item, 1));
+				attempt++;
 				Thread.Sleep(15);
 			}
 		}
-		while (num <= num2);
-		if (num != 25 && File.Exists(path) && !TruncateFile(path))
+		while (attempt <= attempts);
+		if (attempt != 25 && File.Exists(path) && !TruncateFile(path))
 		{
 			foreach (Tuple<string, Exception, int> item2 in list)
 			{
@@ -529,27 +529,27 @@ internal sealed class TradeLogWriter
 	/// </summary>
 	private bool TruncateFile(string path)
 	{
-		int num = 0;
+		int step = 0;
 		try
 		{
-			num = 1;
+			step = 1;
 			using (FileStream stream = new FileStream(path, FileMode.Truncate))
 			{
-				num = 2;
+				step = 2;
 				using (StreamWriter streamWriter = new StreamWriter(stream))
 				{
-					num = 3;
+					step = 3;
 					streamWriter.Write(string.Empty);
-					num = 4;
+					step = 4;
 				}
-				num = 5;
+				step = 5;
 			}
-			num = 6;
+			step = 6;
 			return true;
 		}
 		catch (Exception ex)
 		{
-			LogError(StringTable.Get(-1547563778), ex, num);
+			LogError(StringTable.Get(-1547563778), ex, step);
 			return false;
 		}
 	}
@@ -625,9 +625,9 @@ internal sealed class TradeLogWriter
 		{
 			step = 1;
 			// e.Result holds the number of lines written, and is 0 when nothing was flushed.
-			int num = Convert.ToInt32(e.Result);
+			int written = Convert.ToInt32(e.Result);
 			step = 2;
-			if (num > 0)
+			if (written > 0)
 			{
 				step = 3;
 				SetLastFlushTime(DateTime.Now);
@@ -636,13 +636,13 @@ internal sealed class TradeLogWriter
 				{
 					SetLastCheck(DateTime.Now);
 				}
-				SetItemsWritten(GetItemsWritten() + num);
+				SetItemsWritten(GetItemsWritten() + written);
 				step = 4;
 			}
 			// Lines that finish after the minute window has ended are not counted in any window.
 			if ((DateTime.Now - GetMinuteWindowStart()).TotalMinutes < 1.0)
 			{
-				minuteCount += num;
+				minuteCount += written;
 			}
 			step = 5;
 		}
@@ -668,21 +668,11 @@ internal sealed class TradeLogWriter
 			{
 				if (buffer.Count > 0)
 				{
-					object obj = bufferLock;
-					bool lockTaken = false;
-					try
+					lock (bufferLock)
 					{
-						Monitor.Enter(obj, ref lockTaken);
 						list = buffer;
 						buffer = new List<string>();
 						step = 1;
-					}
-					finally
-					{
-						if (lockTaken)
-						{
-							Monitor.Exit(obj);
-						}
 					}
 				}
 				if (list.Count > 0)
@@ -694,8 +684,7 @@ internal sealed class TradeLogWriter
 					e.Result = GenericFunctions.WriteText(filePath, true, false, false, false, false, StringTable.Get(-1547561630), list.ToArray());
 					step = 2;
 					step = 3;
-					int num = GetBatchesWritten();
-					SetBatchesWritten(num + 1);
+					SetBatchesWritten(GetBatchesWritten() + 1);
 				}
 			}
 		}
@@ -716,19 +705,9 @@ internal sealed class TradeLogWriter
 			}
 			try
 			{
-				object obj2 = bufferLock;
-				bool lockTaken2 = false;
-				try
+				lock (bufferLock)
 				{
-					Monitor.Enter(obj2, ref lockTaken2);
 					buffer.AddRange(list);
-				}
-				finally
-				{
-					if (lockTaken2)
-					{
-						Monitor.Exit(obj2);
-					}
 				}
 			}
 			catch (Exception ex2)
@@ -758,48 +737,48 @@ internal sealed class TradeLogWriter
 					}
 					else
 					{
-						int num = 0;
+						int batchStep = 0;
 						bool result = false;
 						if (IsBatchMode())
 						{
-							num = 0;
+							batchStep = 0;
 							try
 							{
 								bool flag = true;
-								num = 1;
+								batchStep = 1;
 								// In batch mode, nothing is grouped until at least the threshold
 								// number of records is queued. A batch then takes records until it
 								// reaches the batch size or the queue runs dry.
 								if (queue.Count >= GetBatchThreshold())
 								{
-									num = 2;
+									batchStep = 2;
 									List<ReportRecord> list = new List<ReportRecord>();
 									do
 									{
-										num = 3;
-										num = 4;
+										batchStep = 3;
+										batchStep = 4;
 										ReportRecord item;
 										if (queue.TryDequeue(out item))
 										{
 											list.Add(item);
 										}
-										num = 5;
+										batchStep = 5;
 										if (queue.IsEmpty || list.Count >= GetBatchSize())
 										{
 											flag = false;
 										}
-										num = 6;
+										batchStep = 6;
 									}
 									while (flag);
-									num = 7;
+									batchStep = 7;
 									WriteBatch(list);
-									num = 8;
+									batchStep = 8;
 									result = true;
 								}
 							}
 							catch (Exception ex)
 							{
-								LogError(StringTable.Get(-1547564377), ex, num);
+								LogError(StringTable.Get(-1547564377), ex, batchStep);
 							}
 						}
 						ReportRecord entry;
@@ -809,28 +788,28 @@ internal sealed class TradeLogWriter
 						// records behind it still get written.
 						if (!result && queue.TryPeek(out entry))
 						{
-							int num2 = 0;
+							int entryStep = 0;
 							try
 							{
-								num2 = 1;
+								entryStep = 1;
 								// Records whose Ask is not positive are not written, but they are
 								// still dequeued and counted.
 								if (entry.Ask > 0)
 								{
 									WriteEntry(0, entry);
 								}
-								num2 = 2;
+								entryStep = 2;
 								lastOutput = string.Join(StringTable.Get(-1547565717), entry.Header.TimeStamp1);
 								startDate = DateTime.Now;
-								num2 = 3;
+								entryStep = 3;
 								queue.TryDequeue(out entry);
-								num2 = 4;
+								entryStep = 4;
 								writtenCount++;
-								num2 = 5;
+								entryStep = 5;
 							}
 							catch (Exception ex2)
 							{
-								LogError(StringTable.Get(-1547564326), ex2, num2);
+								LogError(StringTable.Get(-1547564326), ex2, entryStep);
 								queue.TryDequeue(out entry);
 							}
 						}
@@ -1028,11 +1007,11 @@ internal sealed class TradeLogWriter
 			if (record.GetDetail() == default(RecordKind))
 			{
 				string text16 = record.Source.InstrumentName.Trim();
-				int num = (int)char.GetNumericValue(record.Channel);
-				int num2 = 0;
+				int channelDigit = (int)char.GetNumericValue(record.Channel);
+				int channelColumn = 0;
 				// Maps the channel digit to a column value: 1 to 4 give 1, 5 gives 2, 6 gives 3, 7
 				// gives 4, 11 gives 5, 12 gives 6, and anything else gives 0.
-				num2 = ((num >= 1 && num <= 4) ? 1 : ((num != 5) ? ((num != 6) ? ((num != 7) ? ((num != 11) ? ((num != 12) ? 0 : 6) : 5) : 4) : 3) : 2));
+				channelColumn = ((channelDigit >= 1 && channelDigit <= 4) ? 1 : ((channelDigit != 5) ? ((channelDigit != 6) ? ((channelDigit != 7) ? ((channelDigit != 11) ? ((channelDigit != 12) ? 0 : 6) : 5) : 4) : 3) : 2));
 				string text17 = string.Empty;
 				string text18 = string.Empty;
 				string text19 = string.Empty;
@@ -1045,7 +1024,7 @@ internal sealed class TradeLogWriter
 				// thread-safe, so concurrent Task.Run writes can repeat numbers.
 				long currentLine = GetLineNumber();
 				SetLineNumber(currentLine + 1);
-				text = string.Concat(string.Format(StringTable.Get(-1547566919), currentLine, tFR, num2, tFR, record.Ask, tFR, text15, tFR, record.Category, tFR), string.Format(StringTable.Get(-1547564888), record.BidSize, tFR, record.AskSize, tFR, record.Flags, tFR, record.Sequence, tFR, tFR), string.Format(StringTable.Get(-1547566867), record.Quantity, tFR, record.Retries, tFR, record.Account, tFR, record.Label, tFR, text17, tFR, text18, tFR), string.Format(StringTable.Get(-1547561851), text14, tFR, text19, tFR, num, tFR), text21, tFR, text24, tFR, string.Format(StringTable.Get(-1547566898), record.Comment, tFR, text22, tFR, Convert.ToInt64(record.Ratio), tFR, text23, tFR), text20, tFR, record.Source.Symbol.Trim(), tFR, text16, tFR, record.Source.Symbol.Trim(), tFR, text16, tFR, record.Symbol, tFR);
+				text = string.Concat(string.Format(StringTable.Get(-1547566919), currentLine, tFR, channelColumn, tFR, record.Ask, tFR, text15, tFR, record.Category, tFR), string.Format(StringTable.Get(-1547564888), record.BidSize, tFR, record.AskSize, tFR, record.Flags, tFR, record.Sequence, tFR, tFR), string.Format(StringTable.Get(-1547566867), record.Quantity, tFR, record.Retries, tFR, record.Account, tFR, record.Label, tFR, text17, tFR, text18, tFR), string.Format(StringTable.Get(-1547561851), text14, tFR, text19, tFR, channelDigit, tFR), text21, tFR, text24, tFR, string.Format(StringTable.Get(-1547566898), record.Comment, tFR, text22, tFR, Convert.ToInt64(record.Ratio), tFR, text23, tFR), text20, tFR, record.Source.Symbol.Trim(), tFR, text16, tFR, record.Source.Symbol.Trim(), tFR, text16, tFR, record.Symbol, tFR);
 				// Seven empty trailing columns keep the row aligned with the header's column
 				// count.
 				for (int i = 0; i < 7; i++)
@@ -1060,10 +1039,10 @@ internal sealed class TradeLogWriter
 			else
 			{
 				string text25 = record.Source.InstrumentName.Trim();
-				int num3 = (int)char.GetNumericValue(record.Channel);
-				int num4 = 0;
+				int channelDigit = (int)char.GetNumericValue(record.Channel);
+				int channelColumn = 0;
 				// Same mapping as above, but without codes 11 and 12.
-				num4 = ((num3 >= 1 && num3 <= 4) ? 1 : ((num3 != 5) ? ((num3 != 6) ? ((num3 == 7) ? 4 : 0) : 3) : 2));
+				channelColumn = ((channelDigit >= 1 && channelDigit <= 4) ? 1 : ((channelDigit != 5) ? ((channelDigit != 6) ? ((channelDigit == 7) ? 4 : 0) : 3) : 2));
 				string text26 = string.Empty;
 				string text27 = string.Empty;
 				string text28 = string.Empty;
@@ -1071,7 +1050,7 @@ internal sealed class TradeLogWriter
 				string text30 = string.Empty;
 				long currentLine = GetLineNumber();
 				SetLineNumber(currentLine + 1);
-				text = string.Format(StringTable.Get(-1547566919), currentLine, tFR, num4, tFR, record.Ask, tFR, text15, tFR, record.Category, tFR) + string.Format(StringTable.Get(-1547564888), record.BidSize, tFR, record.AskSize, tFR, record.Flags, tFR, record.Sequence, tFR, tFR) + string.Format(StringTable.Get(-1547566867), record.Quantity, tFR, record.Rank, tFR, record.Account, tFR, record.Label, tFR, text26, tFR, text27, tFR) + string.Format(StringTable.Get(-1547561851), text14, tFR, text28, tFR, num3, tFR) + string.Format(StringTable.Get(-1547561851), record.Comment, tFR, Convert.ToInt64(record.Ratio), tFR, text29, tFR) + record.Symbol + tFR + record.Source.Symbol.Trim() + tFR + text30 + tFR + text25.Trim() + tFR + ExtensionMethod.ToInvariantFormat(ErrorLogger.FromExchangeSeconds(record.Source.ExpiryDate), StringTable.Get(-1547564853)) + tFR + string.Format(StringTable.Get(-1547561110), record.Source.StrikePrice, tFR, record.Source.OptionType, tFR);
+				text = string.Format(StringTable.Get(-1547566919), currentLine, tFR, channelColumn, tFR, record.Ask, tFR, text15, tFR, record.Category, tFR) + string.Format(StringTable.Get(-1547564888), record.BidSize, tFR, record.AskSize, tFR, record.Flags, tFR, record.Sequence, tFR, tFR) + string.Format(StringTable.Get(-1547566867), record.Quantity, tFR, record.Rank, tFR, record.Account, tFR, record.Label, tFR, text26, tFR, text27, tFR) + string.Format(StringTable.Get(-1547561851), text14, tFR, text28, tFR, channelDigit, tFR) + string.Format(StringTable.Get(-1547561851), record.Comment, tFR, Convert.ToInt64(record.Ratio), tFR, text29, tFR) + record.Symbol + tFR + record.Source.Symbol.Trim() + tFR + text30 + tFR + text25.Trim() + tFR + ExtensionMethod.ToInvariantFormat(ErrorLogger.FromExchangeSeconds(record.Source.ExpiryDate), StringTable.Get(-1547564853)) + tFR + string.Format(StringTable.Get(-1547561110), record.Source.StrikePrice, tFR, record.Source.OptionType, tFR);
 				for (int i = 0; i < 7; i++)
 				{
 					text += tFR;
