@@ -941,7 +941,7 @@ internal sealed class DeviceSession
 							{
 								ErrorLogger.Log(string.Format(CultureInfo.CurrentCulture, StringTable.Get(-1547565909), code), StringTable.Get(-1547561285));
 							}
-							switch ((short)code)
+							switch (code)
 							{
 							// Code 2300 is the logon request's own code; it is ignored here.
 							case 2300:
@@ -961,7 +961,7 @@ internal sealed class DeviceSession
 										step = 13;
 										try
 										{
-											SetLastErrorCode((short)header.AlphaChar[0]);
+											SetLastErrorCode(header.AlphaChar[0]);
 										}
 										catch (Exception ex2)
 										{
@@ -979,7 +979,7 @@ internal sealed class DeviceSession
 									else
 									{
 										step = 15;
-										SetLastErrorCode((short)0);
+										SetLastErrorCode(0);
 										connectionState.SetStatus(LogonStatus.Rejected);
 										connectionState.SetErrorCode(errorCode);
 										step = 16;

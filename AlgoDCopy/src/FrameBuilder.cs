@@ -34,8 +34,8 @@ internal sealed class FrameBuilder {
 		// Example: a 100-byte body gives a 122-byte frame. The length is sent as a short, so
 		// frames are capped at 32767 bytes.
 		int frameLength = 22 + bodySize;
-		if (frameLength > 32767) {
-			throw new IndexOutOfRangeException(string.Format(StringTable.Get(-1547566023), (short)32767));
+		if (frameLength > short.MaxValue) {
+			throw new IndexOutOfRangeException(string.Format(StringTable.Get(-1547566023), short.MaxValue));
 		}
 		byte[] bodyBytes = marshaller.MarshalToBytes(body, bodySize);
 		byte[] checksum = md5.ComputeHash(bodyBytes);

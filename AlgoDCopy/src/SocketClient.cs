@@ -210,7 +210,7 @@ internal sealed class SocketClient
         {
             ReceiveState state = new ReceiveState();
             state.Socket = target;
-            target.BeginReceive(state.Buffer, 0, 65535, SocketFlags.None, ReceiveCallback, state);
+            target.BeginReceive(state.Buffer, 0, state.Buffer.Length, SocketFlags.None, ReceiveCallback, state);
         }
         catch (ObjectDisposedException)
         {

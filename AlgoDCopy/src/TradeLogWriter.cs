@@ -834,7 +834,7 @@ internal sealed class TradeLogWriter
 	/// </summary>
 	private bool ShouldFlush()
 	{
-		return buffer.Count >= GetFlushCount() || (DateTime.Now - GetLastFlushTime()).TotalSeconds >= (double)GetFlushSeconds();
+		return buffer.Count >= GetFlushCount() || (DateTime.Now - GetLastFlushTime()).TotalSeconds >= GetFlushSeconds();
 	}
 
 	/// <summary>

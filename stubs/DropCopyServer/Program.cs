@@ -1,5 +1,5 @@
-// DropCopyServer: a stand-in for the exchange's drop-copy server, written only from
-// shared/PROTOCOL.md and the client code (FrameBuilder, CommandWriter, DeviceSession and the
+// DropCopyServer: a stand-in for the exchange's drop-copy server, written only from the wire
+// protocol that the client code implies (FrameBuilder, CommandWriter, DeviceSession and the
 // three record parsers PacketParser, RecordReader and PageDeserializer). Every reply is computed
 // from what the client sends and from the trades file; nothing is canned.
 //
