@@ -865,13 +865,13 @@ internal sealed class DeviceSession
 				try
 				{
 					step = 0;
-					bool flag = true;
+					bool idle = true;
 					if (socketClient != null && !socketClient.GetPacketQueue().IsEmpty)
 					{
-						flag = false;
+						idle = false;
 					}
 					step = 1;
-					if (flag)
+					if (idle)
 					{
 						Thread.Sleep(250);
 						step = 2;
@@ -925,15 +925,15 @@ internal sealed class DeviceSession
 							// true until a later batch completes.
 							break;
 						}
-						foreach (byte[] item2 in frames)
+						foreach (byte[] frame in frames)
 						{
 							// Frames shorter than 24 bytes cannot hold the 22-byte prefix that is
 							// stripped below plus a message code, so they are skipped.
-							if (item2.Length < 24)
+							if (frame.Length < 24)
 							{
 								continue;
 							}
-							byte[] array = item2.Skip(22).ToArray();
+							byte[] array = frame.Skip(22).ToArray();
 							step = 8;
 							ushort code = recordParser.ReadLength(array);
 							step = 9;

@@ -257,12 +257,12 @@ internal sealed class SocketClient
             {
                 // Copies only the filled bytes, because a new state buffer is allocated per
                 // receive anyway.
-                byte[] array = state.Buffer.Take(count).ToArray();
+                byte[] received = state.Buffer.Take(count).ToArray();
                 if (logReceives)
                 {
-                    ErrorLogger.Log(string.Format(StringTable.Get(-1547560978), array.Length), StringTable.Get(-1547561285));
+                    ErrorLogger.Log(string.Format(StringTable.Get(-1547560978), received.Length), StringTable.Get(-1547561285));
                 }
-                GetPacketQueue().Enqueue(array);
+                GetPacketQueue().Enqueue(received);
                 BeginReceive(receiveSocket);
             }
             catch (ObjectDisposedException ex)

@@ -9,16 +9,16 @@ namespace AlgoDCopy
 		/// Runs the delegate synchronously on the target's thread, either by marshalling it there
 		/// or by calling it directly when already on that thread.
 		/// </summary>
-		internal static void InvokeOnUiThread(this ISynchronizeInvoke ought, MethodInvoker ought2)
+		internal static void InvokeOnUiThread(this ISynchronizeInvoke target, MethodInvoker action)
 		{
-			if (ought.InvokeRequired)
+			if (target.InvokeRequired)
 			{
 				object[] args = new object[0];
-				ought.Invoke(ought2, args);
+				target.Invoke(action, args);
 			}
 			else
 			{
-				ought2();
+				action();
 			}
 		}
 	}

@@ -4,29 +4,29 @@ namespace AlgoDCopy
 {
 	internal static class NetworkByteOrder
 	{
-		internal static short ToNetworkOrder(this short ought)
+		internal static short ToNetworkOrder(this short value)
 		{
-			return System.Net.IPAddress.HostToNetworkOrder(ought);
+			return System.Net.IPAddress.HostToNetworkOrder(value);
 		}
 
-		internal static int ToNetworkOrder(this int ought)
+		internal static int ToNetworkOrder(this int value)
 		{
-			return System.Net.IPAddress.HostToNetworkOrder(ought);
+			return System.Net.IPAddress.HostToNetworkOrder(value);
 		}
 
-		internal static short ToHostOrder(this short ought)
+		internal static short ToHostOrder(this short value)
 		{
-			return System.Net.IPAddress.NetworkToHostOrder(ought);
+			return System.Net.IPAddress.NetworkToHostOrder(value);
 		}
 
-		internal static int ToHostOrder(this int ought)
+		internal static int ToHostOrder(this int value)
 		{
-			return System.Net.IPAddress.NetworkToHostOrder(ought);
+			return System.Net.IPAddress.NetworkToHostOrder(value);
 		}
 
-		internal static long ToNetworkOrderLong(this long ought)
+		internal static long ToNetworkOrderLong(this long value)
 		{
-			byte[] array = BitConverter.GetBytes(ought);
+			byte[] array = BitConverter.GetBytes(value);
 			if (BitConverter.IsLittleEndian)
 			{
 				Array.Reverse(array);
@@ -38,9 +38,9 @@ namespace AlgoDCopy
 		/// Reverses the byte order of a 64-bit value on little-endian hosts; on big-endian hosts
 		/// the value is returned unchanged.
 		/// </summary>
-		internal static long ToHostOrderLong(this long ought)
+		internal static long ToHostOrderLong(this long value)
 		{
-			byte[] array = BitConverter.GetBytes(ought);
+			byte[] array = BitConverter.GetBytes(value);
 			if (BitConverter.IsLittleEndian)
 			{
 				Array.Reverse(array);
@@ -49,12 +49,12 @@ namespace AlgoDCopy
 		}
 
 		/// <summary>
-		/// Reads the 64-bit pattern as a double after reversing its bytes, so a big-endian double
+		/// Reads the 64-bit pattern as a double after reversing its array, so a big-endian double
 		/// on the wire comes out as a host-order double.
 		/// </summary>
-		internal static double ToDoubleFromBits(this long ought)
+		internal static double ToDoubleFromBits(this long value)
 		{
-			byte[] array = BitConverter.GetBytes(ought);
+			byte[] array = BitConverter.GetBytes(value);
 			if (BitConverter.IsLittleEndian)
 			{
 				Array.Reverse(array);

@@ -21,12 +21,12 @@ namespace AlgoDCopy
 	/// </summary>
 	internal sealed class PageDeserializer : IRecordParser
 	{
-		public FileHeader ParseFileHeader(byte[] ought)
+		public FileHeader ParseFileHeader(byte[] data)
 		{
 			FileHeader result = default(FileHeader);
 			result.ErrorCode = -1;
 			// The header is 40 bytes: 2+4+2+4+2+8+8+8+2.
-			if (ought.Length < 40)
+			if (data.Length < 40)
 			{
 				throw new System.ArgumentOutOfRangeException(StringTable.Get(-1547566509), StringTable.Get(-1547566522));
 			}
@@ -35,18 +35,18 @@ namespace AlgoDCopy
 			{
 				throw new System.NotSupportedException(StringTable.Get(-1547566582));
 			}
-			using MemoryStream memoryStream = new MemoryStream(ought);
+			using MemoryStream memoryStream = new MemoryStream(data);
 			using BinaryReader binaryReader = new BinaryReader(memoryStream);
 			result = this.ReadHeader(binaryReader);
 			return result;
 		}
 
-		public ReportRecord ParseRecord(byte[] ought)
+		public ReportRecord ParseRecord(byte[] data)
 		{
 			ReportRecord result = default(ReportRecord);
 			// A shorter buffer cannot hold the full record, so the length is checked before any
 			// field is read.
-			if (ought.Length < 296)
+			if (data.Length < 296)
 			{
 				throw new System.ArgumentOutOfRangeException(StringTable.Get(-1547566488), StringTable.Get(-1547566522));
 			}
@@ -54,7 +54,7 @@ namespace AlgoDCopy
 			{
 				throw new System.NotSupportedException(StringTable.Get(-1547566582));
 			}
-			using MemoryStream memoryStream = new MemoryStream(ought);
+			using MemoryStream memoryStream = new MemoryStream(data);
 			using BinaryReader binaryReader = new BinaryReader(memoryStream, System.Text.Encoding.GetEncoding(28591));
 			try
 			{
@@ -118,11 +118,11 @@ namespace AlgoDCopy
 			return result;
 		}
 
-		public IndexHeader ParseIndexHeader(byte[] ought)
+		public IndexHeader ParseIndexHeader(byte[] data)
 		{
 			IndexHeader result = default(IndexHeader);
 			// 121 is the minimum buffer size for an index message, including its 40-byte header.
-			if (ought.Length < 121)
+			if (data.Length < 121)
 			{
 				throw new System.ArgumentOutOfRangeException(StringTable.Get(-1547566189), StringTable.Get(-1547566522));
 			}
@@ -130,7 +130,7 @@ namespace AlgoDCopy
 			{
 				throw new System.NotSupportedException(StringTable.Get(-1547566582));
 			}
-			using MemoryStream memoryStream = new MemoryStream(ought);
+			using MemoryStream memoryStream = new MemoryStream(data);
 			using BinaryReader binaryReader = new BinaryReader(memoryStream, System.Text.Encoding.GetEncoding(28591));
 			try
 			{
@@ -164,9 +164,9 @@ namespace AlgoDCopy
 		/// Reads the first two bytes as a big-endian unsigned length. Buffers shorter than two bytes
 		/// return 0.
 		/// </summary>
-		public ushort ReadLength(byte[] ought)
+		public ushort ReadLength(byte[] data)
 		{
-			if (ought.Length < 2)
+			if (data.Length < 2)
 			{
 				return 0;
 			}
@@ -175,14 +175,14 @@ namespace AlgoDCopy
 				// On little-endian hosts the bytes are swapped, so bytes 0x01,0x02 give 258.
 				return System.BitConverter.ToUInt16(new byte[2]
 				{
-					ought[1],
-					ought[0]
+					data[1],
+					data[0]
 				}, 0);
 			}
 			return System.BitConverter.ToUInt16(new byte[2]
 			{
-				ought[0],
-				ought[1]
+				data[0],
+				data[1]
 			}, 0);
 		}
 
