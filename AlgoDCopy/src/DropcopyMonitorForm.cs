@@ -1274,11 +1274,11 @@ public sealed class DropcopyMonitorForm : Form, AgentState
     /// </summary>
     private void AdjustFormHeight()
     {
-        int hightLine = pnlTitleBar.Height;
-        int hightKharName = pnlDisconnected.Visible ? pnlDisconnected.Height : 0;
-        int hightPopup = pnlLicensePopup.Visible ? pnlLicensePopup.Height : 0;
-        int hightAuditPanel = pnlMain.Height;
-        Height = hightLine + hightKharName + hightPopup + hightAuditPanel;
+        int titleBarHeight = pnlTitleBar.Height;
+        int disconnectedHeight = pnlDisconnected.Visible ? pnlDisconnected.Height : 0;
+        int popupHeight = pnlLicensePopup.Visible ? pnlLicensePopup.Height : 0;
+        int mainHeight = pnlMain.Height;
+        Height = titleBarHeight + disconnectedHeight + popupHeight + mainHeight;
     }
 
     /// <summary>

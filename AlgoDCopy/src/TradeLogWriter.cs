@@ -1144,11 +1144,11 @@ internal sealed class TradeLogWriter
 	{
 		if (!string.IsNullOrEmpty(directory))
 		{
-			string text = (!string.IsNullOrEmpty(dateFormat)) ? dateFormat : StringTable.Get(-1547559014);
-			string text2 = addDate ? DateTime.Now.ToString(text) : string.Empty;
+			string pattern = (!string.IsNullOrEmpty(dateFormat)) ? dateFormat : StringTable.Get(-1547559014);
+			string date = addDate ? DateTime.Now.ToString(pattern) : string.Empty;
 			extension = ExtensionMethod.Coalesce(extension, StringTable.Get(-1547559030));
 			extension = (extension.StartsWith(StringTable.Get(-1547565046)) ? extension : (StringTable.Get(-1547565046) + extension));
-			return Path.Combine(directory, string.Format(StringTable.Get(-1547561110), ExtensionMethod.Coalesce(prefix, string.Empty), text2, ExtensionMethod.Coalesce(suffix, string.Empty), ExtensionMethod.Coalesce(extension, string.Empty)));
+			return Path.Combine(directory, string.Format(StringTable.Get(-1547561110), ExtensionMethod.Coalesce(prefix, string.Empty), date, ExtensionMethod.Coalesce(suffix, string.Empty), ExtensionMethod.Coalesce(extension, string.Empty)));
 		}
 		return string.Empty;
 	}

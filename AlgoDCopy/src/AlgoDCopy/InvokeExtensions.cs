@@ -13,8 +13,7 @@ namespace AlgoDCopy
 		{
 			if (target.InvokeRequired)
 			{
-				object[] args = new object[0];
-				target.Invoke(action, args);
+				target.Invoke(action, new object[0]);
 			}
 			else
 			{
