@@ -868,143 +868,144 @@ internal sealed class TradeLogWriter
 	/// </summary>
 	private void WriteEntry(short kind, ReportRecord record)
 	{
-		string line = record.FormatRecord(separator);
-		string key = string.Empty;
+		string tFR = separator;
+		string text = record.FormatRecord(tFR);
+		string text2 = string.Empty;
 		if (IsDeduplicated())
 		{
-			key = string.Format(StringTable.Get(-1547564538), record.Batch, record.Ask, record.Category, record.Account, record.Ratio);
-			if (SentKeys.Contains(key))
+			text2 = string.Format(StringTable.Get(-1547564538), record.Batch, record.Ask, record.Category, record.Account, record.Ratio);
+			if (SentKeys.Contains(text2))
 			{
 				return;
 			}
 		}
 		if (GetFormatName() == StringTable.Get(-1547564488))
 		{
-			DateTime expiry = ErrorLogger.FromExchangeSeconds(record.Source.ExpiryDate);
-			string batchTime = ExtensionMethod.ToInvariantFormat(ErrorLogger.FromExchangeSeconds(record.Batch), StringTable.Get(-1547564512)).ToUpper();
-			string instrument = record.Source.InstrumentName.Trim();
-			string strike = StringTable.Get(-1547562137);
+			DateTime date = ErrorLogger.FromExchangeSeconds(record.Source.ExpiryDate);
+			string text3 = ExtensionMethod.ToInvariantFormat(ErrorLogger.FromExchangeSeconds(record.Batch), StringTable.Get(-1547564512)).ToUpper();
+			string text4 = record.Source.InstrumentName.Trim();
+			string text5 = StringTable.Get(-1547562137);
 			// The extra field is filled only when the trimmed source text is longer than 3
 			// characters and its first three letters, in upper case, match the marker string.
-			if (instrument.Length > 3 && instrument.Substring(0, 3).ToUpper() == StringTable.Get(-1547564453))
+			if (text4.Length > 3 && text4.Substring(0, 3).ToUpper() == StringTable.Get(-1547564453))
 			{
-				strike = ErrorLogger.FormatAmount(record.Source.StrikePrice, false, true);
+				text5 = ErrorLogger.FormatAmount(record.Source.StrikePrice, false, true);
 			}
-			string channelName = string.Empty;
+			string text6 = string.Empty;
 			if (record.Channel == '1')
 			{
-				channelName = StringTable.Get(-1547564467);
+				text6 = StringTable.Get(-1547564467);
 			}
 			else if (record.Channel == '2')
 			{
-				channelName = StringTable.Get(-1547564426);
+				text6 = StringTable.Get(-1547564426);
 			}
 			else if (record.Channel == '3')
 			{
-				channelName = StringTable.Get(-1547564417);
+				text6 = StringTable.Get(-1547564417);
 			}
 			else if (record.Channel == '4')
 			{
-				channelName = StringTable.Get(-1547564448);
+				text6 = StringTable.Get(-1547564448);
 			}
 			else if (record.Channel == '5')
 			{
-				channelName = StringTable.Get(-1547564439);
+				text6 = StringTable.Get(-1547564439);
 			}
 			else if (record.Channel == '6')
 			{
-				channelName = StringTable.Get(-1547564142);
+				text6 = StringTable.Get(-1547564142);
 			}
 			else if (record.Channel == '7')
 			{
-				channelName = StringTable.Get(-1547564133);
+				text6 = StringTable.Get(-1547564133);
 			}
 			else if (record.Channel == '8')
 			{
-				channelName = StringTable.Get(-1547564148);
+				text6 = StringTable.Get(-1547564148);
 			}
 			else if (record.Channel == '9')
 			{
-				channelName = StringTable.Get(-1547564107);
+				text6 = StringTable.Get(-1547564107);
 			}
-			line = string.Format(StringTable.Get(-1547564098), record.Ask, separator, separator, instrument, separator) + record.Source.Symbol.Trim() + separator + ExtensionMethod.ToInvariantFormat(expiry, StringTable.Get(-1547559014)).ToUpper() + separator + strike + separator + record.Source.OptionType.Trim() + separator + record.Source.Symbol.Trim() + ExtensionMethod.ToInvariantFormat(expiry, StringTable.Get(-1547564074)).ToUpper() + strike + record.Source.OptionType.Trim() + separator + StringTable.Get(-1547562963) + separator + string.Format(StringTable.Get(-1547564070), channelName, separator, separator, record.Account, separator, separator, record.Flags, separator, record.BidSize, separator, ErrorLogger.FormatAmount(record.AskSize, false, true), separator) + string.Format(StringTable.Get(-1547564055), separator, record.Symbol, separator, record.Quantity, separator, (record.Mode != 'O') ? StringTable.Get(-1547564274) : StringTable.Get(-1547564238), separator) + string.Format(StringTable.Get(-1547564251), separator, batchTime, separator, batchTime, separator, record.Sequence, separator) + StringTable.Get(-1547564220) + separator + batchTime + separator + string.Format(StringTable.Get(-1547561889), Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (separator + record.Weight))
-				.ToString() + ((!includeLimit) ? string.Empty : (separator + record.Limit));
+			text = string.Format(StringTable.Get(-1547564098), record.Ask, tFR, tFR, text4, tFR) + record.Source.Symbol.Trim() + tFR + ExtensionMethod.ToInvariantFormat(date, StringTable.Get(-1547559014)).ToUpper() + tFR + text5 + tFR + record.Source.OptionType.Trim() + tFR + record.Source.Symbol.Trim() + ExtensionMethod.ToInvariantFormat(date, StringTable.Get(-1547564074)).ToUpper() + text5 + record.Source.OptionType.Trim() + tFR + StringTable.Get(-1547562963) + tFR + string.Format(StringTable.Get(-1547564070), text6, tFR, tFR, record.Account, tFR, tFR, record.Flags, tFR, record.BidSize, tFR, ErrorLogger.FormatAmount(record.AskSize, false, true), tFR) + string.Format(StringTable.Get(-1547564055), tFR, record.Symbol, tFR, record.Quantity, tFR, (record.Mode != 'O') ? StringTable.Get(-1547564274) : StringTable.Get(-1547564238), tFR) + string.Format(StringTable.Get(-1547564251), tFR, text3, tFR, text3, tFR, record.Sequence, tFR) + StringTable.Get(-1547564220) + tFR + text3 + tFR + string.Format(StringTable.Get(-1547561889), Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
+				.ToString() + ((!includeLimit) ? string.Empty : (tFR + record.Limit));
 		}
 		else if (GetFormatName() == StringTable.Get(-1547564210))
 		{
-			DateTime expiry = ErrorLogger.FromExchangeSeconds(record.Source.ExpiryDate);
-			string batchTime = ExtensionMethod.ToInvariantFormat(ErrorLogger.FromExchangeSeconds(record.Batch), StringTable.Get(-1547564512)).ToUpper();
-			string instrument = record.Source.InstrumentName.Trim();
-			string optionType = record.Source.OptionType.Trim();
-			string text10 = optionType;
-			string strike = StringTable.Get(-1547562137);
-			string strikeTrimmed = StringTable.Get(-1547562137);
+			DateTime date2 = ErrorLogger.FromExchangeSeconds(record.Source.ExpiryDate);
+			string text7 = ExtensionMethod.ToInvariantFormat(ErrorLogger.FromExchangeSeconds(record.Batch), StringTable.Get(-1547564512)).ToUpper();
+			string text8 = record.Source.InstrumentName.Trim();
+			string text9 = record.Source.OptionType.Trim();
+			string text10 = text9;
+			string text11 = StringTable.Get(-1547562137);
+			string text12 = StringTable.Get(-1547562137);
 			// Source text of 3 characters or fewer keeps the defaults. Longer text without the
 			// marker clears these fields and uses a substitute value in the combined field.
-			if (instrument.Length > 3)
+			if (text8.Length > 3)
 			{
-				if (instrument.Substring(0, 3).ToUpper() == StringTable.Get(-1547564453))
+				if (text8.Substring(0, 3).ToUpper() == StringTable.Get(-1547564453))
 				{
-					strike = ErrorLogger.FormatAmount(record.Source.StrikePrice, false, true);
-					strikeTrimmed = ErrorLogger.FormatAmount(record.Source.StrikePrice, false, false);
+					text11 = ErrorLogger.FormatAmount(record.Source.StrikePrice, false, true);
+					text12 = ErrorLogger.FormatAmount(record.Source.StrikePrice, false, false);
 				}
 				else
 				{
-					strike = string.Empty;
-					strikeTrimmed = string.Empty;
-					optionType = string.Empty;
+					text11 = string.Empty;
+					text12 = string.Empty;
+					text9 = string.Empty;
 					text10 = StringTable.Get(-1547564170);
 				}
 			}
-			string channelName = string.Empty;
+			string text13 = string.Empty;
 			if (record.Channel == '1')
 			{
-				channelName = StringTable.Get(-1547564467);
+				text13 = StringTable.Get(-1547564467);
 			}
 			else if (record.Channel == '2')
 			{
-				channelName = StringTable.Get(-1547564426);
+				text13 = StringTable.Get(-1547564426);
 			}
 			else if (record.Channel == '3')
 			{
-				channelName = StringTable.Get(-1547564417);
+				text13 = StringTable.Get(-1547564417);
 			}
 			else if (record.Channel == '4')
 			{
-				channelName = StringTable.Get(-1547564448);
+				text13 = StringTable.Get(-1547564448);
 			}
 			else if (record.Channel == '5')
 			{
-				channelName = StringTable.Get(-1547564439);
+				text13 = StringTable.Get(-1547564439);
 			}
 			else if (record.Channel == '6')
 			{
-				channelName = StringTable.Get(-1547564142);
+				text13 = StringTable.Get(-1547564142);
 			}
 			else if (record.Channel == '7')
 			{
-				channelName = StringTable.Get(-1547564133);
+				text13 = StringTable.Get(-1547564133);
 			}
 			else if (record.Channel == '8')
 			{
-				channelName = StringTable.Get(-1547564148);
+				text13 = StringTable.Get(-1547564148);
 			}
 			else if (record.Channel == '9')
 			{
-				channelName = StringTable.Get(-1547564107);
+				text13 = StringTable.Get(-1547564107);
 			}
-			line = string.Format(StringTable.Get(-1547564098), record.Ask, separator, separator, instrument.Trim(), separator) + record.Source.Symbol.Trim() + separator + ExtensionMethod.ToInvariantFormat(expiry, StringTable.Get(-1547559014)).ToUpper() + separator + strike + separator + optionType + separator + record.Source.Symbol.Trim() + ExtensionMethod.ToInvariantFormat(expiry, StringTable.Get(-1547564074)).ToUpper() + strikeTrimmed + text10 + separator + StringTable.Get(-1547562963) + separator + string.Format(StringTable.Get(-1547564070), channelName, separator, separator, record.Quantity, separator, separator, record.Flags, separator, record.BidSize, separator, ErrorLogger.FormatAmount(record.AskSize, false, true), separator) + StringTable.Get(-1547562963) + separator + record.Account.Trim() + separator + record.Label.Trim() + separator + StringTable.Get(-1547564238) + separator + string.Format(StringTable.Get(-1547564168), separator, batchTime, separator, batchTime, separator, record.Sequence, separator) + record.Symbol.Trim() + separator + batchTime + separator + string.Format(StringTable.Get(-1547561889), Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (separator + record.Weight))
-				.ToString() + ((!includeLimit) ? string.Empty : (separator + record.Limit));
+			text = string.Format(StringTable.Get(-1547564098), record.Ask, tFR, tFR, text8.Trim(), tFR) + record.Source.Symbol.Trim() + tFR + ExtensionMethod.ToInvariantFormat(date2, StringTable.Get(-1547559014)).ToUpper() + tFR + text11 + tFR + text9 + tFR + record.Source.Symbol.Trim() + ExtensionMethod.ToInvariantFormat(date2, StringTable.Get(-1547564074)).ToUpper() + text12 + text10 + tFR + StringTable.Get(-1547562963) + tFR + string.Format(StringTable.Get(-1547564070), text13, tFR, tFR, record.Quantity, tFR, tFR, record.Flags, tFR, record.BidSize, tFR, ErrorLogger.FormatAmount(record.AskSize, false, true), tFR) + StringTable.Get(-1547562963) + tFR + record.Account.Trim() + tFR + record.Label.Trim() + tFR + StringTable.Get(-1547564238) + tFR + string.Format(StringTable.Get(-1547564168), tFR, text7, tFR, text7, tFR, record.Sequence, tFR) + record.Symbol.Trim() + tFR + text7 + tFR + string.Format(StringTable.Get(-1547561889), Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
+				.ToString() + ((!includeLimit) ? string.Empty : (tFR + record.Limit));
 		}
 		else if (GetFormatName() == StringTable.Get(-1547567037))
 		{
 			// The value 2222 is written as a fixed string, and every other value is written as its
 			// number.
-			string codeText = (record.Header.TransactionCode == 2222) ? StringTable.Get(-1547564901) : record.Header.TransactionCode.ToString();
-			string batchTime = ExtensionMethod.ToInvariantFormat(ErrorLogger.FromExchangeSeconds(record.Batch), StringTable.Get(-1547564914));
+			string text14 = (record.Header.TransactionCode == 2222) ? StringTable.Get(-1547564901) : record.Header.TransactionCode.ToString();
+			string text15 = ExtensionMethod.ToInvariantFormat(ErrorLogger.FromExchangeSeconds(record.Batch), StringTable.Get(-1547564914));
 			if (record.GetDetail() == default(RecordKind))
 			{
-				string instrument = record.Source.InstrumentName.Trim();
+				string text16 = record.Source.InstrumentName.Trim();
 				int channelDigit = (int)char.GetNumericValue(record.Channel);
 				int channelColumn = 0;
 				// Maps the channel digit to a column value: 1 to 4 give 1, 5 gives 2, 6 gives 3, 7
@@ -1022,21 +1023,21 @@ internal sealed class TradeLogWriter
 				// thread-safe, so concurrent Task.Run writes can repeat numbers.
 				long currentLine = GetLineNumber();
 				SetLineNumber(currentLine + 1);
-				line = string.Concat(string.Format(StringTable.Get(-1547566919), currentLine, separator, channelColumn, separator, record.Ask, separator, batchTime, separator, record.Category, separator), string.Format(StringTable.Get(-1547564888), record.BidSize, separator, record.AskSize, separator, record.Flags, separator, record.Sequence, separator, separator), string.Format(StringTable.Get(-1547566867), record.Quantity, separator, record.Retries, separator, record.Account, separator, record.Label, separator, text17, separator, text18, separator), string.Format(StringTable.Get(-1547561851), codeText, separator, text19, separator, channelDigit, separator), text21, separator, text24, separator, string.Format(StringTable.Get(-1547566898), record.Comment, separator, text22, separator, Convert.ToInt64(record.Ratio), separator, text23, separator), text20, separator, record.Source.Symbol.Trim(), separator, instrument, separator, record.Source.Symbol.Trim(), separator, instrument, separator, record.Symbol, separator);
+				text = string.Concat(string.Format(StringTable.Get(-1547566919), currentLine, tFR, channelColumn, tFR, record.Ask, tFR, text15, tFR, record.Category, tFR), string.Format(StringTable.Get(-1547564888), record.BidSize, tFR, record.AskSize, tFR, record.Flags, tFR, record.Sequence, tFR, tFR), string.Format(StringTable.Get(-1547566867), record.Quantity, tFR, record.Retries, tFR, record.Account, tFR, record.Label, tFR, text17, tFR, text18, tFR), string.Format(StringTable.Get(-1547561851), text14, tFR, text19, tFR, channelDigit, tFR), text21, tFR, text24, tFR, string.Format(StringTable.Get(-1547566898), record.Comment, tFR, text22, tFR, Convert.ToInt64(record.Ratio), tFR, text23, tFR), text20, tFR, record.Source.Symbol.Trim(), tFR, text16, tFR, record.Source.Symbol.Trim(), tFR, text16, tFR, record.Symbol, tFR);
 				// Seven empty trailing columns keep the row aligned with the header's column
 				// count.
 				for (int i = 0; i < 7; i++)
 				{
-					line += separator;
+					text += tFR;
 				}
 				if (includeWeight)
 				{
-					line = line + separator + record.Weight;
+					text = text + tFR + record.Weight;
 				}
 			}
 			else
 			{
-				string instrument = record.Source.InstrumentName.Trim();
+				string text25 = record.Source.InstrumentName.Trim();
 				int channelDigit = (int)char.GetNumericValue(record.Channel);
 				int channelColumn = 0;
 				// Same mapping as above, but without codes 11 and 12.
@@ -1048,19 +1049,19 @@ internal sealed class TradeLogWriter
 				string text30 = string.Empty;
 				long currentLine = GetLineNumber();
 				SetLineNumber(currentLine + 1);
-				line = string.Format(StringTable.Get(-1547566919), currentLine, separator, channelColumn, separator, record.Ask, separator, batchTime, separator, record.Category, separator) + string.Format(StringTable.Get(-1547564888), record.BidSize, separator, record.AskSize, separator, record.Flags, separator, record.Sequence, separator, separator) + string.Format(StringTable.Get(-1547566867), record.Quantity, separator, record.Rank, separator, record.Account, separator, record.Label, separator, text26, separator, text27, separator) + string.Format(StringTable.Get(-1547561851), codeText, separator, text28, separator, channelDigit, separator) + string.Format(StringTable.Get(-1547561851), record.Comment, separator, Convert.ToInt64(record.Ratio), separator, text29, separator) + record.Symbol + separator + record.Source.Symbol.Trim() + separator + text30 + separator + instrument.Trim() + separator + ExtensionMethod.ToInvariantFormat(ErrorLogger.FromExchangeSeconds(record.Source.ExpiryDate), StringTable.Get(-1547564853)) + separator + string.Format(StringTable.Get(-1547561110), record.Source.StrikePrice, separator, record.Source.OptionType, separator);
+				text = string.Format(StringTable.Get(-1547566919), currentLine, tFR, channelColumn, tFR, record.Ask, tFR, text15, tFR, record.Category, tFR) + string.Format(StringTable.Get(-1547564888), record.BidSize, tFR, record.AskSize, tFR, record.Flags, tFR, record.Sequence, tFR, tFR) + string.Format(StringTable.Get(-1547566867), record.Quantity, tFR, record.Rank, tFR, record.Account, tFR, record.Label, tFR, text26, tFR, text27, tFR) + string.Format(StringTable.Get(-1547561851), text14, tFR, text28, tFR, channelDigit, tFR) + string.Format(StringTable.Get(-1547561851), record.Comment, tFR, Convert.ToInt64(record.Ratio), tFR, text29, tFR) + record.Symbol + tFR + record.Source.Symbol.Trim() + tFR + text30 + tFR + text25.Trim() + tFR + ExtensionMethod.ToInvariantFormat(ErrorLogger.FromExchangeSeconds(record.Source.ExpiryDate), StringTable.Get(-1547564853)) + tFR + string.Format(StringTable.Get(-1547561110), record.Source.StrikePrice, tFR, record.Source.OptionType, tFR);
 				for (int i = 0; i < 7; i++)
 				{
-					line += separator;
+					text += tFR;
 				}
-				line = line + ((!includeWeight) ? string.Empty : (separator + record.Weight)) + ((!includeLimit) ? string.Empty : (separator + record.Limit));
+				text = text + ((!includeWeight) ? string.Empty : (tFR + record.Weight)) + ((!includeLimit) ? string.Empty : (tFR + record.Limit));
 			}
 		}
 		else if (GetFormatName() == StringTable.Get(-1547564828))
 		{
-			string batchTime = ExtensionMethod.ToInvariantFormat(ErrorLogger.FromExchangeSeconds(record.Batch), StringTable.Get(-1547564512)).ToUpper();
-			string instrument = record.Source.InstrumentName.Trim();
-			string channel = string.Format(StringTable.Get(-1547561889), record.Channel);
+			string text31 = ExtensionMethod.ToInvariantFormat(ErrorLogger.FromExchangeSeconds(record.Batch), StringTable.Get(-1547564512)).ToUpper();
+			string text32 = record.Source.InstrumentName.Trim();
+			string text33 = string.Format(StringTable.Get(-1547561889), record.Channel);
 			string text34 = StringTable.Get(-1547562137);
 			string text35 = StringTable.Get(-1547562137);
 			string text36 = StringTable.Get(-1547562137);
@@ -1071,8 +1072,8 @@ internal sealed class TradeLogWriter
 			string text41 = string.Empty;
 			string text42 = StringTable.Get(-1547564820);
 			string text43 = StringTable.Get(-1547562137);
-			line = string.Format(StringTable.Get(-1547564098), record.Ask, separator, separator, record.Source.Symbol.Trim(), separator) + instrument + separator + record.Source.Symbol.Trim() + separator + text43 + separator + channel + separator + text36 + separator + string.Format(StringTable.Get(-1547561851), record.Quantity, separator, text34, separator, record.Flags, separator) + string.Format(StringTable.Get(-1547561110), record.BidSize, separator, ErrorLogger.FormatAmount(record.AskSize, false, true), separator) + string.Format(StringTable.Get(-1547566919), record.Retries, separator, record.Account, separator, text35, separator, text37, separator, text38, separator) + string.Format(StringTable.Get(-1547566919), text39, separator, batchTime, separator, text40, separator, record.Sequence, separator, text42, separator) + string.Format(StringTable.Get(-1547561964), text41, separator, Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (separator + record.Weight))
-				.ToString() + ((!includeLimit) ? string.Empty : (separator + record.Limit));
+			text = string.Format(StringTable.Get(-1547564098), record.Ask, tFR, tFR, record.Source.Symbol.Trim(), tFR) + text32 + tFR + record.Source.Symbol.Trim() + tFR + text43 + tFR + text33 + tFR + text36 + tFR + string.Format(StringTable.Get(-1547561851), record.Quantity, tFR, text34, tFR, record.Flags, tFR) + string.Format(StringTable.Get(-1547561110), record.BidSize, tFR, ErrorLogger.FormatAmount(record.AskSize, false, true), tFR) + string.Format(StringTable.Get(-1547566919), record.Retries, tFR, record.Account, tFR, text35, tFR, text37, tFR, text38, tFR) + string.Format(StringTable.Get(-1547566919), text39, tFR, text31, tFR, text40, tFR, record.Sequence, tFR, text42, tFR) + string.Format(StringTable.Get(-1547561964), text41, tFR, Convert.ToInt64(record.Ratio)) + ((!includeWeight) ? string.Empty : (tFR + record.Weight))
+				.ToString() + ((!includeLimit) ? string.Empty : (tFR + record.Limit));
 		}
 		if (IsFlushTimerEnabled())
 		{
@@ -1080,12 +1081,12 @@ internal sealed class TradeLogWriter
 			{
 				lock (bufferLock)
 				{
-					buffer.Add(line);
+					buffer.Add(text);
 				}
 			}
 			catch (Exception ex)
 			{
-				LogError(StringTable.Get(-1547565040) + line + StringTable.Get(-1547560347), ex, 0);
+				LogError(StringTable.Get(-1547565040) + text + StringTable.Get(-1547560347), ex, 0);
 			}
 		}
 		else
@@ -1096,12 +1097,12 @@ internal sealed class TradeLogWriter
 			{
 				GenericFunctions.WriteText(header, filePath, true, false, false, false, false, StringTable.Get(-1547561630));
 			}
-			GenericFunctions.WriteText(line, filePath, true, false, false, false, false, StringTable.Get(-1547561630));
+			GenericFunctions.WriteText(text, filePath, true, false, false, false, false, StringTable.Get(-1547561630));
 			SetLastWrittenTime(DateTime.Now);
 		}
-		if (!string.IsNullOrEmpty(key) && IsDeduplicated())
+		if (!string.IsNullOrEmpty(text2) && IsDeduplicated())
 		{
-			SentKeys.Add(key);
+			SentKeys.Add(text2);
 		}
 	}
 
@@ -1144,11 +1145,11 @@ internal sealed class TradeLogWriter
 	{
 		if (!string.IsNullOrEmpty(directory))
 		{
-			string pattern = (!string.IsNullOrEmpty(dateFormat)) ? dateFormat : StringTable.Get(-1547559014);
-			string date = addDate ? DateTime.Now.ToString(pattern) : string.Empty;
+			string text = (!string.IsNullOrEmpty(dateFormat)) ? dateFormat : StringTable.Get(-1547559014);
+			string text2 = addDate ? DateTime.Now.ToString(text) : string.Empty;
 			extension = ExtensionMethod.Coalesce(extension, StringTable.Get(-1547559030));
 			extension = (extension.StartsWith(StringTable.Get(-1547565046)) ? extension : (StringTable.Get(-1547565046) + extension));
-			return Path.Combine(directory, string.Format(StringTable.Get(-1547561110), ExtensionMethod.Coalesce(prefix, string.Empty), date, ExtensionMethod.Coalesce(suffix, string.Empty), ExtensionMethod.Coalesce(extension, string.Empty)));
+			return Path.Combine(directory, string.Format(StringTable.Get(-1547561110), ExtensionMethod.Coalesce(prefix, string.Empty), text2, ExtensionMethod.Coalesce(suffix, string.Empty), ExtensionMethod.Coalesce(extension, string.Empty)));
 		}
 		return string.Empty;
 	}
