@@ -11,7 +11,7 @@ using TelbeVex;
 using Xunit;
 
 /// <summary>
-/// The jobs of the drop-copy monitor, each run as its user runs it: logged on to the exchange
+/// What the drop-copy monitor does, each run as its user runs it: logged on to the exchange
 /// stand-in, through the main window's handlers.
 /// </summary>
 public class MonitorTests
