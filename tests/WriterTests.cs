@@ -15,9 +15,9 @@ public class WriterTests
         return Path.Combine(folder, "trades.txt");
     }
 
-    internal static TradeLogWriter Writer(string file, string format, RecordKind kind, bool deduplicate = true, bool queue = false, bool flushTimer = false, bool batch = false, bool delete = false, bool copy = false)
+    internal static TradeLogWriter Writer(string file, string format, RecordKind kind, bool deduplicate = true, bool queue = false, bool flushTimer = false, bool batch = false, bool delete = false, bool copy = false, string separator = "|")
     {
-        return new TradeLogWriter(file, "0", DateTime.Now, format, delete, deduplicate, queue, copy, flushTimer, 2, 60, 0, batch, 2, 2, kind, "|", true, false);
+        return new TradeLogWriter(file, "0", DateTime.Now, format, delete, deduplicate, queue, copy, flushTimer, 2, 60, 0, batch, 2, 2, kind, separator, true, false);
     }
 
     internal static string[] WaitForLines(string file, int count)
@@ -28,10 +28,10 @@ public class WriterTests
         return MonitorRun.ReadLines(file);
     }
 
-    private static string[] WriteOnce(int formatId, byte[] bytes, RecordKind kind)
+    private static string[] WriteOnce(int formatId, byte[] bytes, RecordKind kind, string separator = "|")
     {
         string file = NewFile();
-        TradeLogWriter writer = Writer(file, StringTable.Get(formatId), kind);
+        TradeLogWriter writer = Writer(file, StringTable.Get(formatId), kind, separator: separator);
         ReportRecord record = (kind == RecordKind.CM ? (IRecordParser)new PacketParser() : new RecordReader()).ParseRecord(bytes);
         writer.EnqueueEntry(2222, record);
         int count = WaitForLines(file, 1).Length;
@@ -90,7 +90,8 @@ public class WriterTests
     [InlineData(RecordKind.FO)]
     public void HeaderFormatWritesTheHeaderRowThenNumberedLines(RecordKind kind)
     {
-        string[] lines = WriteOnce(-1547567037, kind == RecordKind.CM ? WireBytes.CmRecord(1, 1001) : WireBytes.FoRecord(1, 1001), kind);
+        byte[] bytes = kind == RecordKind.CM ? WireBytes.CmRecord(1, 1001) : WireBytes.FoRecord(1, 1001);
+        string[] lines = WriteOnce(-1547567037, bytes, kind);
         Assert.Equal(2, lines.Length);
         Assert.StartsWith(StringTable.Get(-1547567029) + "|", lines[0]);
         string[] fields = lines[1].Split('|');
@@ -99,6 +100,11 @@ public class WriterTests
         Assert.Equal(kind == RecordKind.CM ? "2" : "1", fields[1]);
         Assert.Equal(kind == RecordKind.CM ? "150100" : "2010000", fields[2]);
         Assert.Equal("11", fields.Last());
+
+        // An empty separator falls back to the default one, in the header's weight column too.
+        string[] fallback = { StringTable.Get(-1547566906) };
+        lines = WriteOnce(-1547567037, bytes, kind, string.Empty);
+        Assert.Equal(lines[1].Split(fallback, StringSplitOptions.None).Length, lines[0].Split(fallback, StringSplitOptions.None).Length);
     }
 
     [Fact]
